@@ -1,0 +1,14 @@
+namespace BRAVONOR.SyreZa.Entidades.Filtro
+{
+    public class FiltroFamilia
+    {
+        public string IdFamilia { get; set; }
+        public string IdEmpresa { get; set; }
+        public string IdClase { get; set; }
+        public string Nombre { get; set; }
+        public string Abreviatura { get; set; }
+        public string Descripcion { get; set; }
+        public string Color { get; set; }
+        public string EstadoRegistro { get; set; }
+    }
+}

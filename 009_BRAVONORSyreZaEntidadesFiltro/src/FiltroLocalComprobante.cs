@@ -1,0 +1,9 @@
+namespace BRAVONOR.SyreZa.Entidades.Filtro
+{
+    public class FiltroLocalComprobante
+    {
+        public string IdLocal;
+        public string IdTipoComprobante;
+        public string Serie;
+    }
+}

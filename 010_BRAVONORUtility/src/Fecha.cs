@@ -1,0 +1,37 @@
+using System;
+
+namespace BRAVONOR.Utility
+{
+    public class Fecha
+    {
+        public static DateTime PrimerDiaSemana(DateTime? fechaActual)
+        {
+            var mPrimerDiaSemana = DateTime.Today.AddDays(1 - Convert.ToDouble(DateTime.Today.DayOfWeek));
+            if (fechaActual != null)
+            {
+                mPrimerDiaSemana = fechaActual.Value.AddDays(1 - Convert.ToDouble(fechaActual.Value.DayOfWeek));
+            }
+            return mPrimerDiaSemana.Date;
+        }
+
+        public static DateTime PrimerDiaMes(DateTime? fechaActual)
+        {
+            var mPrimerDiaMes = DateTime.Today.AddDays(1 - Convert.ToDouble(DateTime.Today.Day));
+            if (fechaActual != null)
+            {
+                mPrimerDiaMes = fechaActual.Value.AddDays(1 - Convert.ToDouble(fechaActual.Value.Day));
+            }
+            return mPrimerDiaMes.Date;
+        }
+
+        public static DateTime UltimoDiaMes(DateTime? fechaActual)
+        {
+            var mUltimoDiaMes = DateTime.Now.AddDays(DateTime.DaysInMonth(DateTime.Today.Year, DateTime.Today.Month) - DateTime.Today.Day);
+            if (fechaActual != null)
+            {
+                mUltimoDiaMes = fechaActual.Value.AddDays(DateTime.DaysInMonth(fechaActual.Value.Year, fechaActual.Value.Month) - fechaActual.Value.Day);
+            }
+            return mUltimoDiaMes.Date;
+        }
+    }
+}
