@@ -84,8 +84,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
                         if (tipoCambio.Fecha < bravonorDbConnections.DefaultConnection.FechaHoraServidor.Date)
                         {
                             // Moves the fetched rate forward one day per Guardar call until its
-                            // date is no longer before the server time.
-                            while (tipoCambio.Fecha < bravonorDbConnections.DefaultConnection.FechaHoraServidor)
+                            // date is no longer before the server date.
+                            while (tipoCambio.Fecha < bravonorDbConnections.DefaultConnection.FechaHoraServidor.Date)
                             {
                                 tipoCambio.IdTipoMoneda = tipos[0].IdTipo;
                                 tipoCambio.Fecha = tipoCambio.Fecha.AddDays(1);
@@ -190,6 +190,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
                         break;
                     case 2:
                         lblMensaje.Text = "Verificando Tipo de cambio";
+                        TipoCambioActualRegistrado();
                         break;
                     case 3:
                         lblMensaje.Text = "Cargando Tipos de Precio";

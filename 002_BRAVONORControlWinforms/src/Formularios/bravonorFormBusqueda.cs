@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using BRAVONOR.Control.Winforms.Helpers;
 using BRAVONOR.Control.Winforms.Controles;
-using BRAVONOR.Control.Winforms.Interfaces;
 
 namespace BRAVONOR.Control.Winforms.Formularios
 {

@@ -2,8 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using BRAVONOR.Control.Winforms.Controles;
-using BRAVONOR.Control.Winforms.Helpers;
-using BRAVONOR.Control.Winforms.Interfaces;
 using BRAVONOR.Control.Winforms.Properties;
 
 namespace BRAVONOR.Control.Winforms.Formularios

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
 
-using BRAVONOR.Utility.Classes;
 using ComponentFactory.Krypton.Navigator;
-using BRAVONOR.Control.Winforms.WindowsForms;
 
 namespace BRAVONOR.Control.Winforms.FormulariosKrypton
 {

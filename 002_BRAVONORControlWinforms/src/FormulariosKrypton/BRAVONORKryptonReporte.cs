@@ -3,12 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
-using BRAVONOR.Control.Winforms.FormulariosKrypton.Reportes;
-using BRAVONOR.Control.Winforms.FormulariosKrypton.Vistas;
 using System.Net.Mail;
-using BRAVONOR.Utility.Classes;
 using ComponentFactory.Krypton.Navigator;
-using BRAVONOR.Control.Winforms.WindowsForms;
 using iTextSharp.text;
 using System.Drawing.Printing;
 using iTextSharp.text.pdf;

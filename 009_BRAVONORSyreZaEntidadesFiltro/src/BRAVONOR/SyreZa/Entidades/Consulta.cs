@@ -43,6 +43,24 @@ namespace BRAVONOR.SyreZa.Entidades
             return string.IsNullOrEmpty(valor) ? this : Condicion(campo + " LIKE @" + campo, "@" + campo, "%" + valor + "%");
         }
 
+        /// <summary>
+        /// ( campo1 LIKE %v1% OR campo2 LIKE %v2% ... ) con los campos que traen valor: el mismo texto buscado
+        /// en nombre, apellidos y documento.
+        /// </summary>
+        public Consulta ComoAlguno(params (string campo, string valor)[] campos)
+        {
+            List<string> partes = new List<string>();
+            foreach (var c in campos)
+                if (!string.IsNullOrEmpty(c.valor))
+                {
+                    partes.Add(c.campo + " LIKE @" + c.campo);
+                    Parametros.Add(new bravonorParametro("@" + c.campo, "%" + c.valor + "%"));
+                }
+            if (partes.Count > 0)
+                condiciones.Append(" AND (").Append(string.Join(" OR ", partes)).Append(')');
+            return this;
+        }
+
         public Consulta Desde(string campo, DateTime valor)
         {
             return FechaVacia(valor) ? this : Condicion(campo + ">=@" + campo + "Desde", "@" + campo + "Desde", valor.Date);
@@ -126,6 +144,56 @@ namespace BRAVONOR.SyreZa.Entidades
             Ejecutar(string.Format("UPDATE {0} SET EstadoRegistro='*',EstadoSincronizacion='N',UsuarioModificacion=@UsuarioAuditoria,FechaModificacion=@FechaAuditoria WHERE {1}", tabla, condicion), todos);
         }
 
+        /// <summary>
+        /// Navegacion a una entidad por su clave foranea: devuelve la guardada mientras su clave siga igual,
+        /// si no la busca; nunca null (entidad vacia cuando la clave esta vacia o no existe).
+        /// </summary>
+        public static T Navegar<T, F>(T actual, string clave, Func<T, string> claveDe, BRAVONOR.Base.bravonorBaseCollectionFilter<T, F> coleccion, F filtro) where T : new()
+        {
+            if (actual != null && claveDe(actual) == (clave ?? string.Empty))
+                return actual;
+            if (!string.IsNullOrEmpty(clave) && coleccion.Buscar(filtro) > 0)
+                return coleccion[0];
+            return new T();
+        }
+
+        /// <summary>
+        /// Tabla en memoria (columnas de texto) para combos y grillas.
+        /// </summary>
+        public static DataTable Tabla<T>(string nombre, IEnumerable<T> lista, string[] columnas, Func<T, object[]> fila)
+        {
+            DataTable tabla = new DataTable(nombre);
+            foreach (string columna in columnas)
+                tabla.Columns.Add(columna);
+            foreach (T item in lista)
+                tabla.Rows.Add(fila(item));
+            return tabla;
+        }
+
+        /// <summary>
+        /// Siguiente numero de Item (maximo + 1, contando filas borradas) de los hijos de un padre.
+        /// </summary>
+        public static int SiguienteItem(string tabla, string campoPadre, string idPadre)
+        {
+            DataTable dt = bravonorDbConnections.DefaultConnection.ObtenerDataTable(
+                string.Format("SELECT COALESCE(MAX(Item),0)+1 FROM {0} WHERE {1}=@{1}", tabla, campoPadre),
+                new List<bravonorParametro> { new bravonorParametro("@" + campoPadre, idPadre) }, "Q");
+            return Convert.ToInt32(dt.Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Borrado fisico por clave (DELETE ... WHERE clave1=@clave1 AND ...): los hijos de clave compuesta se
+        /// reemplazan completos al guardar el padre y cada hijo se guarda como borrar + insertar.
+        /// </summary>
+        public static void Borrar(string tabla, params bravonorParametro[] claves)
+        {
+            List<string> condicion = new List<string>();
+            foreach (bravonorParametro clave in claves)
+                condicion.Add(clave.Nombre.Substring(1) + "=" + clave.Nombre);
+            Ejecutar("DELETE FROM " + tabla + " WHERE " + string.Join(" AND ", condicion), new List<bravonorParametro>(claves));
+        }
+
+        public static object Nulo(object valor) { return valor ?? DBNull.Value; }
         public static string Texto(object valor) { return valor == null || valor == DBNull.Value ? string.Empty : Convert.ToString(valor); }
         public static decimal Decimal(object valor) { return valor == null || valor == DBNull.Value ? 0 : Convert.ToDecimal(valor); }
         public static int Entero(object valor) { return valor == null || valor == DBNull.Value ? 0 : Convert.ToInt32(valor); }

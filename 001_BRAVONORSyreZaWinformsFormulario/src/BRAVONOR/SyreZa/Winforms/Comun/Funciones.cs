@@ -19,8 +19,6 @@ using System.Xml.Linq;
 
 
 using System.Web.Script.Serialization;
-using BRAVONOR.SyreZa.Entidades.Legacy;
-using BRAVONOR.FE.Core.Legacy;
 using System.Configuration;
 
 namespace BRAVONOR.SyreZa.Winforms.Comun

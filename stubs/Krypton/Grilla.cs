@@ -1,0 +1,191 @@
+// Stand-in for ComponentFactory.Krypton.Toolkit (Krypton toolkit): KryptonDataGridView on DataGridView
+// and its numeric, check box and date columns on the WinForms column types. The numeric and date
+// columns show their values with the decimals and date format they are given. Under Mono the grid
+// also mends two gaps of Mono's DataGridView (see the "Mono" region).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ComponentFactory.Krypton.Toolkit
+{
+    public class KryptonDataGridView : DataGridView
+    {
+        public KryptonDataGridView()
+        {
+            StateCommon = new PaletteDataGridViewStates(Aplicar);
+            StateNormal = new PaletteDataGridViewStates(Aplicar);
+            Aplicar();
+            if (Type.GetType("Mono.Runtime") != null && campoLista != null && campoIndice != null)
+                campoLista.SetValue(Columns, new ListaColumnas(this, (ArrayList)campoLista.GetValue(Columns)));
+        }
+
+        public PaletteDataGridViewStates StateCommon { get; }
+        public PaletteDataGridViewStates StateNormal { get; }
+
+        private void Aplicar()
+        {
+            if (StateNormal == null) return;
+            BackgroundColor = Estilo.Enum(StateNormal.BackStyle, StateCommon.BackStyle) == PaletteBackStyle.GridBackgroundList
+                ? SystemColors.Window : Estilo.Fondo;
+            ColumnHeadersDefaultCellStyle.WrapMode = Estilo.Enum(StateNormal.HeaderColumn.Content.MultiLine, StateCommon.HeaderColumn.Content.MultiLine) == InheritBool.True
+                ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
+            RowHeadersDefaultCellStyle.WrapMode = Estilo.Enum(StateNormal.HeaderRow.Content.MultiLine, StateCommon.HeaderRow.Content.MultiLine) == InheritBool.True
+                ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
+            Invalidate();
+        }
+
+        /// <summary>HeaderColumn.Content.Draw = False leaves the column headers without text.</summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (!e.Handled && e.RowIndex == -1 && e.ColumnIndex >= 0
+                && Estilo.Enum(StateNormal.HeaderColumn.Content.Draw, StateCommon.HeaderColumn.Content.Draw) == InheritBool.False)
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                e.Handled = true;
+            }
+        }
+
+        #region Mono
+
+        private static readonly FieldInfo campoLista = typeof(BaseCollection).GetField("list", BindingFlags.NonPublic | BindingFlags.Instance);
+        private static readonly FieldInfo campoIndice = typeof(DataGridViewColumn).GetField("displayIndex", BindingFlags.NonPublic | BindingFlags.Instance);
+        private List<DataGridViewColumn> orden = new List<DataGridViewColumn>();
+
+        /// <summary>
+        /// Mono renumbers DisplayIndex with a sort in which the column just given a new DisplayIndex loses
+        /// the tie with the one already there, so it does not move. Its column list is replaced by this one,
+        /// which is asked for its items right before that sort: the moved column is then put at its new
+        /// place and the others shift, as in .NET.
+        /// </summary>
+        private sealed class ListaColumnas : ArrayList
+        {
+            private readonly KryptonDataGridView grilla;
+            internal ListaColumnas(KryptonDataGridView grilla, ArrayList columnas) : base(columnas) { this.grilla = grilla; }
+
+            public override Array ToArray(Type type)
+            {
+                grilla.Reordenar(this);
+                return base.ToArray(type);
+            }
+        }
+
+        private void Reordenar(IList lista)
+        {
+            var columnas = lista.Cast<DataGridViewColumn>().ToList();
+            if (columnas.Count == orden.Count && columnas.All(orden.Contains))
+            {
+                var movidas = columnas.Where(c => c.DisplayIndex != orden.IndexOf(c)).ToList();
+                if (movidas.Count == 1)
+                {
+                    var movida = movidas[0];
+                    var destino = Math.Min(movida.DisplayIndex, orden.Count - 1);
+                    orden.Remove(movida);
+                    orden.Insert(destino, movida);
+                    for (var i = 0; i < orden.Count; i++)
+                        campoIndice.SetValue(orden[i], i);
+                    return;
+                }
+            }
+            orden = columnas.OrderBy(c => c.DisplayIndex).ToList();
+        }
+
+        /// <summary>Mono gives RowPostPaint the row's own style, without the grid's font.</summary>
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            if (e.InheritedRowStyle.Font == null)
+            {
+                var estilo = new DataGridViewCellStyle(e.InheritedRowStyle) { Font = DefaultCellStyle.Font ?? Font };
+                e = new DataGridViewRowPostPaintEventArgs(this, e.Graphics, e.ClipBounds, e.RowBounds, e.RowIndex, e.State,
+                    e.ErrorText, estilo, e.IsFirstDisplayedRow, e.IsLastVisibleRow);
+            }
+            base.OnRowPostPaint(e);
+        }
+
+        #endregion
+    }
+
+    public class KryptonDataGridViewNumericUpDownColumn : DataGridViewColumn
+    {
+        public KryptonDataGridViewNumericUpDownColumn() : base(new CeldaNumerica()) { }
+
+        public int DecimalPlaces { get; set; }
+        public decimal Increment { get; set; } = 1;
+        public decimal Maximum { get; set; } = 100;
+        public decimal Minimum { get; set; }
+        public bool ThousandsSeparator { get; set; }
+
+        public override object Clone()
+        {
+            var copia = (KryptonDataGridViewNumericUpDownColumn)base.Clone();
+            copia.DecimalPlaces = DecimalPlaces;
+            copia.Increment = Increment;
+            copia.Maximum = Maximum;
+            copia.Minimum = Minimum;
+            copia.ThousandsSeparator = ThousandsSeparator;
+            return copia;
+        }
+
+        private class CeldaNumerica : DataGridViewTextBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                var columna = OwningColumn as KryptonDataGridViewNumericUpDownColumn;
+                if (columna != null && string.IsNullOrEmpty(cellStyle.Format) && value != null && value != DBNull.Value
+                    && decimal.TryParse(Convert.ToString(value), out var numero))
+                    return numero.ToString((columna.ThousandsSeparator ? "N" : "F") + columna.DecimalPlaces);
+                return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+        }
+    }
+
+    public class KryptonDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn
+    {
+    }
+
+    public class KryptonDataGridViewDateTimePickerColumn : DataGridViewColumn
+    {
+        public KryptonDataGridViewDateTimePickerColumn() : base(new CeldaFecha()) { }
+
+        public DateTimePickerFormat Format { get; set; } = DateTimePickerFormat.Long;
+        public string CustomFormat { get; set; } = "";
+        public bool Checked { get; set; }
+        public DateTime CalendarTodayDate { get; set; } = DateTime.Today;
+
+        public override object Clone()
+        {
+            var copia = (KryptonDataGridViewDateTimePickerColumn)base.Clone();
+            copia.Format = Format;
+            copia.CustomFormat = CustomFormat;
+            copia.Checked = Checked;
+            copia.CalendarTodayDate = CalendarTodayDate;
+            return copia;
+        }
+
+        private class CeldaFecha : DataGridViewTextBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                var columna = OwningColumn as KryptonDataGridViewDateTimePickerColumn;
+                if (columna != null && string.IsNullOrEmpty(cellStyle.Format) && value is DateTime fecha)
+                {
+                    switch (columna.Format)
+                    {
+                        case DateTimePickerFormat.Short: return fecha.ToString("d");
+                        case DateTimePickerFormat.Time: return fecha.ToString("T");
+                        case DateTimePickerFormat.Custom: return fecha.ToString(columna.CustomFormat);
+                        default: return fecha.ToString("D");
+                    }
+                }
+                return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+        }
+    }
+}

@@ -1,0 +1,106 @@
+// Sustituto de Microsoft.Reporting.WinForms.ReportViewer: muestra los parámetros del LocalReport y una grilla
+// por cada origen de datos; imprime esas mismas líneas y exporta con LocalReport.Render.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Microsoft.Reporting.WinForms
+{
+    public class ReportViewer : UserControl
+    {
+        private readonly TextBox txtParametros = new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Top, ScrollBars = ScrollBars.Vertical };
+        private readonly TabControl tabOrigenes = new TabControl { Dock = DockStyle.Fill };
+
+        public ReportViewer()
+        {
+            Controls.Add(tabOrigenes);
+            Controls.Add(txtParametros);
+        }
+
+        public ProcessingMode ProcessingMode { get; set; }
+
+        public LocalReport LocalReport { get; } = new LocalReport();
+
+        public ServerReport ServerReport { get; } = new ServerReport();
+
+        public ReportViewerStatus CurrentStatus { get; } = new ReportViewerStatus();
+
+        public void RefreshReport()
+        {
+            List<string> lineas = new List<string> { LocalReport.Titulo };
+            lineas.AddRange(LocalReport.TextoParametros());
+            txtParametros.Lines = lineas.ToArray();
+            txtParametros.Height = Math.Min(lineas.Count, 8) * (Font.Height + 2) + 8;
+            tabOrigenes.TabPages.Clear();
+            foreach (ReportDataSource fuente in LocalReport.DataSources)
+            {
+                DataGridView grilla = new DataGridView
+                {
+                    Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                    AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells, DataSource = LocalReport.ATabla(fuente.Value)
+                };
+                TabPage pagina = new TabPage(fuente.Name);
+                pagina.Controls.Add(grilla);
+                tabOrigenes.TabPages.Add(pagina);
+            }
+            CurrentStatus.CanPrint = true;
+        }
+
+        public DialogResult PrintDialog()
+        {
+            List<string> lineas = Lineas();
+            int siguiente = 0;
+            using (PrintDocument documento = new PrintDocument { DocumentName = LocalReport.Titulo })
+            using (System.Windows.Forms.PrintDialog dialogo = new System.Windows.Forms.PrintDialog { Document = documento, UseEXDialog = true })
+            using (Font letra = new Font(FontFamily.GenericMonospace, 8))
+            {
+                documento.PrintPage += (s, e) =>
+                {
+                    float y = e.MarginBounds.Top;
+                    while (siguiente < lineas.Count && y + letra.Height <= e.MarginBounds.Bottom)
+                    {
+                        e.Graphics.DrawString(lineas[siguiente++], letra, Brushes.Black, e.MarginBounds.Left, y);
+                        y += letra.Height;
+                    }
+                    e.HasMorePages = siguiente < lineas.Count;
+                };
+                DialogResult resultado = dialogo.ShowDialog(this);
+                if (resultado == DialogResult.OK) documento.Print();
+                return resultado;
+            }
+        }
+
+        public DialogResult ExportDialog(RenderingExtension extension)
+        {
+            using (SaveFileDialog dialogo = new SaveFileDialog
+            {
+                Filter = string.Format("{0} (*.{1})|*.{1}", extension.LocalizedName, extension.Extension),
+                FileName = LocalReport.Titulo + "." + extension.Extension
+            })
+            {
+                DialogResult resultado = dialogo.ShowDialog(this);
+                if (resultado == DialogResult.OK) File.WriteAllBytes(dialogo.FileName, LocalReport.Render(extension.Name));
+                return resultado;
+            }
+        }
+
+        private List<string> Lineas()
+        {
+            List<string> lineas = new List<string>(txtParametros.Lines);
+            foreach (ReportDataSource fuente in LocalReport.DataSources)
+            {
+                DataTable tabla = LocalReport.ATabla(fuente.Value);
+                lineas.Add("");
+                lineas.Add(fuente.Name);
+                lineas.Add(string.Join(" | ", tabla.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+                foreach (DataRow fila in tabla.Rows) lineas.Add(string.Join(" | ", fila.ItemArray.Select(LocalReport.Texto)));
+            }
+            return lineas;
+        }
+    }
+}
