@@ -12,6 +12,7 @@ if [ ! -f "$exe" ] || [ -n "$(find . -path ./stubs/db/data -prune -o -path '*/ob
 fi
 bash stubs/db/start.sh
 bash stubs/servicios/iniciar.sh
+bash stubs/sunat/iniciar.sh
 # Assembly.LoadFile necesita la ruta absoluta de la carpeta del proveedor (providerName "ruta;dll;namespace;clase").
 sed -i "s|providerName=\"[^;\"]*;|providerName=\"$bin;|" "$exe.config"
 unset LC_ALL

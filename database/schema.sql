@@ -801,3 +801,58 @@ SELECT C.IdComprobante AS IdSistema, C.IdEmpresa, C.Documento, C.Cliente, CA.Nom
 FROM v1_cpe_comprobante C
 INNER JOIN ComprobanteArchivo CA ON CA.IdComprobanteArchivo = C.IdArchivoPDF
 WHERE C.Origen = 'VENTA';
+
+-- == Caja (issue 10) ==
+-- frmListaTurnosCajas, Funciones.EnviarCierreTurno, ReporteCierreTurno: one row per active shift.
+-- TotalSoles/TotalDolares = MontoCierre of the shift's SOLES/DOLARES row; FechaCierre is NULL while open.
+CREATE VIEW v1_lista_cajas AS
+SELECT TC.IdTurnoCaja, TC.IdEmpresa, TC.IdLocal, TC.IdUsuario, TC.IdTipoEstado, TC.IdEstacionTrabajo,
+       E.RazonSocial AS Empresa, L.Nombre AS Local, U.Nombre AS Usuario, T.Nombre AS Estado,
+       TC.FechaApertura, NULLIF(TC.FechaCierre, '1900-01-01') AS FechaCierre,
+       COALESCE((SELECT SUM(M.MontoCierre) FROM TurnoCajaMonto M INNER JOIN Tipo TM ON TM.IdTipo = M.IdTipoMoneda
+                 WHERE M.IdTurnoCaja = TC.IdTurnoCaja AND TM.Nombre = 'SOLES'), 0) AS TotalSoles,
+       COALESCE((SELECT SUM(M.MontoCierre) FROM TurnoCajaMonto M INNER JOIN Tipo TM ON TM.IdTipo = M.IdTipoMoneda
+                 WHERE M.IdTurnoCaja = TC.IdTurnoCaja AND TM.Nombre = 'DOLARES'), 0) AS TotalDolares,
+       ET.Nombre AS EstacionTrabajo, TC.Observacion, TC.CorreoEnviado
+FROM TurnoCaja TC
+INNER JOIN Empresa E ON E.IdEmpresa = TC.IdEmpresa
+INNER JOIN Local L ON L.IdLocal = TC.IdLocal
+INNER JOIN Usuario U ON U.IdUsuario = TC.IdUsuario
+INNER JOIN Tipo T ON T.IdTipo = TC.IdTipoEstado
+LEFT JOIN EstacionTrabajo ET ON ET.IdEstacionTrabajo = TC.IdEstacionTrabajo
+WHERE TC.EstadoRegistro = 'A';
+
+-- Funciones.InformacionCierreCaja (exec p1_informacion_cierre_caja 'IdTurnoCaja','IdTipoMoneda'): the cash count
+-- of one shift and currency. Ventas = active sales of the shift; cobros = their payments of the shift by
+-- medium; MontoCierreCalculado = apertura + cobros en efectivo - gastos; MontoCierre = the stored closing amount.
+DELIMITER $$
+CREATE PROCEDURE p1_informacion_cierre_caja(IN pIdTurnoCaja VARCHAR(20), IN pIdTipoMoneda VARCHAR(20))
+BEGIN
+  SELECT X.Moneda, X.MontoApertura, X.Ventas, X.CobrosEfectivo, X.CobrosOtrosMedios, X.Gastos,
+         X.MontoApertura + X.CobrosEfectivo - X.Gastos AS MontoCierreCalculado, X.MontoCierre
+  FROM (
+    SELECT MO.Nombre AS Moneda,
+      COALESCE((SELECT SUM(M.MontoApertura) FROM TurnoCajaMonto M WHERE M.IdTurnoCaja = pIdTurnoCaja AND M.IdTipoMoneda = pIdTipoMoneda), 0) AS MontoApertura,
+      COALESCE((SELECT SUM(V.MontoTotal) FROM Venta V WHERE V.IdTurnoCaja = pIdTurnoCaja AND V.IdTipoMoneda = pIdTipoMoneda AND V.EstadoRegistro = 'A'), 0) AS Ventas,
+      COALESCE((SELECT SUM(P.Importe) FROM VentaPago P INNER JOIN Venta V ON V.IdVenta = P.IdVenta INNER JOIN Tipo MP ON MP.IdTipo = P.IdTipoMedioPago
+                WHERE P.IdTurnoCaja = pIdTurnoCaja AND V.IdTipoMoneda = pIdTipoMoneda AND P.EstadoRegistro = 'A' AND V.EstadoRegistro = 'A' AND MP.Nombre = 'EFECTIVO'), 0) AS CobrosEfectivo,
+      COALESCE((SELECT SUM(P.Importe) FROM VentaPago P INNER JOIN Venta V ON V.IdVenta = P.IdVenta INNER JOIN Tipo MP ON MP.IdTipo = P.IdTipoMedioPago
+                WHERE P.IdTurnoCaja = pIdTurnoCaja AND V.IdTipoMoneda = pIdTipoMoneda AND P.EstadoRegistro = 'A' AND V.EstadoRegistro = 'A' AND MP.Nombre <> 'EFECTIVO'), 0) AS CobrosOtrosMedios,
+      COALESCE((SELECT SUM(G.Monto) FROM Gasto G WHERE G.IdTurnoCaja = pIdTurnoCaja AND G.IdTipoMoneda = pIdTipoMoneda AND G.EstadoRegistro = 'A'), 0) AS Gastos,
+      COALESCE((SELECT SUM(M.MontoCierre) FROM TurnoCajaMonto M WHERE M.IdTurnoCaja = pIdTurnoCaja AND M.IdTipoMoneda = pIdTipoMoneda), 0) AS MontoCierre
+    FROM Tipo MO WHERE MO.IdTipo = pIdTipoMoneda
+  ) X;
+END$$
+DELIMITER ;
+
+-- == Reportes (issue 12) ==
+-- fmrRptClienteVehiculosVisita (ReporteFramework.ClienteVehiculosVisita): visits of a client's vehicles to a branch,
+-- by plate and date (the fields FiltroVehiculoVisita names). No screen of the program writes it.
+CREATE TABLE VehiculoVisita (
+  IdVehiculoVisita VARCHAR(20) NOT NULL PRIMARY KEY,
+  IdEmpresa VARCHAR(20), IdLocal VARCHAR(20), IdPersonaCliente VARCHAR(20), Placa VARCHAR(20), FechaVisita DATETIME,
+  Observacion VARCHAR(500),
+  EstadoRegistro CHAR(1) DEFAULT 'A', EstadoSincronizacion CHAR(1) DEFAULT 'N',
+  UsuarioCreacion VARCHAR(20), FechaCreacion DATETIME, UsuarioModificacion VARCHAR(20), FechaModificacion DATETIME,
+  KEY (IdPersonaCliente, FechaVisita)
+);

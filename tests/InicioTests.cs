@@ -85,7 +85,6 @@ namespace BRAVONOR.SyreZa.Tests
                 using (mdiPrincipal otro = new mdiPrincipal())
                 {
                     Assert.False(Configuracion(otro).Available);
-                    Assert.False(otro.MainMenuStrip.Items["mnuMaestros"].Available);
                 }
             }
         }

@@ -5,6 +5,7 @@ cd "$(dirname "$0")/.."
 dotnet build SyreZa.sln -nologo -v q
 bash stubs/db/start.sh   # the SQL Server stand-in (MariaDB); tests reset its database
 bash stubs/servicios/iniciar.sh   # stand-ins of the outside services (SBS exchange rate, RUC, SMTP, printer)
+bash stubs/sunat/iniciar.sh   # SUNAT web services stand-in (port 18083)
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
 set +e
 MONO_IOMAP=all LANG=es_PE.UTF-8 xvfb-run -a mono "$runner" tests/bin/Debug/BRAVONOR.SyreZa.Tests.dll -noshadow -xml tests/bin/resultados.xml "$@"

@@ -1,7 +1,7 @@
 // Stand-in for ComponentFactory.Krypton.Toolkit (Krypton toolkit): KryptonDataGridView on DataGridView
 // and its numeric, check box and date columns on the WinForms column types. The numeric and date
 // columns show their values with the decimals and date format they are given. Under Mono the grid
-// also mends two gaps of Mono's DataGridView (see the "Mono" region).
+// also mends three gaps of Mono's DataGridView (see the "Mono" region).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -107,6 +107,14 @@ namespace ComponentFactory.Krypton.Toolkit
             base.OnRowPostPaint(e);
         }
 
+        /// <summary>Mono never raises CellContentDoubleClick: a double click on a cell raises it too.</summary>
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (Type.GetType("Mono.Runtime") != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                OnCellContentDoubleClick(e);
+        }
+
         #endregion
     }
 
@@ -133,6 +141,14 @@ namespace ComponentFactory.Krypton.Toolkit
 
         private class CeldaNumerica : DataGridViewTextBoxCell
         {
+            /// <summary>An edited number is kept as decimal (Mono would parse it with the converter of the old value, e.g. Int32, and refuse "3.50").</summary>
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return decimal.TryParse(Convert.ToString(formattedValue), out var numero) ? numero
+                    : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
             protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
                 TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
             {

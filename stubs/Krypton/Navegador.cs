@@ -128,7 +128,6 @@ namespace ComponentFactory.Krypton.Navigator
             barra.Visible = modo != NavigatorMode.Panel && (Pages.Count > 1 || modo == NavigatorMode.BarCheckButtonGroupOutside
                 || modo == NavigatorMode.HeaderBarCheckButtonGroupOnly || modo == NavigatorMode.OutlookFull || modo == 0);
             barra.Dock = modo == NavigatorMode.OutlookFull ? DockStyle.Bottom : DockStyle.Top;
-            cuerpo.Visible = modo != NavigatorMode.HeaderBarCheckButtonGroupOnly;
             for (var i = 0; i < Pages.Count; i++)
                 Pages[i].Visible = i == selectedIndex;
             for (var i = 0; i < barra.Controls.Count; i++)

@@ -95,26 +95,19 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
 
         protected override void Eliminar()
         {
-            var idTurnoCaja = dtgGastos.ValorColumna("IdTurnoCaja");
-
-            // Active sales and expenses in any state both count as uses of the shift.
-            string sql = string.Format("SELECT IdVenta FROM Venta WHERE IdTurnoCaja='{0}' AND EstadoRegistro='A' UNION ALL SELECT IdGasto FROM Gasto WHERE IdTurnoCaja='{0}'", TextoSql(idTurnoCaja));
-
-            // A closed shift is rejected before the database is queried.
-            if (dtgGastos.ValorColumna("Estado") == "CERRADO") { BRAVONORKryptonMessageBox.MensajeAdvertencia("Turno esta cerrado, no se puede anular."); return; }
-
-            var dtUsos = bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql);
-            // Any single use blocks the cancellation.
-            if (dtUsos.Rows.Count > 0) { BRAVONORKryptonMessageBox.MensajeAdvertencia("Turno tiene movimientos registrados, no se puede anular."); return; }
-
+            // Anula el gasto seleccionado; el de un turno ya cerrado no se toca.
+            if (!dtgGastos.ExisteFilaSeleccionada()) return;
+            Gastos gastos = new Gastos();
+            gastos.Buscar(new FiltroGasto { IdGasto = dtgGastos.ValorColumna("IdGasto") });
             TurnosCajas turnos = new TurnosCajas();
-            turnos.Buscar(new FiltroTurnoCaja { IdTurnoCaja = idTurnoCaja });
+            turnos.Buscar(new FiltroTurnoCaja { IdTurnoCaja = gastos[0].IdTurnoCaja });
 
-            if (BRAVONORKryptonMessageBox.Pregunta(string.Format("Desea Anular la Caja de {0} con fecha apertura {1}", dtgGastos.ValorColumna("Usuario"), dtgGastos.ValorColumna("FechaApertura"))))
+            if (turnos.Count > 0 && turnos[0].IdTipoEstado == Funciones.ObtenerTipo("ESTADO_TURNO", "CERRADO").IdTipo) { BRAVONORKryptonMessageBox.MensajeAdvertencia("Turno esta cerrado, no se puede anular."); return; }
+
+            if (BRAVONORKryptonMessageBox.Pregunta(string.Format("Desea Anular el gasto de {0} con fecha {1}", dtgGastos.ValorColumna("TipoGasto"), dtgGastos.ValorColumna("Fecha"))))
             {
-                // The first shift returned by the search is the one removed.
-                var turno = turnos[0];
-                turno.Eliminar();
+                gastos[0].Eliminar();
+                Buscar();
             }
         }
 

@@ -40,12 +40,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
             cboEstado.DisplayMember = "Nombre";
 
             khdTitulo.Visible = false;
-            MostrarLabelNuevo(false);
             MostrarLabelGuardar(false);
-            MostrarLabelEditar(false);
-            MostrarLabelEliminar(false);
             MostrarLabelImportar(false);
-            MostrarLabelImprimir(false);
             EstableceTitulo("");
         }
 
@@ -155,7 +151,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
             printer.PageNumberInHeader = false;
             printer.PorportionalColumns = false;
             printer.HeaderCellAlignment = System.Drawing.StringAlignment.Near;
-            printer.Footer = Configuracion.NombreAplicacion;
+            printer.Footer = Control.Winforms.Configuracion.NombreAplicacion;
             printer.FooterSpacing = 15;
             printer.PrintDataGridView(dtgCajasTurnos);
         }

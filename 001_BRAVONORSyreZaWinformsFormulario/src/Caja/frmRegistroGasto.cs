@@ -87,6 +87,11 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
         }
         protected override void Guardar()
         {
+            if (string.IsNullOrWhiteSpace(Variables.turnoCajaActiva.IdTurnoCaja) || Variables.turnoCajaActiva.IdTipoEstado == Funciones.ObtenerTipo("ESTADO_TURNO", "CERRADO").IdTipo)
+            {
+                BRAVONORKryptonMessageBox.MensajeAdvertencia("No existe caja aperturada.\nDebe aperturar caja para registrar gastos.");
+                return;
+            }
             // The entity is filled before the confirmation, so declining still leaves these values
             // on gasto.
             gasto.IdEmpresa = Variables.empresaConectada.IdEmpresa;
@@ -121,6 +126,15 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
             {
                 BRAVONORKryptonMessageBox.Error(ex);
             }
+        }
+        protected override void Nuevo()
+        {
+            gasto = new Gasto();
+            personal = new Persona();
+            txtPersonsaResponsable.Text = string.Empty;
+            txtDocumento.Text = string.Empty;
+            nudMonto.Value = 0;
+            txtObservacion.Text = string.Empty;
         }
         private void btnLimpiarPersonal_Click(object sender, EventArgs e)
         {

@@ -57,7 +57,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
             "FROM v1_compras_por_pagar WHERE IdEmpresa='{0}' AND IdTipoFormaPago='{1}' {2} {3} {4} {5} {6} {7} {8}" +
             "ORDER BY FechaVencimiento,Comprobante,Numero";
             comando = string.Format(comando
-                , Comun.Variables.empresaConectada.IdEmpresa
+                , Variables.empresaConectada.IdEmpresa
                 , cboFormaPago.Valor
                 , !string.IsNullOrWhiteSpace(cboTipoComprobante.Valor) ? string.Format(" AND IdTipoComprobante='{0}'", cboTipoComprobante.Valor) : string.Empty
                 , !string.IsNullOrWhiteSpace(txtSerie.Texto) ? string.Format(" AND Serie LIKE '%{0}%'", txtSerie.Texto.Replace("'", "''")) : string.Empty
@@ -88,7 +88,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
                 Personas Proveedores = new Personas();
                 Proveedores.Buscar(new FiltroPersona
                 {
-                    IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa,
+                    IdEmpresa = Variables.empresaConectada.IdEmpresa,
                     Nombre = txtProveedor.Texto,
                     ApellidoPaterno = txtProveedor.Texto,
                     ApellidoMaterno = txtProveedor.Texto,

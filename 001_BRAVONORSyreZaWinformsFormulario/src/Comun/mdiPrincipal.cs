@@ -2,6 +2,8 @@ using BRAVONOR.DataBase;
 using BRAVONOR.DataBase.Common;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Winforms.Comun;
+using BRAVONOR.SyreZa.Winforms.Formularios.Reportes;
+using BRAVONOR.SyreZa.Winforms.Formularios.Caja;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -34,14 +36,47 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
             // pantalla: una linea Agregar<frmX>(grupo, "mnuX", "Texto") y su fila en Menu y PerfilMenu.
             ToolStripMenuItem maestros = Grupo("mnuMaestros", "Maestros");
             Grupo("mnuAlmacen", "Almacén");
-            Grupo("mnuCompras", "Compras");
+            ToolStripMenuItem compras = Grupo("mnuCompras", "Compras");
             Grupo("mnuVentas", "Ventas");
-            Grupo("mnuCaja", "Caja");
-            Grupo("mnuFacturacionElectronica", "Facturación Electrónica");
-            Grupo("mnuReportes", "Reportes");
+            ToolStripMenuItem caja = Grupo("mnuCaja", "Caja");
+            ToolStripMenuItem facturacion = Grupo("mnuFacturacionElectronica", "Facturación Electrónica");
+            ToolStripMenuItem reportes = Grupo("mnuReportes", "Reportes");
             Grupo("mnuUtiles", "Útiles");
 
             Agregar<frmConfiguracion>(maestros, "mnuConfiguracion", "Configuración");
+            Agregar<Maestros.frmMantenimientoClase>(maestros, "mnuClases", "Clases");
+            Agregar<Maestros.frmMantenimientoFamilia>(maestros, "mnuFamilias", "Familias");
+            Agregar<Maestros.frmMantenimientoCategoria>(maestros, "mnuCategorias", "Categorías");
+            Agregar<Maestros.frmMantenimientoClasificacionArticulos>(maestros, "mnuClasificacionArticulos", "Clasificación de Artículos");
+            Agregar<Maestros.frmMantenimientoMarca>(maestros, "mnuMarcas", "Marcas");
+            Agregar<Maestros.frmMantenimientoArticulo>(maestros, "mnuArticulos", "Artículos");
+            Agregar<Maestros.frmRegistroArticulosMasivo>(maestros, "mnuArticulosMasivo", "Registro Masivo de Artículos");
+            Agregar<Maestros.frmMantenimientoListaPrecio>(maestros, "mnuListaPrecios", "Lista de Precios");
+            Agregar<Compras.frmListaComprasPorPagar>(compras, "mnuComprasPorPagar", "Compras por Pagar");
+            Agregar<FacturacionElectronica.frmEstadoCPE>(facturacion, "mnuEstadoCPE", "Estado CPE");
+            Agregar<FacturacionElectronica.frmGenerarResumenDiario>(facturacion, "mnuGenerarResumenDiario", "Generar Resumen Diario");
+            Agregar<FacturacionElectronica.frmResumenesDiarios>(facturacion, "mnuResumenesDiarios", "Resúmenes Diarios");
+            Agregar<FacturacionElectronica.frmComunicadosBaja>(facturacion, "mnuComunicadosBaja", "Comunicados de Baja");
+            Agregar<FacturacionElectronica.frmValidarCPE>(facturacion, "mnuValidarCPE", "Validar CPE");
+
+            Agregar<frmListaTurnosCajas>(caja, "mnuTurnosCaja", "Turnos de caja");
+            Agregar<frmListaGastos>(caja, "mnuGastos", "Gastos");
+            Agregar<frmAperturaCierreCaja>(caja, "mnuAperturaCierreCaja", "Apertura/Cierre de caja");
+            Agregar<frmListaTurnosCajas>((ToolStripMenuItem)mnuPrincipal.Items["mnuReportes"], "mnuRptCierreTurno", "Cierre de turno", f => f.EsReporte());
+
+            Agregar<frmRptVentas>(reportes, "mnuRptVentas", "Ventas");
+            Agregar<frmRptVentasProductos>(reportes, "mnuRptVentasProductos", "Ventas por Producto");
+            Agregar<frmRptRankingProductos>(reportes, "mnuRptRankingProductos", "Ranking de Productos");
+            Agregar<frmVentasMensualDiarias>(reportes, "mnuRptVentasMensualDiarias", "Ventas Mensuales por Día");
+            Agregar<frmVentasSunat>(reportes, "mnuRptVentasSunat", "Registro de Ventas SUNAT");
+            Agregar<frmRptCompras>(reportes, "mnuRptCompras", "Compras");
+            Agregar<frmRptComprasPagos>(reportes, "mnuRptComprasPagos", "Pagos de Compras");
+            Agregar<frmRptEntradasComprasProductos>(reportes, "mnuRptEntradasComprasProductos", "Entradas y Compras por Producto");
+            Agregar<frmRptSalidasVentasProductos>(reportes, "mnuRptSalidasVentasProductos", "Salidas y Ventas por Producto");
+            Agregar<frmRptKardexMensual>(reportes, "mnuRptKardexMensual", "Kardex Mensual");
+            Agregar<frmRptInventarioValorizado>(reportes, "mnuRptInventarioValorizado", "Inventario Valorizado");
+            Agregar<frmRptListaPrecioV1>(reportes, "mnuRptListaPrecio", "Lista de Precios");
+            Agregar<fmrRptClienteVehiculosVisita>(reportes, "mnuRptClienteVehiculosVisita", "Visitas de Vehículos por Cliente");
 
             AplicarPerfil(mnuPrincipal.Items);
             FormClosed += (s, e) => Application.Exit();
@@ -54,13 +89,14 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
             return grupo;
         }
 
-        private void Agregar<T>(ToolStripMenuItem grupo, string nombre, string texto) where T : Form, new()
+        private void Agregar<T>(ToolStripMenuItem grupo, string nombre, string texto, Action<T> preparar = null) where T : Form, new()
         {
             ToolStripMenuItem opcion = new ToolStripMenuItem(texto) { Name = nombre };
             opcion.Click += (s, e) =>
             {
                 if (Funciones.ExisteFormulario(typeof(T).Name)) return;
                 T formulario = new T();
+                preparar?.Invoke(formulario);
                 formulario.MdiParent = this;
                 formulario.Show();
             };

@@ -209,11 +209,11 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
                         }
                         if (dtgListaComprobantes.ValorColumna("Tipo") == "NOTA CREDITO")
                         {
-                            string obtenerDatos = string.Format(@"SELECT I.DireccionRed,I.Marca,I.NumeroSerie FROM Venta V INNER JOIN LocalComprobante LC ON LC.IdLocal = V.IdLocal AND LC.IdTipoComprobante = V.IdTipoComprobante INNER JOIN Impresora I ON I.IdImpresora = LC.IdImpresora WHERE V.IdVenta = '{0}'",
-                                TextoSql(dtgListaComprobantes.ValorColumna("IdVenta")));
+                            string obtenerDatos = string.Format(@"SELECT I.DireccionRed,I.Marca,I.NumeroSerie FROM NotaCreditoCliente V INNER JOIN LocalComprobante LC ON LC.IdLocal = V.IdLocal AND LC.IdTipoComprobante = V.IdTipoComprobante INNER JOIN Impresora I ON I.IdImpresora = LC.IdImpresora WHERE V.IdNotaCreditoCliente = '{0}'",
+                                TextoSql(dtgListaComprobantes.ValorColumna("IdComprobante")));
                             var tablaTicket = BRAVONOR.DataBase.bravonorDbConnections.DefaultConnection.ObtenerDataTable(obtenerDatos);
 
-                            fe.GenerarNotaCreditoCPE(dtgListaComprobantes.ValorColumna("IdVenta"), tablaTicket.Rows[0]["DireccionRed"].ToString(), tablaTicket.Rows[0]["Marca"].ToString(), tablaTicket.Rows[0]["NumeroSerie"].ToString());
+                            fe.GenerarNotaCreditoCPE(dtgListaComprobantes.ValorColumna("IdComprobante"), tablaTicket.Rows[0]["DireccionRed"].ToString(), tablaTicket.Rows[0]["Marca"].ToString(), tablaTicket.Rows[0]["NumeroSerie"].ToString());
 
                         }
 

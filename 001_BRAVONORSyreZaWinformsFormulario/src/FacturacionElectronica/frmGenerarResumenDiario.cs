@@ -128,7 +128,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
                 {
                     if (BRAVONORKryptonMessageBox.Pregunta(string.Format("Desea generar resumen diario de fecha {0} del local {1}", dtpFecha.Value.ToString("dd/MM/yyyy"), cboLocal.Text), "", MessageBoxDefaultButton.Button1))
                     {
-                        Comun.FacturacionElectronica fe = new Comun.FacturacionElectronica();
+                        Winforms.Comun.FacturacionElectronica fe = new Winforms.Comun.FacturacionElectronica();
                         // The summary is generated first, and its response code is the id passed
                         // to the send. The send never runs if generation throws.
                         string id = fe.GenerarXMLResumenDiario(cboLocal.Valor, dtpFecha.Value.ToString("yyyy-MM-dd"), cboTipoComprobante.Valor, ids.ToArray()).CodigoRespuesta;

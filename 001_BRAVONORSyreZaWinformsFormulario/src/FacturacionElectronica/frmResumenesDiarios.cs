@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
 using BRAVONOR.DataBase;
-using BRAVONOR.Entity.Common;
 using BRAVONOR.SyreZa.Entidades;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.SyreZa.Winforms.Formularios.Comun;
@@ -43,11 +42,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
 
         protected override void Buscar()
         {
-            // Dates are sent in sortable "s" form, so the picker's time of day is part of each
-            // bound. BETWEEN includes both ends, so a summary generated on the end day, later than
-            // the end picker's time, is left out.
+            // Dates are sent in sortable "s" form, from the start day at 00:00 to the day after
+            // the end day at 00:00, so every summary generated on the end day is included.
             string sql = string.Format(@"SELECT RD.IdResumenDiario,RD.IdentificadorResumen,RD.FechaGeneracion,RD.FechaEmision,RD.Ticket,RD.IdComprobanteArchivoXML,RD.IdComprobanteArchivoCDR,RD.EnviadoSunat,RD.CodigoSunat,RD.EstadoAceptacionRechazo,RD.RespuestaSunat FROM ResumenDiario RD WHERE EstadoRegistro='A' AND FechaGeneracion BETWEEN '{0}' AND '{1}'", 
-                                        dtpFechInicio.Value.ToString("s"), dtpFechaFin.Value.ToString("s"));
+                                        dtpFechInicio.Value.Date.ToString("s"), dtpFechaFin.Value.Date.AddDays(1).ToString("s"));
 
             tablaResuemesDiarios = bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql);
             dtgListaComprobantes.DataSource = tablaResuemesDiarios;
@@ -142,7 +140,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
                 if (dtgListaComprobantes.ExisteFilaSeleccionada())
                 {
                     // Only rows whose flag is "N", the check column's FalseValue, may be sent.
-                    if (dtgListaComprobantes.ValorColumna("EnviadoSUnat") == "N")
+                    if (dtgListaComprobantes.ValorColumna("EnviadoSunat") == "N")
                     {
                         BRAVONOR.SyreZa.Winforms.Comun.FacturacionElectronica fe = new BRAVONOR.SyreZa.Winforms.Comun.FacturacionElectronica();
                         fe.EnviarResumenDiario(dtgListaComprobantes.ValorColumna("IdResumenDiario"));

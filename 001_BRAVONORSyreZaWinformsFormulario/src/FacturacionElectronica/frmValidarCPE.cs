@@ -3,7 +3,6 @@ using BRAVONOR.Control.Winforms.Comun;
 using BRAVONOR.DataBase;
 using BRAVONOR.FE.Api;
 using BRAVONOR.FE.Core.Util;
-using BRAVONOR.SyreZa.Dominios;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.Utility;
 using System;

@@ -8,7 +8,6 @@ using sc = BRAVONOR.SyreZa.Entidades;
 using BRAVONOR.SyreZa.Winforms.Formularios.Maestros;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.DataBase;
-using BRAVONOR.Control.Winforms.Extensiones;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.Utility;
 

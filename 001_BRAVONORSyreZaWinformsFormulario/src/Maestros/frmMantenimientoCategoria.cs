@@ -33,7 +33,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             MostrarLabelImportar(false);
             MostrarLabelImprimir(false);
             Familias c = new Familias();
-            c.Buscar(new Entidades.Filtro.FiltroFamilia() { IdEmpresa=Comun.Variables.empresaConectada.IdEmpresa});
+            c.Buscar(new Entidades.Filtro.FiltroFamilia() { IdEmpresa=Winforms.Comun.Variables.empresaConectada.IdEmpresa});
             cboFamilia.LlenarCombo(c.Tabla, "IdFamilia", "Nombre",true);
             this.EstableceTitulo("");
         }
@@ -48,7 +48,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
         protected override void Buscar()
         {
             bsCategorias = new BindingSource();
-            categorias.Buscar(new Entidades.Filtro.FiltroCategoria {IdEmpresa= Comun.Variables.empresaConectada.IdEmpresa, Nombre = txtNombre.Texto, IdFamilia=cboFamilia.Valor });
+            categorias.Buscar(new Entidades.Filtro.FiltroCategoria {IdEmpresa= Winforms.Comun.Variables.empresaConectada.IdEmpresa, Nombre = txtNombre.Texto, IdFamilia=cboFamilia.Valor });
             // The count appears beside the list's "Cantidad:" heading.
             hgrLista.ValuesSecondary.Description = categorias.Count.ToString();
             bsCategorias.DataSource = categorias;

@@ -5,8 +5,6 @@ using BRAVONOR.Control.Winforms.FormulariosKrypton;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;
-using BRAVONOR.SyreZa.Winforms.Dao;
-using BRAVONOR.SyreZa.Winforms.Formularios.Utilitarios;
 using BRAVONOR.Utility;
 using Syncfusion.Windows.Forms.Tools;
 using System;
@@ -230,7 +228,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             // Only categories of the connected company are loaded.
             objCategoria.Buscar(new FiltroCategoria()
             {
-                IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa
+                IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa
             });
             //ForEach de las categorias que nos devolvio la consulta
             foreach (Categoria objCat in objCategoria)

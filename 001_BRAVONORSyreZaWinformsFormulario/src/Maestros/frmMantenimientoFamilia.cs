@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
-using BRAVONOR.Entity.Common.Interface;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;

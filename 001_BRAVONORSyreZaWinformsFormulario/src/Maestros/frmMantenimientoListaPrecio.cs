@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using static BRAVONOR.SyreZa.Entidades.Entidad;
+using BRAVONOR.SyreZa.Entidades.Entidad;
 
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros

@@ -391,7 +391,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             code128.CodeType = iTextSharp.text.pdf.Barcode.CODE128;
             code128.Code = txtCodigoInterno.Text.Trim();
             code128.BarHeight = 60;
-            Image imagenCodBarra = code128.CreateDrawingImage(Color.Black, Color.White);
+            Image imagenCodBarra = Image.FromStream(code128.CreateDrawingImage(Color.Black, Color.White).Encode(SkiaSharp.SKEncodedImageFormat.Png, 100).AsStream());
             size = new SizeF(imagenCodBarra.Width, imagenCodBarra.Height);
             point1 = new PointF((bm.Width - size.Width) / 2, 25);
             lienzo.DrawImage(imagenCodBarra, point1);

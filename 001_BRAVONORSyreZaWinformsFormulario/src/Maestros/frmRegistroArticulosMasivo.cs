@@ -186,7 +186,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                         rptTipos.Buscar(new FiltroTipo() { Nombre = item["UnidadMedida"].ToString(), Grupo = "UNIDAD_MEDIDA" });
                         if (rptTipos.Count == 0)
                         {
-                            var objTipo = new Tipo() { Nombre = item["UnidadMedida"].ToString(), Abreviatura = item["UnidadMedida"].ToString().Length <= 10 ? item["UnidadMedida"].ToString() : item["UnidadMedida"].ToString().Substring(0, 10) };
+                            var objTipo = new Tipo() { Grupo = "UNIDAD_MEDIDA", Nombre = item["UnidadMedida"].ToString(), Abreviatura = item["UnidadMedida"].ToString().Length <= 10 ? item["UnidadMedida"].ToString() : item["UnidadMedida"].ToString().Substring(0, 10) };
                             objTipo.Guardar(); item["IdTipoUnidadMedida"] = objTipo.IdTipo;
                         }
                         else
@@ -218,7 +218,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                                 PrecioCompra = Convert.ToDecimal(item["PrecioCompra"].ToString()),
                                 ManejaLote = item["ManejaLote"].ToString(),
                                 ManejaVencimiento = item["ManejaVencimiento"].ToString(),
-                                Activo = item["Activo"].ToString(),
+                                // The sheet has no Activo column: a bulk-created article is active.
+                                Activo = "S",
                                 CodigoProductoSUNAT = item["CodigoProductoSUNAT"].ToString()
                             };
                             objArticulo.Precios = new ArticuloPrecios();

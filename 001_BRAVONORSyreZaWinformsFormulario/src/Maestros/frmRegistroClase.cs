@@ -57,7 +57,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros {
         protected override void Guardar() {
             if (!DatosValidos())
                 return;
-            clase.IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa;
+            clase.IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa;
             clase.Nombre = txtNombre.Texto;
             clase.Abreviatura = txtAbreviatura.Texto;
             clase.Descripcion = txtDescripcion.Texto;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;
-using BRAVONOR.SyreZa.Winforms.Reporte;
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 {

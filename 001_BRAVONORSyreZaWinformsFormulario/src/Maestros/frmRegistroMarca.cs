@@ -70,7 +70,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             if (!DatosValidos()) { return;}
             // The company is taken from the signed-in session on every save, not from the loaded
             // record.
-            marca.IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa;
+            marca.IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa;
             marca.Nombre = txtNombre.Texto;
             marca.Abreviatura = txtAbreviatura.Texto;
             marca.Descripcion = txtDescripcion.Texto;

@@ -4,7 +4,6 @@ using BRAVONOR.SyreZa.Winforms.Comun;
 using ComponentFactory.Krypton.Toolkit;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
-using BRAVONOR.SyreZa.Controles.Controles;
 using BRAVONOR.SyreZa.Reportes;
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Reportes

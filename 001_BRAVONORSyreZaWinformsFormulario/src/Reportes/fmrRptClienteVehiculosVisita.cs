@@ -7,7 +7,6 @@ using ComponentFactory.Krypton.Toolkit;
 using Microsoft.Reporting.WinForms;
 
 using BRAVONOR.SyreZa.Reportes;
-using BRAVONOR.SyreZa.Reportes.Reportes;
 using BRAVONOR.SyreZa.Winforms.Formularios.Busquedas;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;

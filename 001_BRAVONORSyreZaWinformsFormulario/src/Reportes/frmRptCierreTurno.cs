@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.Utility;
 using Microsoft.Reporting.WinForms;
-using BRAVONOR.SyreZa.Winforms.Herramientas;
 using ComponentFactory.Krypton.Toolkit;
 using BRAVONOR.SyreZa.Reportes;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using BRAVONOR.Control.Winforms.Formularios;
-using BRAVONOR.SyreZa.Entidades.Instrucciones;
 using BRAVONOR.SyreZa.Reportes;
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Reportes
@@ -31,7 +30,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Reportes
         {
             // Lists the stores of the connected company, with IdLocal as the value behind each
             // Nombre shown.
-            cboLocal.LlenarCombo(Comun.Variables.empresaConectada.Locales.Tabla, "IdLocal", "Nombre", true);
+            cboLocal.LlenarCombo(Winforms.Comun.Variables.empresaConectada.Locales.Tabla, "IdLocal", "Nombre", true);
             base.EstableceTitulo("");
         }
 		#endregion
@@ -42,7 +41,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Reportes
             ReporteFramework objReporteFramework = new ReporteFramework();
             // The selected store's value goes into the report together with the connected
             // company's id.
-            Microsoft.Reporting.WinForms.LocalReport rlpReporte = objReporteFramework.ReporteInventarioValorizado(Comun.Variables.empresaConectada.IdEmpresa, cboLocal.Valor, string.Empty);
+            Microsoft.Reporting.WinForms.LocalReport rlpReporte = objReporteFramework.ReporteInventarioValorizado(Winforms.Comun.Variables.empresaConectada.IdEmpresa, cboLocal.Valor, string.Empty);
 
             rpvVisor.ProcessingMode = Microsoft.Reporting.WinForms.ProcessingMode.Local;
             rpvVisor.LocalReport.ReportPath = rlpReporte.ReportPath;

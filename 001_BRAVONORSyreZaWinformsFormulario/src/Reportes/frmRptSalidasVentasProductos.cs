@@ -1,14 +1,9 @@
 using System.Windows.Forms;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
-using BRAVONOR.SyreZa.Winforms.Clases.Método_de_Preselección;
-using BRAVONOR.SyreZa.Winforms.Common;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.SyreZa.Entidades.Filtro;
 using BRAVONOR.SyreZa.Reportes;
-using BRAVONOR.SyreZa.Winforms.Controles;
-using BRAVONOR.SyreZa.Winforms.Mantenimientos;
-using BRAVONOR.SyreZa.Winforms.Publicas;
 using Microsoft.Reporting.WinForms;
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Reportes

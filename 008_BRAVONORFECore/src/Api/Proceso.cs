@@ -317,7 +317,7 @@ namespace BRAVONOR.FE.Api
                 "SELECT Nombre, Archivo FROM ComprobanteArchivo WHERE IdComprobanteArchivo=@p0", Datos.Texto(c["IdArchivoXML"]));
             Empresa empresa = Datos.Emisor(Datos.Texto(c["IdEmpresa"]));
             Enviador enviador = new Enviador();
-            enviador.EnviarSUNATDocumento(Datos.Texto(xml["Nombre"]) + ".zip", (byte[])xml["Archivo"], empresa.Ruc + empresa.UsuarioSOL, empresa.ClaveSOL);
+            SinContexto(() => enviador.EnviarSUNATDocumento(Datos.Texto(xml["Nombre"]) + ".zip", (byte[])xml["Archivo"], empresa.Ruc + empresa.UsuarioSOL, empresa.ClaveSOL));
             enviador.archivo.Documento = Datos.Texto(c["Documento"]);
             return enviador.archivo;
         }
@@ -341,7 +341,7 @@ namespace BRAVONOR.FE.Api
         public RespuestaArchivo ObtenerCDRResumen(string ticket, string usuario, string claveEncriptada, string nombreArchivo)
         {
             Consultor consultor = new Consultor();
-            if (!consultor.ObtenerCDRResumen(ticket, usuario, claveEncriptada, nombreArchivo))
+            if (!SinContexto(() => consultor.ObtenerCDRResumen(ticket, usuario, claveEncriptada, nombreArchivo)))
             {
                 consultor.archivo.CodigoRespuesta = consultor.archivo.CodigoRespuesta ?? "-1";
                 consultor.archivo.MensajeRespuesta = consultor.MensajeError;
@@ -357,7 +357,7 @@ namespace BRAVONOR.FE.Api
 
         public RespuestaArchivo ConsultarValidezCPE(string usuario, string claveEncriptada, string rucEmisor, string tipoCDP, string serieCDP, string numeroCDP, string tipoDocIdReceptor, string numeroDocIdReceptor, string fechaEmision, double importeTotal, string nroAutorizacion)
         {
-            return new Verificador().ConsultarValidezCPE(usuario, claveEncriptada, rucEmisor, tipoCDP, serieCDP, numeroCDP, tipoDocIdReceptor, numeroDocIdReceptor, fechaEmision, importeTotal, nroAutorizacion);
+            return SinContexto(() => new Verificador().ConsultarValidezCPE(usuario, claveEncriptada, rucEmisor, tipoCDP, serieCDP, numeroCDP, tipoDocIdReceptor, numeroDocIdReceptor, fechaEmision, importeTotal, nroAutorizacion));
         }
 
         #endregion
@@ -369,7 +369,7 @@ namespace BRAVONOR.FE.Api
             DataRow r = Datos.Fila(string.Format("No existe el resumen {0}.", id),
                 "SELECT DocumentoEmisor, UsuarioSOL, ClaveSOL, NombreArchivo, ArchivoXML FROM " + vista + " WHERE IdSistema=@p0", id);
             Enviador enviador = new Enviador();
-            enviador.EnviarSUNATResumen(Datos.Texto(r["NombreArchivo"]) + ".zip", (byte[])r["ArchivoXML"], Datos.Texto(r["DocumentoEmisor"]) + Datos.Texto(r["UsuarioSOL"]), Datos.Texto(r["ClaveSOL"]));
+            SinContexto(() => enviador.EnviarSUNATResumen(Datos.Texto(r["NombreArchivo"]) + ".zip", (byte[])r["ArchivoXML"], Datos.Texto(r["DocumentoEmisor"]) + Datos.Texto(r["UsuarioSOL"]), Datos.Texto(r["ClaveSOL"])));
             enviador.archivo.Documento = Datos.Texto(r["NombreArchivo"]);
             return enviador.archivo;
         }
@@ -400,6 +400,18 @@ namespace BRAVONOR.FE.Api
         private static RespuestaArchivo Resumen(string ruc, string identificador, byte[] xml)
         {
             return new RespuestaArchivo { CodigoRespuesta = "0", MensajeRespuesta = string.Empty, NombreArchivo = ruc + "-" + identificador, ExtensionArchivo = "xml", Archivo = xml, Documento = identificador };
+        }
+
+        /// <summary>
+        /// Llamada a un servicio SUNAT sin el SynchronizationContext del hilo: desde un formulario (WinForms)
+        /// el cliente WCF de Mono a veces no recibe la respuesta ya enviada y el formulario queda colgado.
+        /// </summary>
+        private static T SinContexto<T>(Func<T> llamada)
+        {
+            System.Threading.SynchronizationContext contexto = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try { return llamada(); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(contexto); }
         }
 
         private static RespuestaArchivo Error(string mensaje)

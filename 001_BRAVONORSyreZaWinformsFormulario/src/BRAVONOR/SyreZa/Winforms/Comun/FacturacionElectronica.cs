@@ -179,7 +179,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
 
                 string newIdXML = bravonorDbConnections.DefaultConnection.ObtenerDataTable(qImagenXML, qParamsXML, "Q").Rows[0][0].ToString();
 
-                qImagenXML = string.Format("UPDATE dbo.Venta SET IdComprobanteArchivoXML={0},CodigoHash='{1}' WHERE IdVenta='{2}' ", newIdXML, EscaparSql(ra.MensajeRespuesta), EscaparSql(IdNotaCreditoCliente));
+                qImagenXML = string.Format("UPDATE dbo.NotaCreditoCliente SET IdComprobanteArchivoXML={0},CodigoHash='{1}' WHERE IdNotaCreditoCliente='{2}' ", newIdXML, EscaparSql(ra.MensajeRespuesta), EscaparSql(IdNotaCreditoCliente));
                 bravonorDbConnections.DefaultConnection.EjecutarConsulta(qImagenXML);
                 Logger.Info(this.ToString(), string.Format("Se genero XML de comprobante {0}", ra.Documento));
 
@@ -198,7 +198,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                 qParamsXML.Add(new bravonorParametro("@9", bravonorDbConnections.DefaultConnection.FechaHoraServidor.ToString("s")));
 
                 string newId = bravonorDbConnections.DefaultConnection.ObtenerDataTable(qImagenXML, qParamsXML, "Q").Rows[0][0].ToString();
-                qImagenXML = string.Format("UPDATE dbo.Venta SET IdComprobanteArchivoPDF={0} WHERE IdVenta='{1}'", newId, EscaparSql(IdNotaCreditoCliente));
+                qImagenXML = string.Format("UPDATE dbo.NotaCreditoCliente SET IdComprobanteArchivoPDF={0} WHERE IdNotaCreditoCliente='{1}'", newId, EscaparSql(IdNotaCreditoCliente));
                 bravonorDbConnections.DefaultConnection.EjecutarConsulta(qImagenXML);
                 Logger.Info(this.ToString(), string.Format("Se genero PDF de comprobante {0}", ra.Documento));
 
@@ -322,9 +322,8 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                     string newIdResumen = bravonorDbConnections.DefaultConnection.ObtenerDataTable(qry).Rows[0][0].ToString();
 
                     // The detail rows come from the pending-detail view for this company and
-                    // emission date, not from the Comprobantes array, so the stored detail follows
-                    // the view's contents at the moment of insert.
-                    qry = string.Format("INSERT INTO dbo.ResumenDiarioDetalle (IdResumenDiario,IdTipoComprobante,IdComprobante,CodigoSunat,EstadoRegistro,UsuarioCreacion,FechaCreacion,UsuarioModificacion,FechaModificacion)SELECT '{0}','{1}',IdSistema,'','A','1',GETDATE(),1,GETDATE() FROM v1_cpe_resumen_diario_detalle_por_generar WHERE IdEmpresa='{2}' AND CONVERT(VARCHAR(10),Fecha,121)='{3}'", newIdResumen, EscaparSql(TipoComprobante), Variables.empresaConectada.IdEmpresa, EscaparSql(FechaEmision));
+                    // emission date, limited to the chosen type and the Comprobantes the XML holds.
+                    qry = string.Format("INSERT INTO dbo.ResumenDiarioDetalle (IdResumenDiario,IdTipoComprobante,IdComprobante,CodigoSunat,EstadoRegistro,UsuarioCreacion,FechaCreacion,UsuarioModificacion,FechaModificacion)SELECT '{0}','{1}',IdSistema,'','A','1',GETDATE(),1,GETDATE() FROM v1_cpe_resumen_diario_detalle_por_generar WHERE IdEmpresa='{2}' AND CONVERT(VARCHAR(10),Fecha,121)='{3}' AND IdTipoComprobante='{1}' AND IdSistema IN ('{4}')", newIdResumen, EscaparSql(TipoComprobante), Variables.empresaConectada.IdEmpresa, EscaparSql(FechaEmision), string.Join("','", Array.ConvertAll(Comprobantes, EscaparSql)));
                     bravonorDbConnections.DefaultConnection.EjecutarConsulta(qry);
 
                     bravonorDbConnections.DefaultConnection.ConfirmarTransaccion();
@@ -464,8 +463,10 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
 
                     // On success, the stored acceptance file is linked as the CDR, and CodigoSunat
                     // records the "0" code together with the message.
-                    qry = string.Format("UPDATE dbo.Venta SET IdComprobanteArchivoCDR={0},EnviadoSunat='{1}', CodigoSunat='{2}', RespuestaSunat='{3}' WHERE IdVenta='{4}'", newId, "S", EscaparSql(ra.CodigoRespuesta), EscaparSql(ra.MensajeRespuesta), EscaparSql(IdComprobante));
+                    qry = string.Format("UPDATE dbo.Venta SET IdComprobanteArchivoCDR={0},EnviadoSunat='{1}', CodigoSunat='{2}', RespuestaSunat='{3}' WHERE IdVenta='{4}' AND IdTipoComprobante='{5}'", newId, "S", EscaparSql(ra.CodigoRespuesta), EscaparSql(ra.MensajeRespuesta), EscaparSql(IdComprobante), EscaparSql(TipoComprobante));
                     bravonorDbConnections.DefaultConnection.EjecutarConsulta(qry);
+                    // A credit note keeps its result in NotaCreditoCliente (same type and id).
+                    bravonorDbConnections.DefaultConnection.EjecutarConsulta(qry.Replace("dbo.Venta", "dbo.NotaCreditoCliente").Replace("IdVenta=", "IdNotaCreditoCliente="));
                     Logger.Info(this.ToString(), string.Format("Se envio factura {0} a Sunat,respuesta {1}", ra.Documento, ra.MensajeRespuesta));
                 }
                 else
@@ -473,8 +474,9 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                     // On failure EnviadoSunat is set back to 'N' and the code and message are
                     // kept, so the sale can be resent later. Quotes are removed from the message
                     // instead of doubled.
-                    qry = string.Format("UPDATE dbo.Venta SET EnviadoSunat='{0}', CodigoSunat='{1}', RespuestaSunat='{2}' WHERE IdVenta='{3}'", "N", EscaparSql(ra.CodigoRespuesta), ra.MensajeRespuesta.Replace("'", string.Empty), EscaparSql(IdComprobante));
+                    qry = string.Format("UPDATE dbo.Venta SET EnviadoSunat='{0}', CodigoSunat='{1}', RespuestaSunat='{2}' WHERE IdVenta='{3}' AND IdTipoComprobante='{4}'", "N", EscaparSql(ra.CodigoRespuesta), ra.MensajeRespuesta.Replace("'", string.Empty), EscaparSql(IdComprobante), EscaparSql(TipoComprobante));
                     bravonorDbConnections.DefaultConnection.EjecutarConsulta(qry);
+                    bravonorDbConnections.DefaultConnection.EjecutarConsulta(qry.Replace("dbo.Venta", "dbo.NotaCreditoCliente").Replace("IdVenta=", "IdNotaCreditoCliente="));
                     Logger.Info(this.ToString(), string.Format("Se envio factura {0} a Sunat,respuesta {1}", ra.Documento, ra.MensajeRespuesta));
                 }
 

@@ -113,7 +113,8 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
 
         /// <summary>
         /// NumeroCuota 0: toma el siguiente numero de la compra e inserta; si no, actualiza la cuota.
-        /// Despues reemplaza sus pagos. No abre transaccion.
+        /// Despues reemplaza sus pagos. Al actualizar (pago de la cuota) deja en la compra el saldo de sus
+        /// cuotas y su estado de pago. No abre transaccion.
         /// </summary>
         public override void Guardar()
         {
@@ -125,6 +126,8 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
             }
             Consulta.Actualizar(nombreTabla, Parametros(), "IdCompra", "NumeroCuota");
             GuardarPagos();
+            Consulta.Ejecutar("UPDATE Compra SET Saldo=(SELECT COALESCE(SUM(Saldo),0) FROM CompraCronogramaPago WHERE IdCompra=@IdCompra AND EstadoRegistro='A') WHERE IdCompra=@IdCompra", new List<bravonorParametro> { new bravonorParametro("@IdCompra", IdCompra) });
+            Consulta.Ejecutar("UPDATE Compra SET IdTipoEstadoPago=(SELECT IdTipo FROM Tipo WHERE Grupo='ESTADO_PAGO' AND EstadoRegistro='A' AND Nombre=CASE WHEN Compra.Saldo=0 THEN 'CANCELADO' WHEN Compra.Saldo<Compra.MontoTotal THEN 'PARCIAL' ELSE 'PENDIENTE' END) WHERE IdCompra=@IdCompra", new List<bravonorParametro> { new bravonorParametro("@IdCompra", IdCompra) });
         }
     }
 }
