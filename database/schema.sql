@@ -856,3 +856,39 @@ CREATE TABLE VehiculoVisita (
   UsuarioCreacion VARCHAR(20), FechaCreacion DATETIME, UsuarioModificacion VARCHAR(20), FechaModificacion DATETIME,
   KEY (IdPersonaCliente, FechaVisita)
 );
+
+-- == Almacen: stock (issue 8) ==
+-- frmActualizarStock: ActualizaStock.Guardar writes the header (table named as its code writes it) and one
+-- row per article with the counted stock, then sets AlmacenArticulo.StockActual to it.
+CREATE TABLE Actualizastock (
+  IdActualizacion VARCHAR(20) NOT NULL PRIMARY KEY,
+  IdEmpresa VARCHAR(20), IdAlmacen VARCHAR(20), IdUsuario VARCHAR(20), Fecha DATETIME, Observacion VARCHAR(500),
+  EstadoRegistro CHAR(1) DEFAULT 'A', EstadoSincronizacion CHAR(1) DEFAULT 'N',
+  UsuarioCreacion VARCHAR(20), FechaCreacion DATETIME, UsuarioModificacion VARCHAR(20), FechaModificacion DATETIME
+);
+
+CREATE TABLE ActualizaStockDetalle (
+  IdActualizacion VARCHAR(20) NOT NULL, IdArticulo VARCHAR(20) NOT NULL,
+  IdEmpresa VARCHAR(20), NuevoStock DECIMAL(18,4) DEFAULT 0,
+  EstadoRegistro CHAR(1) DEFAULT 'A', EstadoSincronizacion CHAR(1) DEFAULT 'N',
+  UsuarioCreacion VARCHAR(20), FechaCreacion DATETIME, UsuarioModificacion VARCHAR(20), FechaModificacion DATETIME,
+  PRIMARY KEY (IdActualizacion, IdArticulo)
+);
+
+-- == Maestros (issue 7) ==
+-- Ubigeo: departamento (sin padre), provincia y distrito; codigos de 6 digitos (150000 > 150100 > 150122).
+CREATE TABLE Ubigeo (
+  IdUbigeo VARCHAR(6) NOT NULL PRIMARY KEY,
+  IdUbigeoPadre VARCHAR(6), Nombre VARCHAR(100),
+  EstadoRegistro CHAR(1) DEFAULT 'A', EstadoSincronizacion CHAR(1) DEFAULT 'N',
+  UsuarioCreacion VARCHAR(20), FechaCreacion DATETIME, UsuarioModificacion VARCHAR(20), FechaModificacion DATETIME,
+  KEY (IdUbigeoPadre)
+);
+
+-- frmMantenimientoPersona: Nombre = nombre y apellidos; Alias = apellidos y nombre (la misma busqueda en otro orden).
+CREATE VIEW v1_lista_personas AS
+SELECT IdPersona, IdEmpresa, IdTipoDocumento, Documento,
+  TRIM(CONCAT(COALESCE(Nombre,''),' ',COALESCE(ApellidoPaterno,''),' ',COALESCE(ApellidoMaterno,''))) Nombre,
+  TRIM(CONCAT(COALESCE(ApellidoPaterno,''),' ',COALESCE(ApellidoMaterno,''),' ',COALESCE(Nombre,''))) Alias,
+  Direccion, EsCliente, EsProveedor, EsPersonalInterno
+FROM Persona WHERE EstadoRegistro='A';

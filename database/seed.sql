@@ -346,3 +346,36 @@ INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,
 INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
 ('0001','0100','0001','CLASIFICACION DE ARTICULOS',1,'S');
 UPDATE Correlativo SET UltimoGenerado=GREATEST(UltimoGenerado,100) WHERE NombreTabla='MENU';
+
+-- == Librerias (issue 14) ==
+-- Connection manager (bravonorDbConnections.ShowConnections) under UTILES; IdMenu 0190-0199 belong to this section.
+INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,Orden) VALUES
+('0190','0052','CONEXIONES',1,'mnuConexiones','',3);
+INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
+('0001','0190','0001','CONEXIONES',1,'S');
+UPDATE Correlativo SET UltimoGenerado=GREATEST(UltimoGenerado,190) WHERE NombreTabla='MENU';
+
+-- == Almacen: stock (issue 8) ==
+-- frmRegistroTraslado selects the branch's "GUIA DE REMISION" series; menu option for it.
+INSERT INTO Tipo (IdTipo,Grupo,Nombre,Descripcion,Abreviatura,Simbolo,OtroCodigo) VALUES
+('0120','TIPO_COMPROBANTE_TRASLADO','GUIA DE REMISION','GUIA DE REMISION','GR','','09');
+INSERT INTO LocalComprobante (IdLocal,IdTipoComprobante,Serie,CorrelativoInicial,CorrelativoActual,CorrelativoFinal,IdImpresora,IdTipoEstadoVigencia) VALUES
+('0001','0120','T001',1,0,99999999,'0001','0073');
+INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,Orden) VALUES
+('0120','0018','TRASLADOS',1,'mnuTraslados','',7);
+INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
+('0001','0120','0001','TRASLADOS',1,'S');
+
+-- == Maestros (issue 7) ==
+-- Ubigeos de la empresa demo y de los contribuyentes del sustituto RUC (stubs/servicios/contribuyentes.json).
+INSERT INTO Ubigeo (IdUbigeo,IdUbigeoPadre,Nombre) VALUES
+('040000',NULL,'AREQUIPA'),('040100','040000','AREQUIPA'),('040101','040100','AREQUIPA'),
+('130000',NULL,'LA LIBERTAD'),('130100','130000','TRUJILLO'),('130101','130100','TRUJILLO'),
+('150000',NULL,'LIMA'),('150100','150000','LIMA'),('150101','150100','LIMA'),('150122','150100','MIRAFLORES');
+
+-- == Compras (issue 9) ==
+-- frmRegistroCompra (job 27) opens from the menu; frmListaCompras is its picker and hides Nuevo.
+INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,Orden) VALUES
+('0130','0025','REGISTRO DE COMPRA',1,'mnuRegistroCompra','',0);
+INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
+('0001','0130','0001','REGISTRO DE COMPRA',1,'S');

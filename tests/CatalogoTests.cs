@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.DataBase;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Entidad;
@@ -15,6 +14,7 @@ using BRAVONOR.SyreZa.Winforms.Formularios.Comun;
 using BRAVONOR.SyreZa.Winforms.Formularios.Maestros;
 using ClosedXML.Excel;
 using Xunit;
+using Ctl = System.Windows.Forms.Control;
 
 namespace BRAVONOR.SyreZa.Tests
 {
@@ -27,53 +27,57 @@ namespace BRAVONOR.SyreZa.Tests
             Sesion();
         }
 
+        /// <summary>La sesion del seed como la dejan frmInicio y frmLogin (local 0001), con MULTI_PRECIOS y codigo autogenerado.</summary>
         private static void Sesion()
         {
-            // La sesion del seed como la deja frmLogin (empresa, local 0001 con su almacen) y frmInicio (tipo PUBLICO).
             Empresas empresas = new Empresas();
             empresas.Buscar(new FiltroEmpresa { IdEmpresa = "0001" });
             Variables.empresaConectada = empresas[0];
-            Variables.localConectado = Variables.empresaConectada.Locales[0];
+            Variables.localConectado = empresas[0].Locales[0];
             Variables.localesUsuario = new Locales();
             Variables.localesUsuario.Agregar(Variables.localConectado);
             Variables.TipoPrecioPublico = Funciones.ObtenerTipo("TIPO_PRECIO", "PUBLICO");
-            Variables.esMultiPrecios = true;
-            Variables.esMultiAlmacen = true;
-            Variables.esCodigoAutogenerado = true;
+            Variables.esMultiPrecios = Variables.esMultiAlmacen = Variables.esCodigoAutogenerado = true;
         }
 
-        private static T Campo<T>(object formulario, string nombre)
+        private static T Campo<T>(object f, string nombre)
         {
-            return (T)formulario.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(formulario);
+            return (T)f.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         }
 
-        private static IEnumerable<System.Windows.Forms.Control> Controles(System.Windows.Forms.Control padre)
+        /// <summary>Escribe en el control: SelectedValue (combo), Value (numerico) o Text.</summary>
+        private static void Poner(object f, string campo, object valor)
         {
-            foreach (System.Windows.Forms.Control hijo in padre.Controls)
-            {
-                yield return hijo;
-                foreach (System.Windows.Forms.Control nieto in Controles(hijo)) yield return nieto;
-            }
+            object control = Campo<object>(f, campo);
+            if (control is ComboBox combo) combo.SelectedValue = valor;
+            else if (control is NumericUpDown numero) numero.Value = Convert.ToDecimal(valor);
+            else ((Ctl)control).Text = (string)valor;
         }
 
-        /// <summary>
-        /// Ejecuta el metodo contestando Si a cada mensaje modal (devuelve sus textos); un dialogo de
-        /// archivo de Mono recibe la ruta <paramref name="archivo"/> y se abre.
-        /// </summary>
-        private static List<string> Llamar(object formulario, string metodo, string archivo = null)
+        private static DataGridViewRow[] Filas(object f, string grilla)
+        {
+            return Campo<DataGridView>(f, grilla).Rows.Cast<DataGridViewRow>().ToArray();
+        }
+
+        private static IEnumerable<Ctl> Controles(Ctl padre)
+        {
+            return padre.Controls.Cast<Ctl>().SelectMany(h => new[] { h }.Concat(Controles(h)));
+        }
+
+        /// <summary>Ejecuta el metodo contestando Si a cada mensaje modal (devuelve sus textos); el dialogo de archivo de Mono recibe <paramref name="archivo"/>.</summary>
+        private static List<string> Llamar(object f, string metodo, string archivo = null)
         {
             List<string> mensajes = new List<string>();
             using (Timer reloj = new Timer { Interval = 100 })
             {
                 reloj.Tick += (s, e) =>
                 {
-                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.DialogResult == DialogResult.None).ToList())
                     {
-                        List<System.Windows.Forms.Control> controles = Controles(modal).ToList();
-                        Button abrir = controles.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+                        Button abrir = Controles(modal).OfType<Button>().FirstOrDefault(b => b.Text == "Open");
                         if (abrir != null)
                         {
-                            controles.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = archivo;
+                            Controles(modal).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = archivo;
                             abrir.PerformClick();
                             continue;
                         }
@@ -82,65 +86,58 @@ namespace BRAVONOR.SyreZa.Tests
                     }
                 };
                 reloj.Start();
-                MethodInfo m = formulario.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance);
-                m.Invoke(formulario, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+                MethodInfo metodoInfo = f.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance);
+                metodoInfo.Invoke(f, metodoInfo.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
             }
             return mensajes;
         }
 
-        private static DataTable Tabla(string sql)
+        private static object[] Columna(string sql)
         {
-            return bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql);
-        }
-
-        private static Categoria NuevaCategoria(string nombre)
-        {
-            Categoria categoria = new Categoria { IdEmpresa = "0001", Nombre = nombre, Color = "White" };
-            categoria.Guardar();
-            return categoria;
+            return bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql).Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
         }
 
         [Fact]
         public void ArticuloGuardadoApareceEnLaListaConPrecioPorTipoYStockPorAlmacen()
         {
-            string idCategoria = NuevaCategoria("GASEOSAS").IdCategoria;
+            Categoria categoria = new Categoria { IdEmpresa = "0001", Nombre = "GASEOSAS", Color = "White" };
+            categoria.Guardar();
             using (frmRegistroArticulo registro = new frmRegistroArticulo())
             {
                 registro.Show();
-                // Codigo autogenerado desde Correlativo 'Articulo' (0 en el seed).
-                Assert.Equal("000000", Campo<BRAVONORKryptonTextBox>(registro, "txtCodigoInterno").Text);
-                Campo<BRAVONORKryptonTextBox>(registro, "txtCodigoInterno").Text = "GAS-001";
-                Campo<BRAVONORKryptonTextBox>(registro, "txtNombreCorto").Text = "INCA KOLA 500ML";
-                Campo<BRAVONORKryptonComboBox>(registro, "cboUnidadMedida").SelectedValue = Funciones.ObtenerTipo("UNIDAD_MEDIDA", "UNIDAD").IdTipo;
-                Campo<BRAVONORKryptonComboBox>(registro, "cboCategoria").SelectedValue = idCategoria;
-                Campo<BRAVONORKryptonNumericUpDown>(registro, "nudPrecioCompra").Value = 2m;
-                BRAVONORKryptonDataGridView precios = Campo<BRAVONORKryptonDataGridView>(registro, "dtgPrecios");
-                Assert.Equal(3, precios.Rows.Count); // 1 local x 3 tipos de precio
-                foreach (DataGridViewRow fila in precios.Rows)
-                    fila.Cells["PrecioVenta"].Value = 3m;
-                // El precio PUBLICO se escribe en la celda y queda en edicion: Guardar lo confirma.
-                precios.CurrentCell = precios.Rows.Cast<DataGridViewRow>().Single(f => f.Cells["IdTipoPrecio"].Value.ToString() == Variables.TipoPrecioPublico.IdTipo).Cells["PrecioVenta"];
-                precios.BeginEdit(true);
-                precios.EditingControl.Text = "3.50";
-                Campo<BRAVONORKryptonDataGridView>(registro, "dtgStock").Rows[0].Cells["StockActual"].Value = 24m;
+                Assert.Equal("000000", Campo<Ctl>(registro, "txtCodigoInterno").Text); // Correlativo 'Articulo' (0 en el seed)
+                Poner(registro, "txtCodigoInterno", "GAS-001");
+                Poner(registro, "txtNombreCorto", "INCA KOLA 500ML");
+                Poner(registro, "cboUnidadMedida", Funciones.ObtenerTipo("UNIDAD_MEDIDA", "UNIDAD").IdTipo);
+                Poner(registro, "cboCategoria", categoria.IdCategoria);
+                Poner(registro, "nudPrecioCompra", 2m);
+                DataGridViewRow[] precios = Filas(registro, "dtgPrecios");
+                Assert.Equal(3, precios.Length); // 1 local x 3 tipos de precio
+                foreach (DataGridViewRow fila in precios) fila.Cells["PrecioVenta"].Value = 3m;
+                // El precio PUBLICO queda escrito en la celda en edicion: Guardar lo confirma.
+                DataGridView grilla = Campo<DataGridView>(registro, "dtgPrecios");
+                grilla.CurrentCell = precios.Single(f => f.Cells["IdTipoPrecio"].Value.ToString() == Variables.TipoPrecioPublico.IdTipo).Cells["PrecioVenta"];
+                grilla.BeginEdit(true);
+                grilla.EditingControl.Text = "3.50";
+                Filas(registro, "dtgStock")[0].Cells["StockActual"].Value = 24m;
 
                 Assert.Equal(new[] { "Se registro satisfactoriamente" }, Llamar(registro, "Guardar"));
-                Llamar(registro, "GenerarCodigoBarras");
+                Llamar(registro, "GenerarCodigoBarras"); // Code128 de iTextSharp (SkiaSharp)
                 Assert.NotNull(Campo<PictureBox>(registro, "pbxCodigoBarras").Image);
             }
 
             using (frmMantenimientoArticulo lista = new frmMantenimientoArticulo())
             {
                 lista.Show();
-                Campo<BRAVONORKryptonTextBox>(lista, "txtNombre").Text = "inca";
+                Poner(lista, "txtNombre", "inca");
                 Llamar(lista, "Buscar");
-                BRAVONORKryptonDataGridView grilla = Campo<BRAVONORKryptonDataGridView>(lista, "dtgArticulos");
-                Assert.Equal("GAS-001", grilla.Rows.Cast<DataGridViewRow>().Single().Cells["CodigoInterno"].Value);
+                DataGridViewRow fila = Filas(lista, "dtgArticulos").Single();
+                Assert.Equal("GAS-001", fila.Cells["CodigoInterno"].Value);
 
                 Articulos articulos = new Articulos();
-                articulos.Buscar(new FiltroArticulo { IdArticulo = grilla.ValorColumna("IdArticulo") });
-                Assert.Equal(3.5m, articulos[0].Precios.Single(p => p.IdTipoPrecio == Variables.TipoPrecioPublico.IdTipo).PrecioVenta);
+                articulos.Buscar(new FiltroArticulo { IdArticulo = fila.Cells["IdArticulo"].Value.ToString() });
                 Assert.Equal(3, articulos[0].Precios.Count);
+                Assert.Equal(3.5m, articulos[0].Precios.Single(p => p.IdTipoPrecio == Variables.TipoPrecioPublico.IdTipo).PrecioVenta);
                 Assert.Equal(24m, articulos[0].Stocks.Single(s => s.IdAlmacen == Variables.localConectado.Almacenes[0].IdAlmacen).StockActual);
             }
         }
@@ -153,6 +150,7 @@ namespace BRAVONOR.SyreZa.Tests
             {
                 IXLWorksheet hoja = wb.AddWorksheet("Articulos");
                 hoja.Cell(1, 1).Value = "CodigoInterno";
+                // Columnas en el orden de la grilla: codigos, nombres, descripcion, valores/precios, %, stock, lote, vence, marca, unidad, categoria, familia, clase.
                 object[][] filas =
                 {
                     new object[] { "CER-1", "P1", "PILSEN 630", "PILSEN 630ML", "", 4, 4.72, 5, 5.9, 25, 48, "N", "N", "BACKUS", "UNIDAD", "CERVEZAS", "ALCOHOLICAS", "BEBIDAS" },
@@ -171,14 +169,10 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Equal(new[] { "Desea crear 2 articulos de forma masiva", "Se termino carga inicial de Articulos" }, Llamar(masivo, "btnCargarData_Click"));
             }
 
-            Assert.Equal("BEBIDAS", Tabla("SELECT Nombre FROM Clase").Rows.Cast<DataRow>().Single()[0]);
-            Assert.Equal("ALCOHOLICAS", Tabla("SELECT Nombre FROM Familia").Rows.Cast<DataRow>().Single()[0]);
-            Assert.Equal("CERVEZAS", Tabla("SELECT Nombre FROM Categoria").Rows.Cast<DataRow>().Single()[0]);
-            Assert.Equal("BACKUS", Tabla("SELECT Nombre FROM Marca").Rows.Cast<DataRow>().Single()[0]);
-            DataTable articulos = Tabla("SELECT A.CodigoInterno, P.PrecioVenta, S.StockActual FROM Articulo A JOIN ArticuloPrecio P ON P.IdArticulo=A.IdArticulo JOIN AlmacenArticulo S ON S.IdArticulo=A.IdArticulo ORDER BY 1");
-            Assert.Equal(new[] { "CER-1", "CER-2" }, articulos.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            Assert.Equal(5.9m, Convert.ToDecimal(articulos.Rows[0]["PrecioVenta"]));
-            Assert.Equal(24m, Convert.ToDecimal(articulos.Rows[1]["StockActual"]));
+            Assert.Equal(new object[] { "BEBIDAS", "ALCOHOLICAS", "CERVEZAS", "BACKUS" },
+                Columna("SELECT Nombre FROM Clase UNION ALL SELECT Nombre FROM Familia UNION ALL SELECT Nombre FROM Categoria UNION ALL SELECT Nombre FROM Marca"));
+            Assert.Equal(new object[] { "CER-1 5.9 48", "CER-2 6.49 24" }, Columna(
+                "SELECT CONCAT(A.CodigoInterno,' ',0e0+P.PrecioVenta,' ',0e0+S.StockActual) FROM Articulo A JOIN ArticuloPrecio P ON P.IdArticulo=A.IdArticulo JOIN AlmacenArticulo S ON S.IdArticulo=A.IdArticulo ORDER BY 1"));
         }
 
         [Fact]
@@ -187,15 +181,15 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroClase registro = new frmRegistroClase())
             {
                 Assert.Equal(new[] { "Esriba Nombre" }, Llamar(registro, "Guardar"));
-                Assert.Equal(0, Tabla("SELECT IdClase FROM Clase").Rows.Count);
-                Campo<BRAVONORKryptonTextBox>(registro, "txtNombre").Text = "LACTEOS";
+                Assert.Empty(Columna("SELECT IdClase FROM Clase"));
+                Poner(registro, "txtNombre", "LACTEOS");
                 Llamar(registro, "Guardar");
             }
             using (frmMantenimientoClase lista = new frmMantenimientoClase())
             {
                 lista.Show();
                 Llamar(lista, "Buscar");
-                DataGridViewRow fila = Campo<BRAVONORKryptonDataGridView>(lista, "dtgClases").Rows.Cast<DataGridViewRow>().Single();
+                DataGridViewRow fila = Filas(lista, "dtgClases").Single();
                 Assert.Equal("LACTEOS", fila.Cells["Nombre"].Value);
                 Assert.Equal(System.Drawing.Color.White.ToArgb(), fila.Cells["Color"].Style.BackColor.ToArgb());
             }
@@ -209,16 +203,16 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroFamilia registro = new frmRegistroFamilia())
             {
                 registro.Show();
-                Campo<BRAVONORKryptonTextBox>(registro, "txtNombre").Text = "GASEOSAS";
+                Poner(registro, "txtNombre", "GASEOSAS");
                 Assert.Equal(new[] { "Seleccione Clase" }, Llamar(registro, "Guardar"));
-                Campo<BRAVONORKryptonComboBox>(registro, "cboClase").SelectedValue = clase.IdClase;
+                Poner(registro, "cboClase", clase.IdClase);
                 Llamar(registro, "Guardar");
             }
             using (frmMantenimientoFamilia lista = new frmMantenimientoFamilia())
             {
                 lista.Show();
                 Llamar(lista, "Buscar");
-                Assert.Equal("BEBIDAS", Campo<BRAVONORKryptonDataGridView>(lista, "dtgFamilias").Rows.Cast<DataGridViewRow>().Single().Cells["Clase"].Value);
+                Assert.Equal("BEBIDAS", Filas(lista, "dtgFamilias").Single().Cells["Clase"].Value);
             }
         }
 
@@ -230,16 +224,16 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroCategoria registro = new frmRegistroCategoria())
             {
                 registro.Show();
-                Campo<BRAVONORKryptonTextBox>(registro, "txtNombre").Text = "COLAS";
+                Poner(registro, "txtNombre", "COLAS");
                 Assert.Equal(new[] { "Seleccione Familia" }, Llamar(registro, "Guardar"));
-                Campo<BRAVONORKryptonComboBox>(registro, "cboFamilia").SelectedValue = familia.IdFamilia;
+                Poner(registro, "cboFamilia", familia.IdFamilia);
                 Llamar(registro, "Guardar");
             }
             using (frmMantenimientoCategoria lista = new frmMantenimientoCategoria())
             {
                 lista.Show();
                 Llamar(lista, "Buscar");
-                Assert.Equal("GASEOSAS", Campo<BRAVONORKryptonDataGridView>(lista, "dtgCategorias").Rows.Cast<DataGridViewRow>().Single().Cells["Familia"].Value);
+                Assert.Equal("GASEOSAS", Filas(lista, "dtgCategorias").Single().Cells["Familia"].Value);
             }
             using (frmMantenimientoClasificacionArticulos arbol = new frmMantenimientoClasificacionArticulos())
             {
@@ -255,16 +249,16 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroMarca registro = new frmRegistroMarca())
             {
                 Assert.Equal(new[] { "Escriba Nombre" }, Llamar(registro, "Guardar"));
-                Campo<BRAVONORKryptonTextBox>(registro, "txtNombre").Text = "COCA COLA COMPANY";
-                Campo<BRAVONORKryptonTextBox>(registro, "txtAbreviatura").Text = "KO";
+                Poner(registro, "txtNombre", "COCA COLA COMPANY");
+                Poner(registro, "txtAbreviatura", "KO");
                 Llamar(registro, "Guardar");
             }
             using (frmMantenimientoMarca lista = new frmMantenimientoMarca())
             {
                 lista.Show();
-                Campo<BRAVONORKryptonTextBox>(lista, "txtNombre").Text = "KO";
+                Poner(lista, "txtNombre", "KO");
                 Llamar(lista, "Buscar");
-                Assert.Equal("COCA COLA COMPANY", Campo<BRAVONORKryptonDataGridView>(lista, "dtgMarcas").Rows.Cast<DataGridViewRow>().Single().Cells["Nombre"].Value);
+                Assert.Equal("COCA COLA COMPANY", Filas(lista, "dtgMarcas").Single().Cells["Nombre"].Value);
             }
         }
 
@@ -277,14 +271,14 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmMantenimientoListaPrecio lista = new frmMantenimientoListaPrecio())
             {
                 lista.Show();
-                Campo<BRAVONORKryptonComboBox>(lista, "cboLocal").SelectedValue = "0001";
+                Poner(lista, "cboLocal", "0001");
                 Llamar(lista, "Buscar");
-                Campo<ComponentFactory.Krypton.Toolkit.KryptonRadioButton>(lista, "krbtnPorcentaje").Checked = true;
-                Campo<BRAVONORKryptonNumericUpDown>(lista, "nudValorDescuento").Value = 10m;
+                Campo<RadioButton>(lista, "krbtnPorcentaje").Checked = true;
+                Poner(lista, "nudValorDescuento", 10m);
                 Llamar(lista, "btnAplicar_Click");
                 Assert.Equal(new[] { "Desea grabar lista de precios?", "Se actualizaron precios" }, Llamar(lista, "Guardar"));
             }
-            Assert.Equal(2.2m, Convert.ToDecimal(Tabla("SELECT PrecioVenta FROM ArticuloPrecio").Rows[0][0]));
+            Assert.Equal(2.2m, Convert.ToDecimal(Columna("SELECT PrecioVenta FROM ArticuloPrecio").Single()));
         }
 
         [Fact]

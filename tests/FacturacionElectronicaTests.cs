@@ -28,7 +28,7 @@ namespace BRAVONOR.SyreZa.Tests
             Sesion();
         }
 
-        /// <summary>Aparte del constructor: Mono inicia Variables al compilar el metodo que la usa, antes de BaseDatos.</summary>
+        // Aparte: Mono inicia Variables al compilar el metodo que la usa, antes que BaseDatos.
         private static void Sesion()
         {
             Variables.empresaConectada = new Empresa(Sql("SELECT * FROM Empresa WHERE IdEmpresa='0001'").Rows[0]);
@@ -38,10 +38,8 @@ namespace BRAVONOR.SyreZa.Tests
             Sql("INSERT INTO Articulo (IdArticulo,IdEmpresa,IdTipoUnidadMedida,CodigoInterno,NombreCorto) VALUES ('0001','0001','0060','A1','ARROZ 5KG')");
         }
 
-        private static DataTable Sql(string sql, params object[] valores)
-        {
-            return bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql, valores.Select((v, i) => new bravonorParametro("@" + i, v)).ToList(), "Q");
-        }
+        private static DataTable Sql(string sql, params object[] valores) =>
+            bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql, valores.Select((v, i) => new bravonorParametro("@" + i, v)).ToList(), "Q");
 
         /// <summary>Una venta de hoy por 118.00 (100 + IGV) de un articulo.</summary>
         private static string Venta(string tipo, string serie, int numero)
@@ -53,15 +51,9 @@ namespace BRAVONOR.SyreZa.Tests
             return id;
         }
 
-        private static string Campo(string sql, params object[] valores)
-        {
-            return Sql(sql, valores).Rows[0][0].ToString();
-        }
+        private static string Campo(string sql, params object[] valores) => Sql(sql, valores).Rows[0][0].ToString();
 
-        private static T Control<T>(object formulario, string nombre)
-        {
-            return (T)formulario.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(formulario);
-        }
+        private static T Control<T>(object formulario, string nombre) => (T)formulario.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(formulario);
 
         /// <summary>Llama al metodo del formulario respondiendo Si a cada pregunta; devuelve los textos de los mensajes.</summary>
         private static string Pulsar(object formulario, string metodo)
@@ -84,10 +76,8 @@ namespace BRAVONOR.SyreZa.Tests
             return string.Join(" | ", textos);
         }
 
-        private static IEnumerable<System.Windows.Forms.Control> Descendientes(System.Windows.Forms.Control c)
-        {
-            return c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(h => new[] { h }.Concat(Descendientes(h)));
-        }
+        private static IEnumerable<System.Windows.Forms.Control> Descendientes(System.Windows.Forms.Control c) =>
+            c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(h => new[] { h }.Concat(Descendientes(h)));
 
         private static void EmitirYEnviarFactura(string id)
         {

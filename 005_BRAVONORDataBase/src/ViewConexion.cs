@@ -61,8 +61,8 @@ namespace BRAVONOR.DataBase
             txtNamespace.Text = setting.NameSpace;
             txtClass.Text = setting.ClassName;
             // The provider name comes from the live connection registered under the same name, not
-            // from the stored setting.
-            txtTypeProvider.Text = bravonorDbConnections.Conexiones[setting.Name].ProviderName;
+            // from the stored setting; a connection added since the program started has none yet.
+            txtTypeProvider.Text = bravonorDbConnections.Conexiones[setting.Name]?.ProviderName;
             // The setting holds the connection string encrypted. The field shows the decrypted
             // text, masked by its PasswordChar.
             string _cadenaDesencriptada = Criptografia.Desencriptar(setting.ConnectionString);

@@ -18,7 +18,9 @@ namespace BRAVONOR.Utility {
             // Non-breaking space entities are stripped from the downloaded sheet; network failures
             // throw from DownloadString.
             string Cotizacion = request.DownloadString(Direccion).Replace("&nbsp;", string.Empty);
-          
+            // As Utilidades.ObtenerTipoCambioSBS reads the sheet: cells 6 and 7 are purchase and sale.
+            var celdas = System.Text.RegularExpressions.Regex.Matches(Cotizacion, "<td[^>]*>([^<]*)</td>");
+            if (celdas.Count > 7) { Fecha = fecha; ValorCompra = Convert.ToDecimal(celdas[6].Groups[1].Value); ValorVenta = Convert.ToDecimal(celdas[7].Groups[1].Value); }
         }
     }
 }

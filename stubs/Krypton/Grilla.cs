@@ -1,7 +1,7 @@
 // Stand-in for ComponentFactory.Krypton.Toolkit (Krypton toolkit): KryptonDataGridView on DataGridView
 // and its numeric, check box and date columns on the WinForms column types. The numeric and date
 // columns show their values with the decimals and date format they are given. Under Mono the grid
-// also mends three gaps of Mono's DataGridView (see the "Mono" region).
+// also mends eight gaps of Mono's DataGridView (see the "Mono" region).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -95,6 +95,128 @@ namespace ComponentFactory.Krypton.Toolkit
             orden = columnas.OrderBy(c => c.DisplayIndex).ToList();
         }
 
+        /// <summary>
+        /// Mono's check box cell ignores TrueValue/FalseValue ("S"/"N"): it shows them unchecked, toggles them
+        /// from a wrong state, parses to true/false and formats them as themselves. Its check box and combo box
+        /// columns get cells that do as .NET does.
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            var columna = e.Column as DataGridViewCheckBoxColumn;
+            if (Type.GetType("Mono.Runtime") != null && columna != null && !(columna.CellTemplate is CeldaMarca))
+            {
+                var anterior = (DataGridViewCheckBoxCell)columna.CellTemplate;
+                columna.CellTemplate = new CeldaMarca { TrueValue = anterior.TrueValue, FalseValue = anterior.FalseValue, ThreeState = anterior.ThreeState };
+            }
+            var lista = e.Column as DataGridViewComboBoxColumn;
+            if (Type.GetType("Mono.Runtime") != null && lista != null && !(lista.CellTemplate is CeldaLista))
+            {
+                var anterior = (DataGridViewComboBoxCell)lista.CellTemplate;
+                lista.CellTemplate = new CeldaLista { DataSource = anterior.DataSource, ValueMember = anterior.ValueMember, DisplayMember = anterior.DisplayMember };
+            }
+            base.OnColumnAdded(e);
+        }
+
+        /// <summary>
+        /// Mono's combo box cell neither shows the DisplayMember of its value nor stores the ValueMember of the
+        /// item picked (it keeps the shown text): both are looked up here in the cell's DataSource, as in .NET.
+        /// </summary>
+        private sealed class CeldaLista : DataGridViewComboBoxCell
+        {
+            private object Buscar(object dato, string de, string a)
+            {
+                if (DataSource == null || dato == null || string.IsNullOrEmpty(ValueMember) || string.IsNullOrEmpty(DisplayMember))
+                    return null;
+                foreach (object item in (IEnumerable)ListBindingHelper.GetList(DataSource))
+                {
+                    var propiedades = TypeDescriptor.GetProperties(item);
+                    if (propiedades[de] != null && propiedades[a] != null && Convert.ToString(propiedades[de].GetValue(item)) == Convert.ToString(dato))
+                        return propiedades[a].GetValue(item);
+                }
+                return null;
+            }
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return Buscar(value, ValueMember, DisplayMember) ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return Buscar(formattedValue, DisplayMember, ValueMember) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
+
+        private sealed class CeldaMarca : DataGridViewCheckBoxCell
+        {
+            private bool Marcada(object valor)
+            {
+                return valor is bool ? (bool)valor : valor is CheckState ? (CheckState)valor == CheckState.Checked : valor != null && Equals(valor, TrueValue);
+            }
+
+            private bool ConValores { get { return TrueValue != null && !ThreeState; } }
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return ConValores ? Marcada(value) : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object GetEditingCellFormattedValue(DataGridViewDataErrorContexts context)
+            {
+                return ConValores && !EditingCellValueChanged ? Marcada(Value) : base.GetEditingCellFormattedValue(context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return ConValores && formattedValue is bool ? ((bool)formattedValue ? TrueValue : FalseValue)
+                    : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            /// <summary>Mono toggles from the editing value only once it changed; before that it starts from the real value.</summary>
+            private void Preparar()
+            {
+                if (ConValores && !EditingCellValueChanged)
+                {
+                    EditingCellFormattedValue = Marcada(Value);
+                    EditingCellValueChanged = true;
+                }
+            }
+
+            protected override void OnContentClick(DataGridViewCellEventArgs e)
+            {
+                if (!ReadOnly) Preparar();
+                base.OnContentClick(e);
+            }
+
+            protected override void OnKeyUp(KeyEventArgs e, int rowIndex)
+            {
+                if (!ReadOnly && (e.KeyData & Keys.Space) == Keys.Space) Preparar();
+                base.OnKeyUp(e, rowIndex);
+            }
+
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState,
+                object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                if (!ConValores)
+                {
+                    base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+                    return;
+                }
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle,
+                    paintParts & ~DataGridViewPaintParts.ContentForeground);
+                if ((paintParts & DataGridViewPaintParts.ContentForeground) != 0)
+                {
+                    bool marcada = EditingCellValueChanged ? Marcada(EditingCellFormattedValue) : Marcada(value);
+                    var caja = new Rectangle(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2, 13, 13);
+                    ControlPaint.DrawCheckBox(graphics, caja, ButtonState.Flat | (marcada ? ButtonState.Checked : ButtonState.Normal));
+                }
+            }
+        }
+
         /// <summary>Mono gives RowPostPaint the row's own style, without the grid's font.</summary>
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
         {
@@ -113,6 +235,45 @@ namespace ComponentFactory.Krypton.Toolkit
             base.OnCellDoubleClick(e);
             if (Type.GetType("Mono.Runtime") != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 OnCellContentDoubleClick(e);
+        }
+
+        /// <summary>
+        /// .NET ignores a column's ReadOnly set while the grid is ReadOnly, so clearing the grid's ReadOnly
+        /// leaves every column editable; Mono keeps those column flags.
+        /// </summary>
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            if (!ReadOnly && Type.GetType("Mono.Runtime") != null)
+                foreach (DataGridViewColumn columna in Columns)
+                    columna.ReadOnly = false;
+            base.OnReadOnlyChanged(e);
+        }
+
+        /// <summary>
+        /// Mono never raises DefaultValuesNeeded; it raises UserAddedRow, with the row for new records, when
+        /// the current cell enters that row, which is when .NET raises DefaultValuesNeeded.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                OnDefaultValuesNeeded(new DataGridViewRowEventArgs(e.Row));
+            base.OnUserAddedRow(e);
+        }
+
+        /// <summary>
+        /// .NET turns the row for new records into a real row when its editing starts; Mono only after
+        /// CellEndEdit, so until then its cells read as empty. Mono's own step is taken here first.
+        /// </summary>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null && AllowUserToAddRows && e.RowIndex == NewRowIndex)
+            {
+                const BindingFlags privado = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(DataGridView).GetField("new_row_editing", privado).SetValue(this, false);
+                typeof(DataGridView).GetField("editing_row", privado).SetValue(this, null);
+                typeof(DataGridView).GetMethod("PrepareEditingRow", privado).Invoke(this, new object[] { true, false });
+            }
+            base.OnCellEndEdit(e);
         }
 
         #endregion

@@ -44,7 +44,8 @@ if [ -z "$(sql -N -e "SHOW DATABASES LIKE '$bd'")" ]; then
   sql -e "CREATE DATABASE $bd CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
     CREATE USER IF NOT EXISTS 'syreza'@'127.0.0.1' IDENTIFIED BY 'syreza';
     GRANT ALL ON $bd.* TO 'syreza'@'127.0.0.1';"
-  if ! cat "$raiz/database/schema.sql" "$raiz/database/seed.sql" | sql --default-character-set=utf8mb4 "$bd"; then
+  # Loaded as syreza: the procedures get its DEFINER, so its backup (mariadb-dump --routines) can read and restore them.
+  if ! cat "$raiz/database/schema.sql" "$raiz/database/seed.sql" | MYSQL_PWD=syreza mariadb --no-defaults -h127.0.0.1 -P"$puerto" -usyreza --default-character-set=utf8mb4 "$bd"; then
     sql -e "DROP DATABASE IF EXISTS $bd"
     exit 1
   fi

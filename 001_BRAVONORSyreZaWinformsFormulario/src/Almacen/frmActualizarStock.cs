@@ -13,7 +13,6 @@ using BRAVONOR.DataBase;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Winforms.Comun;
-using BRAVONOR.SyreZa.Winforms.Comun.Controles;
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
 {

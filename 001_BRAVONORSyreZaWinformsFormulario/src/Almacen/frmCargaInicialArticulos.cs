@@ -276,6 +276,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 {
                     Entidades.Entidad.Tipo tipo = new Entidades.Entidad.Tipo()
                     {
+                        Grupo = "UNIDAD_MEDIDA",
                         Nombre = item["UnidadMedida"].ToString(),
                         Abreviatura = item["UnidadMedida"].ToString().Length <= 10 ? item["UnidadMedida"].ToString() : item["UnidadMedida"].ToString().Substring(0, 10)
                     };

@@ -1,10 +1,8 @@
-using BRAVONOR.Control.Winforms.Dialogo;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;
 using BRAVONOR.SyreZa.Winforms.Comun;
-using BRAVONOR.SyreZa.Winforms.Formularios.Contabilidad;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ClosedXML.Excel;
@@ -28,6 +26,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
         public frmKardexArticulo(Articulo articulo,string IdAlmacen):this()
         {
             this.articulo = articulo;
+            IdArticulo = articulo.IdArticulo;
             txtArticulo.Text = articulo.NombreCorto;
             // The warehouse list must already be loaded, which the chained constructor does in
             // IniciarDatos, or this selection finds no matching item.
@@ -37,6 +36,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
         public frmKardexArticulo(string IdArticulo,string IdAlmacen) : this()
         {
             this.IdArticulo = IdArticulo;
+            Articulos articulos = new Articulos();
+            if (articulos.Buscar(new FiltroArticulo() { IdArticulo = IdArticulo }) > 0) articulo = articulos[0];
             txtArticulo.Text = articulo.NombreCorto;
             cboAlmacen.SelectedValue = IdAlmacen;
             Buscar();

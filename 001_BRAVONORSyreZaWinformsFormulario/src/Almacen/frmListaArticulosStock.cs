@@ -8,7 +8,6 @@ using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Filtro;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.DataBase;
-using BRAVONOR.SyreZa.Entidades.Procedimientos;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
 

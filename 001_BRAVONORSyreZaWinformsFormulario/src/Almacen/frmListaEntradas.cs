@@ -45,7 +45,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             
             txtProveedor.ButtonSpecs[0].Click += new EventHandler(btnLimpiar_Click);
 
-            cboLocal.LlenarCombo(Comun.Variables.localesUsuario.Tabla, true);
+            cboLocal.LlenarCombo(Winforms.Comun.Variables.localesUsuario.Tabla, true);
 
             MostrarLabelGuardar(false);
             MostrarLabelNuevo(false);
@@ -61,7 +61,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             // A fresh BindingSource is built on every search, and the grid is pointed at it again
             // below.
             bsEntradas = new BindingSource();
-            entradas.Buscar(new FiltroEntrada() { IdLocal= cboLocal.Valor , IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa,IdTipoComprobante=cboTipoComprobante.Valor,Serie=txtSerie.Texto,Correlativo=txtCorrelativo.Texto,
+            entradas.Buscar(new FiltroEntrada() { IdLocal= cboLocal.Valor , IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa,IdTipoComprobante=cboTipoComprobante.Valor,Serie=txtSerie.Texto,Correlativo=txtCorrelativo.Texto,
                 FechaInicio = dtpFechaInicio.Valor,FechaFin=dtpFechaFin.Valor,IdPersona= IdPersona,IdTipoOperacionSunat = cboTipoOperacionSunat.Valor});
 
             // Row count shown beside the "Cantidad:" heading.
@@ -143,7 +143,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 Personas p = new Personas();
                 // The same typed text is sent as name, both surnames and document, and only
                 // suppliers are searched.
-                p.Buscar(new FiltroPersona {IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa, Nombre = txtProveedor.Texto, ApellidoPaterno = txtProveedor.Texto, ApellidoMaterno = txtProveedor.Texto, Documento = txtProveedor.Texto, EsProveedor = "S" });
+                p.Buscar(new FiltroPersona {IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa, Nombre = txtProveedor.Texto, ApellidoPaterno = txtProveedor.Texto, ApellidoMaterno = txtProveedor.Texto, Documento = txtProveedor.Texto, EsProveedor = "S" });
 
                 // An exact single match is taken directly and the box is locked. No match or
                 // several matches open the search dialog instead.
@@ -155,7 +155,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 }
                 else
                 {
-                    Busquedas.frmBusquedaPersona frm = new Busquedas.frmBusquedaPersona(txtProveedor.Texto, Comun.Variables.TipoPersona.Proveedor);
+                    Busquedas.frmBusquedaPersona frm = new Busquedas.frmBusquedaPersona(txtProveedor.Texto, Winforms.Comun.Variables.TipoPersona.Proveedor);
                     frm.ShowDialog();
 
                     if (frm.persona != null)

@@ -253,6 +253,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             this.txtProveedor.TabIndex = 57;
             this.txtProveedor.Text = "TODOS";
             this.txtProveedor.TextChanged += new System.EventHandler(this.txtProveedor_TextChanged);
+            this.txtProveedor.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtProveedor_PreviewKeyDown);
             // 
             // dtgSalidas
             // 

@@ -189,8 +189,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 // Skips the placeholder row shown while AllowUserToAddRows is on.
                 if (fila_.IsNewRow) continue;
 
-                // Rows with no resolved article are skipped. This includes every line loaded from
-                // an invoice file, because those rows are added with an empty IdArticulo.
+                // Rows with no resolved article are skipped, such as invoice-file lines whose
+                // supplier code matches no article.
                 // DefaultValuesNeeded and the file import both seed this cell with an empty
                 // string, so ToString always has a value to work on.
                 if (string.IsNullOrWhiteSpace(fila_.Cells["IdArticulo"].Value.ToString()))
@@ -517,7 +517,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                         // applied.
                         dtgDetalle.Rows.Add(
                             0,
-                            string.Empty,
+                            articulos.Count > 0 ? articulos[0].IdArticulo : string.Empty,
                             articulos.Count > 0 ? articulos[0].CodigoInterno : codigoProveedor,
                             nombre,
                             cantidad,

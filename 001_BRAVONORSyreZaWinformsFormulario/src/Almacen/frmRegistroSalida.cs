@@ -293,7 +293,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 }
                 else
                 {
-                    Busquedas.frmBusquedaPersona f = new Busquedas.frmBusquedaPersona(txtCliente.Texto, cboTipoOperacionSunat.Text == "DEVOLUCIÓN" ? Variables.TipoPersona.proveedor : Variables.TipoPersona.cliente);
+                    Busquedas.frmBusquedaPersona f = new Busquedas.frmBusquedaPersona(txtCliente.Texto, cboTipoOperacionSunat.Text == "DEVOLUCIÓN" ? Variables.TipoPersona.Proveedor : Variables.TipoPersona.Cliente);
                     f.ShowDialog();
                     if (f.persona != null)
                     {
@@ -408,7 +408,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                         articulos.Buscar(new FiltroArticulo() { CodigoProveedor = codigoProveedor});
                         // When the supplier code matches an article, its internal code is shown;
                         // otherwise the supplier code is shown with a different status icon.
-                        dtgDetalle.Rows.Add(0, string.Empty, articulos.Count > 0 ? articulos[0].CodigoInterno : codigoProveedor, nombre, precio, cantidad, total, Properties.Resources.Cancel_16x16, articulos.Count > 0 ? Properties.Resources.Apply_16x16 : Properties.Resources.Save_16x16);
+                        dtgDetalle.Rows.Add(0, articulos.Count > 0 ? articulos[0].IdArticulo : string.Empty, articulos.Count > 0 ? articulos[0].CodigoInterno : codigoProveedor, nombre, cantidad, Properties.Resources.Cancel_16x16, articulos.Count > 0 ? Properties.Resources.Apply_16x16 : Properties.Resources.Save_16x16);
                     }
                 }
             }

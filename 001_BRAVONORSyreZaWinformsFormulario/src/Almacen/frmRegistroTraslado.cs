@@ -64,18 +64,18 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
 
         private void IniciarDatos()
         {
-            this.cboTipoComprobante.LlenarCombo(Comun.Variables.localConectado.Comprobantes.Tabla, "IdTipoComprobante", "TipoComprobante");
+            this.cboTipoComprobante.LlenarCombo(Winforms.Comun.Variables.localConectado.Comprobantes.Tabla, "IdTipoComprobante", "TipoComprobante");
             this.cboTipoComprobante.Text = "GUIA DE REMISION";
-            this.cboTipoOperacionSunat.DataSource = (from t in Comun.Variables.tipos.Where(t => t.Grupo == "TIPO_OPERACION_SUNAT_TRASLADO") select t).ToList();
+            this.cboTipoOperacionSunat.DataSource = (from t in Winforms.Comun.Variables.tipos.Where(t => t.Grupo == "TIPO_OPERACION_SUNAT_TRASLADO") select t).ToList();
             this.cboTipoOperacionSunat.ValueMember = "IdTipo";
             this.cboTipoOperacionSunat.DisplayMember = "Nombre";
-            this.cboLocalSalida.DataSource = (from l in Comun.Variables.localesUsuario select l).ToList();
+            this.cboLocalSalida.DataSource = (from l in Winforms.Comun.Variables.localesUsuario select l).ToList();
             this.cboLocalSalida.ValueMember = "IdLocal";
             this.cboLocalSalida.DisplayMember = "Nombre";
             // Each selection change on the local combos reloads that side's users and warehouses
             // through SelectedIndexChanged.
-            this.cboLocalSalida.SelectedValue = Comun.Variables.localConectado.IdLocal;
-            this.cboLocalEntrada.DataSource = (from l in Comun.Variables.empresaConectada.Locales select l).ToList();
+            this.cboLocalSalida.SelectedValue = Winforms.Comun.Variables.localConectado.IdLocal;
+            this.cboLocalEntrada.DataSource = (from l in Winforms.Comun.Variables.empresaConectada.Locales select l).ToList();
             this.cboLocalEntrada.ValueMember = "IdLocal";
             this.cboLocalEntrada.DisplayMember = "Nombre";
             // The designer text is "Items: {0}". After this it reads "Items: 0" and has no
@@ -136,7 +136,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             if (!DatosValidos())
                 return;
             LlenarDetalle();
-            traslado.IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa;
+            traslado.IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa;
             traslado.IdLocalSalida = cboLocalSalida.Valor;
             traslado.IdAlmacenSalida = cboAlmacenSalida.Valor;
             traslado.IdLocalEntrada = cboLocalEntrada.Valor;
@@ -235,7 +235,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             Entidades.Coleccion.Traslados traslados = new Entidades.Coleccion.Traslados();
             traslados.Buscar(new Entidades.Filtro.FiltroTraslado 
             { 
-                IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa,
+                IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa,
                 IdTipoComprobante = cboTipoComprobante.Valor,
                 Serie = txtSerie.Texto,
                 Correlativo = txtCorrelativo.Texto,
@@ -297,7 +297,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             Entidades.Coleccion.Articulos articulos = new Entidades.Coleccion.Articulos();
             articulos.Buscar(new Entidades.Filtro.FiltroArticulo
             {
-                IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa
+                IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa
             });
             foreach (Entidades.Entidad.Articulo articulo in articulos)
                 dataSource.Add(articulo.NombreCorto);
@@ -314,7 +314,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 Entidades.Coleccion.Articulos articulos = new Entidades.Coleccion.Articulos();
                 articulos.Buscar(new Entidades.Filtro.FiltroArticulo 
                 { 
-                    IdEmpresa = Comun.Variables.empresaConectada.IdEmpresa, 
+                    IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa, 
                     NombreCorto = dtgDetalle.ValorColumna("Nombre") 
                 });
                 if(articulos.Count > 0)
@@ -404,7 +404,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                         });
                         // Matched articles get the Apply image in the Existe column. Unmatched
                         // ones keep the supplier code and get the Save image.
-                        dtgDetalle.Rows.Add(0, string.Empty, (articulos.Count > 0) ? articulos[0].CodigoInterno : codigoArticulo, nombreArticulo, cantidad, global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Cancel_16x16,(articulos.Count > 0) ? global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Apply_16x16 : global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Save_16x16 );
+                        dtgDetalle.Rows.Add(0, (articulos.Count > 0) ? articulos[0].IdArticulo : string.Empty, (articulos.Count > 0) ? articulos[0].CodigoInterno : codigoArticulo, nombreArticulo, cantidad, global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Cancel_16x16,(articulos.Count > 0) ? global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Apply_16x16 : global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Save_16x16 );
                     }
                 }
             }

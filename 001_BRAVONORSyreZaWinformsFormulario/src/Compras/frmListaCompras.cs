@@ -1,4 +1,3 @@
-using BRAVONOR.Control.Winforms.Extension.DataGridViewChild;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;

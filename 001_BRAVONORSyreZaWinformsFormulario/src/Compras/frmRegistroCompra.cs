@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using BRAVONOR.FE.Core.UBL2_1;
 using BRAVONOR.Utility;
 using BRAVONOR.DataBase;
-using BRAVONOR.Entity.Common;
 using BRAVONOR.DataBase.Common;
 using BRAVONOR.FE.Core.UBL2_1.Comun;
 using BRAVONOR.SyreZa.Winforms.Comun;
@@ -20,7 +19,6 @@ using BRAVONOR.SyreZa.Entidades.Filtro;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.SyreZa.Winforms.Formularios.Maestros;
 using BRAVONOR.SyreZa.Winforms.Formularios.Busquedas;
-using BRAVONOR.SyreZa.Winforms.Formularios.Compras.Reportes;
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
 {
@@ -121,7 +119,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
                 nudMontoIgv.Value = compra.MontoTotalIGV;
                 nudMontoTotal.Value = compra.MontoTotal;
 
-                lblIgv.Text = string.Format("IGV {0}%", compra.PorcentajeIGV);
+                lblIgv.Text = string.Format("IGV {0}%", compra.PorcentajeIGV * 100);
 
                 foreach (var detalle in compra.Detalles)
                 {
@@ -169,7 +167,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
             }
             montoTotal = dtgDetalle.SumaColumna("Importe");
 
-            nudMontoIgv.Value = montoTotal * Variables.IGV;
+            nudMontoIgv.Value = montoTotal * Variables.IGV / (1 + Variables.IGV);
             nudMontoTotal.Value = montoTotal;
             nudMontoBaseImponible.Value = nudMontoTotal.Value - nudMontoIgv.Value;
             compra.MontoBaseImponible = nudMontoBaseImponible.Value;
@@ -246,6 +244,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
             txtCorrelativo.Clear();
             txtGuiaRemision.Clear();
             txtProveedor.Clear();
+            nudTotalPagos.Value = 0;
             dtgDetalle.Rows.Clear();
             dtgDetalle.Rows.Add();
 

@@ -2,6 +2,7 @@ using BRAVONOR.DataBase;
 using BRAVONOR.DataBase.Common;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Winforms.Comun;
+using BRAVONOR.SyreZa.Winforms.Formularios.Almacen;
 using BRAVONOR.SyreZa.Winforms.Formularios.Reportes;
 using BRAVONOR.SyreZa.Winforms.Formularios.Caja;
 using System;
@@ -35,15 +36,29 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
             // Grupos y opciones con los NombreControl1 de Menu (database/seed.sql). Para agregar una
             // pantalla: una linea Agregar<frmX>(grupo, "mnuX", "Texto") y su fila en Menu y PerfilMenu.
             ToolStripMenuItem maestros = Grupo("mnuMaestros", "Maestros");
-            Grupo("mnuAlmacen", "Almacén");
+            ToolStripMenuItem almacen = Grupo("mnuAlmacen", "Almacén");
             ToolStripMenuItem compras = Grupo("mnuCompras", "Compras");
             Grupo("mnuVentas", "Ventas");
             ToolStripMenuItem caja = Grupo("mnuCaja", "Caja");
             ToolStripMenuItem facturacion = Grupo("mnuFacturacionElectronica", "Facturación Electrónica");
             ToolStripMenuItem reportes = Grupo("mnuReportes", "Reportes");
-            Grupo("mnuUtiles", "Útiles");
+            ToolStripMenuItem utiles = Grupo("mnuUtiles", "Útiles");
 
+            Agregar<Maestros.frmMantenimientoEmpresa>(maestros, "mnuEmpresas", "Empresas");
+            Agregar<Maestros.frmMantenimientoLocal>(maestros, "mnuLocales", "Locales");
+            Agregar<Maestros.frmMantenimientoAlmacen>(maestros, "mnuAlmacenes", "Almacenes");
+            Agregar<Maestros.frmMantenimientoUsuario>(maestros, "mnuUsuarios", "Usuarios");
+            Agregar<Maestros.frmRegistroPerfil>(maestros, "mnuPerfiles", "Perfiles");
+            Agregar<Maestros.frmMantenimientoVendedor>(maestros, "mnuVendedores", "Vendedores");
+            Agregar<Maestros.frmMantenimientoPersona>(maestros, "mnuPersonas", "Personas");
+            Agregar<Maestros.frmMantenimientoBanco>(maestros, "mnuBancos", "Bancos");
             Agregar<frmConfiguracion>(maestros, "mnuConfiguracion", "Configuración");
+            Agregar<frmRegistroEntrada>(almacen, "mnuEntradas", "Entradas");
+            Agregar<frmRegistroSalida>(almacen, "mnuSalidas", "Salidas");
+            Agregar<frmListaArticulosStock>(almacen, "mnuArticulosStock", "Stock de Artículos");
+            Agregar<frmActualizarStock>(almacen, "mnuActualizarStock", "Actualizar Stock");
+            Agregar<frmCargaInicialArticulos>(almacen, "mnuCargaInicial", "Carga Inicial de Artículos");
+            Agregar<frmRegistroTraslado>(almacen, "mnuTraslados", "Traslados");
             Agregar<Maestros.frmMantenimientoClase>(maestros, "mnuClases", "Clases");
             Agregar<Maestros.frmMantenimientoFamilia>(maestros, "mnuFamilias", "Familias");
             Agregar<Maestros.frmMantenimientoCategoria>(maestros, "mnuCategorias", "Categorías");
@@ -52,6 +67,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
             Agregar<Maestros.frmMantenimientoArticulo>(maestros, "mnuArticulos", "Artículos");
             Agregar<Maestros.frmRegistroArticulosMasivo>(maestros, "mnuArticulosMasivo", "Registro Masivo de Artículos");
             Agregar<Maestros.frmMantenimientoListaPrecio>(maestros, "mnuListaPrecios", "Lista de Precios");
+            Agregar<Compras.frmRegistroCompra>(compras, "mnuRegistroCompra", "Registro de Compra");
+            Agregar<Compras.frmListaCompras>(compras, "mnuListaCompras", "Lista de Compras");
             Agregar<Compras.frmListaComprasPorPagar>(compras, "mnuComprasPorPagar", "Compras por Pagar");
             Agregar<FacturacionElectronica.frmEstadoCPE>(facturacion, "mnuEstadoCPE", "Estado CPE");
             Agregar<FacturacionElectronica.frmGenerarResumenDiario>(facturacion, "mnuGenerarResumenDiario", "Generar Resumen Diario");
@@ -78,6 +95,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
             Agregar<frmRptListaPrecioV1>(reportes, "mnuRptListaPrecio", "Lista de Precios");
             Agregar<fmrRptClienteVehiculosVisita>(reportes, "mnuRptClienteVehiculosVisita", "Visitas de Vehículos por Cliente");
 
+            Agregar<Utiles.frmGenerarHojaCodigoBarras>(utiles, "mnuHojaCodigoBarras", "Hoja de Códigos de Barras");
+            Agregar(utiles, "mnuBackup", "Copia de Seguridad", GenerarBackup);
+            Agregar(utiles, "mnuConexiones", "Conexiones", bravonorDbConnections.ShowConnections);
+
             AplicarPerfil(mnuPrincipal.Items);
             FormClosed += (s, e) => Application.Exit();
         }
@@ -101,6 +122,34 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
                 formulario.Show();
             };
             grupo.DropDownItems.Add(opcion);
+        }
+
+        private void Agregar(ToolStripMenuItem grupo, string nombre, string texto, Action accion)
+        {
+            ToolStripMenuItem opcion = new ToolStripMenuItem(texto) { Name = nombre };
+            opcion.Click += (s, e) => accion();
+            grupo.DropDownItems.Add(opcion);
+        }
+
+        /// <summary>
+        /// Copia de seguridad de la base de la conexion por defecto (cadena cifrada del config): pide el
+        /// archivo .bak y Backup.GenerarBackup deja en su lugar el .zip.
+        /// </summary>
+        private void GenerarBackup()
+        {
+            using (SaveFileDialog dialogo = new SaveFileDialog { Title = "Copia de seguridad", Filter = "Copia de seguridad (*.bak)|*.bak", FileName = "SyreZa_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".bak" })
+            {
+                if (dialogo.ShowDialog(this) != DialogResult.OK) return;
+                try
+                {
+                    BackupBD.Core.Backup.GenerarBackup(bravonorDbConnections.Configuraciones.First(c => c.Name == bravonorDbConnections.NameDefaultConnection).ConnectionString, dialogo.FileName);
+                    BRAVONOR.Control.Winforms.ControlesKrypton.BRAVONORKryptonMessageBox.Mensaje("Se generó la copia de seguridad " + dialogo.FileName.Replace("bak", "zip"));
+                }
+                catch (Exception ex)
+                {
+                    BRAVONOR.Control.Winforms.ControlesKrypton.BRAVONORKryptonMessageBox.Error(ex);
+                }
+            }
         }
 
         /// <summary>

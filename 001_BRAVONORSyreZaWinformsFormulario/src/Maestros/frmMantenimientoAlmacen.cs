@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BRAVONOR.SyreZa.Entidades;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Winforms.Comun;
-using BRAVONOR.SyreZa.Controles.Controles;
 using ComponentFactory.Krypton.Toolkit;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;
@@ -72,7 +71,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             // so this runs each time, and it expects every Almacen to have a Local.
             if (almacenes.Count > 0){
                 foreach (System.Windows.Forms.DataGridViewRow row in this.dtgAlmacenes.Rows) {
-                    row.Cells["Local"].Value = ((Almacen)row.DataBoundItem).Local.Nombre;
+                    row.Cells["Local"].Value = ((Entidades.Entidad.Almacen)row.DataBoundItem).Local.Nombre;
                 }
             }
         }
@@ -104,7 +103,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             if(dtgAlmacenes.ExisteFilaSeleccionada()){
                 if (BRAVONORKryptonMessageBox.Pregunta(string.Format("Desea eliminar Almacen {0}?", dtgAlmacenes.ValorColumna("Nombre")),"", MessageBoxDefaultButton.Button1))
                 {
-                    ((Almacen)dtgAlmacenes.CurrentRow.DataBoundItem).Eliminar();
+                    ((Entidades.Entidad.Almacen)dtgAlmacenes.CurrentRow.DataBoundItem).Eliminar();
                     BRAVONORKryptonMessageBox.MensajeElimnacionSatisfactorio("", "");
                     Buscar();
                 }

@@ -4,7 +4,6 @@ using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
-using BRAVONOR.Control.Winforms.UtilitarioControles;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;

@@ -7,7 +7,6 @@ using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.SyreZa.Winforms.Formularios;
-using BRAVONOR.SyreZa.Winforms.WinAux;
 using System;
 using System.Data;
 using System.Drawing;
@@ -133,15 +132,15 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             {
                 if (dtgPersonas.Columns[e.ColumnIndex].Name == "EsPersonalInterno")
                 {
-                    if (((bool)e.Value)) { e.CellStyle.BackColor = Color.FromArgb(128, 64, 00); }
+                    if ("S".Equals(e.Value)) { e.CellStyle.BackColor = Color.FromArgb(128, 64, 00); }
                 }
                 if (dtgPersonas.Columns[e.ColumnIndex].Name == "EsCliente")
                 {
-                    if (((bool)e.Value)) { e.CellStyle.BackColor = Color.Green; }
+                    if ("S".Equals(e.Value)) { e.CellStyle.BackColor = Color.Green; }
                 }
                 if (dtgPersonas.Columns[e.ColumnIndex].Name == "EsProveedor")
                 {
-                    if (((bool)e.Value)) { e.CellStyle.BackColor = Color.Blue; }
+                    if ("S".Equals(e.Value)) { e.CellStyle.BackColor = Color.Blue; }
                 }
             };
         }

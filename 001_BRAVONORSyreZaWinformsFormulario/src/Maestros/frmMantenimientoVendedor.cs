@@ -69,6 +69,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
              if (this.dtgVendedor.ExisteFilaSeleccionada())
              {
                  Formularios.Maestros.frmRegistroVendedor frmRegistroVendedor = new frmRegistroVendedor();
+                 frmRegistroVendedor.CargarEntidad(this.dtgVendedor.ValorColumna("IdVendedor"));
                  frmRegistroVendedor.ShowInTaskbar = false;
                  frmRegistroVendedor.ShowDialog();
                  Buscar();
@@ -81,9 +82,9 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
              {
                  // Deletion runs only after the operator confirms, and the first button is the
                  // default.
-                 if (BRAVONORKryptonMessageBox.Pregunta(String.Format("Desea eliminar Vendedor {0}?", this.dtgVendedor.ValorColumna("Nombre")), "", MessageBoxDefaultButton.Button1))
+                 if (BRAVONORKryptonMessageBox.Pregunta(String.Format("Desea eliminar Vendedor {0}?", this.dtgVendedor.ValorColumna("Usuario")), "", MessageBoxDefaultButton.Button1))
                  {
-                     ((Vendedor)this.dtgVendedor.CurrentRow.DataBoundItem).Eliminar();
+                     new Vendedor { IdVendedor = this.dtgVendedor.ValorColumna("IdVendedor") }.Eliminar();
                      
 
                      BRAVONORKryptonMessageBox.MensajeElimnacionSatisfactorio("", "");

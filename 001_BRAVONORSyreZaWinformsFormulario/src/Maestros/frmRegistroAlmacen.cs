@@ -9,7 +9,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 {    
     public partial class frmRegistroAlmacen : Control.Winforms.FormulariosKrypton.BRAVONORKryptonRegistro
     {
-        private Almacen almacen;
+        private Entidades.Entidad.Almacen almacen;
 
         public frmRegistroAlmacen()
         {
@@ -21,7 +21,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
         {
             // Replacing the entity means a Guardar after Nuevo works on a fresh Almacen, not the
             // one loaded by CargarEntidad.
-            almacen = new Almacen();
+            almacen = new Entidades.Entidad.Almacen();
 
             // The lists are refilled from the connected company on every call, including each
             // Nuevo.

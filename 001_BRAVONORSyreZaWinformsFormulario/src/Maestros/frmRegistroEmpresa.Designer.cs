@@ -492,7 +492,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 			this.nudPuertoCorreoElectronicoEnvio.StateNormal.Back.Color1 = System.Drawing.Color.PaleGoldenrod;
 			this.nudPuertoCorreoElectronicoEnvio.TabIndex = 22;
 			this.nudPuertoCorreoElectronicoEnvio.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.nudPuertoCorreoElectronicoEnvio.ThousandsSeparator = true;
+			this.nudPuertoCorreoElectronicoEnvio.ThousandsSeparator = false;
 			// 
 			// kryptonLabel15
 			// 

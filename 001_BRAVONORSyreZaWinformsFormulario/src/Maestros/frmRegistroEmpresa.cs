@@ -404,7 +404,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 			{
 				// Only the raw bytes are kept. Nothing is checked until validation runs.
 				certificadoDigital = System.IO.File.ReadAllBytes(ruta);
-				this.txtCertificadoDigital.Texto = "Certificado Cargado";
+				this.txtCertificadoDigital.Text = "Certificado Cargado";
 			}
 		}
 

@@ -7,7 +7,6 @@ using BRAVONOR.Entity.Common;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
-using BRAVONOR.SyreZa.Winforms.Security;
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 {

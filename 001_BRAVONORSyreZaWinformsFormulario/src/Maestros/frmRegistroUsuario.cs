@@ -275,7 +275,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 }
                 else
                 {
-                    var frm = new frmBusquedaPersona(txtPersona.Texto, Variables.TipoPersona.Cliente);
+                    var frm = new frmBusquedaPersona(txtPersona.Texto, Variables.TipoPersona.PersonalInterno);
                     frm.ShowDialog();
                     if (frm.persona != null)
                     {

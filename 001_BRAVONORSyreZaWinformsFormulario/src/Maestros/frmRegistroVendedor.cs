@@ -59,9 +59,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 if (Vendedores.Count > 0)
                 {
                     vendedor = Vendedores[0];
+                    usuario = vendedor.Usuario;
                     txtUsuario.Text = usuario.Persona.Nombre;
                     txtUsuario.Text = usuario.Nombre;
-                    chkActivo.Checked = usuario.Activo == "S";
+                    chkActivo.Checked = vendedor.Activo == "S";
                 }
             }
             catch (Exception ex)
@@ -103,14 +104,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 
         protected override void Eliminar()
         {
-            // Without a picked or loaded user there is nothing to delete, so this returns without
-            // asking.
-            if (string.IsNullOrWhiteSpace(usuario.IdUsuario))
+            // Without a loaded seller there is nothing to delete, so this returns without asking.
+            if (string.IsNullOrWhiteSpace(vendedor.IdVendedor))
                 return;
             if (BRAVONORKryptonMessageBox.Pregunta(string.Format("Desea eliminar usuario {0}?",
                 usuario.Nombre), "", MessageBoxDefaultButton.Button1))
             {
-                usuario.Eliminar();
+                vendedor.Eliminar();
                 BRAVONORKryptonMessageBox.MensajeElimnacionSatisfactorio("", "");
                 this.Cerrar(false);
             }

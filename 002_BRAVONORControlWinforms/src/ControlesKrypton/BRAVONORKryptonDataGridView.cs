@@ -807,6 +807,14 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
             ((DataGridViewComboBoxColumn)Columns[nombreColumna]).ValueMember = valueMember;
             ((DataGridViewComboBoxColumn)Columns[nombreColumna]).DisplayMember = displayMember;
             ((DataGridViewComboBoxColumn)Columns[nombreColumna]).DataSource = tabla;
+            // Mono sets these on the column's template only, not on the cells of rows already there.
+            foreach (DataGridViewRow fila in Rows)
+            {
+                var celda = (DataGridViewComboBoxCell)fila.Cells[nombreColumna];
+                celda.ValueMember = valueMember;
+                celda.DisplayMember = displayMember;
+                celda.DataSource = tabla;
+            }
         }
 
         /// <summary>

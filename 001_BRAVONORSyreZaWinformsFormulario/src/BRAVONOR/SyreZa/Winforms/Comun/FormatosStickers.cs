@@ -30,7 +30,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
 
             // A4 page with 5-point margins on every side so the grid uses nearly the whole sheet.
             Document document = new Document(PageSize.A4, 5, 5, 5, 5);
-            iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+            iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
 
             PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(ruta, FileMode.Create));
@@ -78,9 +78,9 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
 
                     // Drawn as a black-on-white bitmap and embedded as an image, so the PDF
                     // carries no barcode font.
-                    System.Drawing.Image ImagenCodigoBarras = barcode.CreateDrawingImage(Color.Black, Color.White);
+                    var ImagenCodigoBarras = barcode.CreateDrawingImage(Color.Black, Color.White);
 
-                    iTextSharp.text.Image Codigobarras = iTextSharp.text.Image.GetInstance(ImagenCodigoBarras, ImageFormat.Bmp);
+                    iTextSharp.text.Image Codigobarras = iTextSharp.text.Image.GetInstance(ImagenCodigoBarras, SkiaSharp.SKEncodedImageFormat.Png, 100);
 
                     table.AddCell(new PdfPCell(Codigobarras) { BorderWidth = 0, Colspan = 2, HorizontalAlignment = 1 });
 
@@ -116,7 +116,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
             string ruta = string.Format(@"{0}Stickers_Articulos_{1}.pdf", Variables.rutaTemporal, DataBase.bravonorDbConnections.DefaultConnection.FechaHoraServidor.ToString("yyyyMMddHHmmss"));
 
             Document document = new Document(PageSize.A4, 5, 5, 5, 5);
-            iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+            iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
 
             PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(ruta, FileMode.Create));
@@ -143,9 +143,9 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                 barcode.Code = articulo.CodigoInterno;
                 barcode.BarHeight = 45;
 
-                System.Drawing.Image ImagenCodigoBarras = barcode.CreateDrawingImage(Color.Black, Color.White);
+                var ImagenCodigoBarras = barcode.CreateDrawingImage(Color.Black, Color.White);
 
-                iTextSharp.text.Image Codigobarras = iTextSharp.text.Image.GetInstance(ImagenCodigoBarras, ImageFormat.Bmp);
+                iTextSharp.text.Image Codigobarras = iTextSharp.text.Image.GetInstance(ImagenCodigoBarras, SkiaSharp.SKEncodedImageFormat.Png, 100);
 
                 table.AddCell(new PdfPCell(Codigobarras) { BorderWidth = 0, Colspan = 2,HorizontalAlignment=1});
 

@@ -1,0 +1,7 @@
+namespace BRAVONOR.Entity.Common
+{
+    public class FiltroUbigeo
+    {
+        public string IdUbigeoPadre { get; set; }
+    }
+}

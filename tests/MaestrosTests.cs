@@ -1,0 +1,301 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRAVONOR.DataBase;
+using BRAVONOR.SyreZa.Entidades.Coleccion;
+using BRAVONOR.SyreZa.Entidades.Entidad;
+using BRAVONOR.SyreZa.Entidades.Filtro;
+using BRAVONOR.SyreZa.Winforms.Comun;
+using BRAVONOR.SyreZa.Winforms.Formularios.Busquedas;
+using BRAVONOR.SyreZa.Winforms.Formularios.Comun;
+using BRAVONOR.SyreZa.Winforms.Formularios.Maestros;
+using Xunit;
+
+namespace BRAVONOR.SyreZa.Tests
+{
+    using Control = System.Windows.Forms.Control;
+
+    /// <summary>Maestros (issue 7): personas, empresas, locales, almacenes, usuarios, vendedores, perfiles, bancos.</summary>
+    public class MaestrosTests
+    {
+        public MaestrosTests()
+        {
+            BaseDatos.Reiniciar();
+            Sesion();
+        }
+
+        /// <summary>La sesion del seed (aparte: Mono inicia Variables al compilar el metodo que la usa, antes de Reiniciar).</summary>
+        private static void Sesion()
+        {
+            Empresas empresas = new Empresas();
+            empresas.Buscar(new FiltroEmpresa { IdEmpresa = "0001" });
+            Variables.empresaConectada = empresas[0];
+            Variables.localConectado = Variables.empresaConectada.Locales[0];
+            Usuarios usuarios = new Usuarios();
+            usuarios.Buscar(new FiltroUsuario { IdUsuario = "0001" });
+            Variables.usuarioConectado = usuarios[0];
+        }
+
+        private static T C<T>(object formulario, string nombre)
+        {
+            return (T)formulario.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(formulario);
+        }
+
+        /// <summary>Ejecuta el metodo contestando Si a cada mensaje modal; devuelve sus textos.</summary>
+        private static List<string> Llamar(object formulario, string metodo, params object[] argumentos)
+        {
+            List<string> mensajes = new List<string>();
+            using (Timer reloj = new Timer { Interval = 100 })
+            {
+                reloj.Tick += (s, e) =>
+                {
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    {
+                        mensajes.Add(string.Join(" ", modal.Controls.OfType<Label>().Select(l => l.Text)));
+                        modal.DialogResult = DialogResult.Yes;
+                    }
+                };
+                reloj.Start();
+                MethodInfo m = formulario.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance);
+                m.Invoke(formulario, argumentos.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : argumentos);
+            }
+            return mensajes;
+        }
+
+        private static DataRow Fila(string sql)
+        {
+            return bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql).Rows[0];
+        }
+
+        private static void Tab(Control formulario, string caja, string texto)
+        {
+            Control control = C<Control>(formulario, caja);
+            control.Text = texto;
+            Llamar(formulario, caja + "_PreviewKeyDown", control, new PreviewKeyDownEventArgs(Keys.Tab));
+        }
+
+        [Fact]
+        public void ClienteConDosDireccionesYUnContactoSeHallaPorDocumento()
+        {
+            using (frmRegistroPersona registro = new frmRegistroPersona())
+            {
+                registro.Show();
+                C<ComboBox>(registro, "cboTipoDocumento").SelectedValue = Funciones.ObtenerTipo("DOCUMENTO_IDENTIDAD", "DNI").IdTipo;
+                C<Control>(registro, "txtDocumento").Text = "45678912";
+                C<Control>(registro, "txtNombre").Text = "ROSA";
+                C<Control>(registro, "txtApellidoPaterno").Text = "QUISPE";
+                C<Control>(registro, "txtApellidoMaterno").Text = "MAMANI";
+                C<Control>(registro, "txtDireccion").Text = "JR. CAMANA 780";
+                foreach (string sufijo in new[] { "", "Local" })
+                {
+                    C<ComboBox>(registro, "cboDepartamento" + sufijo).SelectedValue = "150000";
+                    C<ComboBox>(registro, "cboProvincia" + sufijo).SelectedValue = "150100";
+                    C<ComboBox>(registro, "cboDistrito" + sufijo).SelectedValue = "150122";
+                }
+                C<CheckBox>(registro, "chkCliente").Checked = true;
+                C<Control>(registro, "txtDireccionLocal").Text = "AV. LARCO 500";
+                Llamar(registro, "btnAgregarLocal_Click");
+                C<DataGridView>(registro, "dtgContactos").Rows.Add(0, "ANA TORRES", "COMPRAS", "999888777", null, null);
+                Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
+            }
+            Assert.Equal(2, Convert.ToInt32(Fila("SELECT COUNT(*) FROM PersonaDireccion D JOIN Persona P ON P.IdPersona=D.IdPersona WHERE P.Documento='45678912'")[0]));
+            Assert.Equal("ANA TORRES", Fila("SELECT C.Nombre FROM PersonaContacto C JOIN Persona P ON P.IdPersona=C.IdPersona WHERE P.Documento='45678912'")[0]);
+
+            using (frmMantenimientoPersona lista = new frmMantenimientoPersona())
+            {
+                lista.Show();
+                C<Control>(lista, "txtDocumento").Text = "45678912";
+                Llamar(lista, "Buscar");
+                DataGridView grilla = C<DataGridView>(lista, "dtgPersonas");
+                Assert.Equal("ROSA QUISPE MAMANI", Assert.Single(grilla.Rows.Cast<DataGridViewRow>()).Cells["Nombre"].Value);
+                grilla.Refresh();
+            }
+            using (frmBusquedaPersona busqueda = new frmBusquedaPersona("45678912", Variables.TipoPersona.Cliente))
+            {
+                busqueda.Show();
+                Llamar(busqueda, "Buscar");
+                Llamar(busqueda, "btnAceptar_Click");
+                Assert.Equal("ROSA", busqueda.persona.Nombre);
+            }
+        }
+
+        [Fact]
+        public void ConsultaRucLlenaNombreDireccionYUbigeoDesdeElServicio()
+        {
+            using (frmRegistroPersona registro = new frmRegistroPersona())
+            {
+                registro.Show();
+                C<ComboBox>(registro, "cboTipoDocumento").SelectedValue = Funciones.ObtenerTipo("DOCUMENTO_IDENTIDAD", "RUC").IdTipo;
+                Tab(registro, "txtDocumento", "20601234565");
+                Assert.Equal("DISTRIBUIDORA LOS ANDES S.A.C.", C<Control>(registro, "txtNombre").Text);
+                Assert.Equal("AV. JOSE LARCO 1150 URB. SAN ANTONIO", C<Control>(registro, "txtDireccion").Text);
+                Assert.Equal("150122", C<ComboBox>(registro, "cboDistrito").SelectedValue);
+            }
+        }
+
+        [Fact]
+        public void EmpresaGuardaDatosCPEConCertificadoValidoYRechazaClaveErrada()
+        {
+            using (frmRegistroEmpresa registro = new frmRegistroEmpresa())
+            {
+                registro.Show();
+                registro.CargarEntidad("0001");
+                C<Control>(registro, "txtURLConsulta").Text = "http://127.0.0.1:18083/billConsultService";
+                C<Control>(registro, "txtURLCarga").Text = "http://127.0.0.1:18083/billService";
+                Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
+                C<Control>(registro, "txtLlaveCertificadoDigital").Text = "otra";
+                Assert.Contains("Certificado No es Valido", Llamar(registro, "Guardar"));
+            }
+            DataRow empresa = Fila("SELECT UrlConsulta, CertificadoDigitalValido, PuertoCorreoEnvio FROM Empresa WHERE IdEmpresa='0001'");
+            Assert.Equal("http://127.0.0.1:18083/billConsultService", empresa["UrlConsulta"]);
+            Assert.Equal("S", empresa["CertificadoDigitalValido"]);
+            Assert.Equal("2525", empresa["PuertoCorreoEnvio"]);
+        }
+
+        [Fact]
+        public void SerieConCorrelativoActualMenorAlInicialSeRechazaYLaCorregidaSeGuarda()
+        {
+            using (frmRegistroLocal registro = new frmRegistroLocal())
+            {
+                registro.Show();
+                registro.CargarEntidad("0001");
+                DataGridView series = C<DataGridView>(registro, "dtgComprobantes");
+                int antes = series.Rows.Count;
+                C<ComboBox>(registro, "cboTipoComprobante").SelectedValue = Funciones.ObtenerTipo("TIPO_COMPROBANTE_VENTA", "BOLETA").IdTipo;
+                C<Control>(registro, "txtSerie").Text = "B002";
+                C<NumericUpDown>(registro, "nudCorrelativoFinal").Value = 100;
+                C<NumericUpDown>(registro, "nudCorrelativoInicial").Value = 10;
+                C<NumericUpDown>(registro, "nudCorrelativoActual").Value = 5;
+                Assert.Contains("Correlativo Actual no puede ser menor a Correlativo Inicial", Llamar(registro, "btnAgregarComprobante_Click"));
+                Assert.Equal(antes, series.Rows.Count);
+                C<NumericUpDown>(registro, "nudCorrelativoActual").Value = 12;
+                Llamar(registro, "btnAgregarComprobante_Click");
+                Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
+            }
+            Assert.Equal(12, Convert.ToInt32(Fila("SELECT CorrelativoActual FROM LocalComprobante WHERE IdLocal='0001' AND Serie='B002'")[0]));
+        }
+
+        [Fact]
+        public void AlmacenGuardaSuAnexoYEncargado()
+        {
+            using (frmRegistroAlmacen registro = new frmRegistroAlmacen())
+            {
+                registro.Show();
+                registro.CargarEntidad("0001");
+                C<Control>(registro, "txtAnexo").Text = "ANX-101";
+                Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
+            }
+            DataRow almacen = Fila("SELECT Anexo, IdUsuarioAlmacen FROM Almacen WHERE IdAlmacen='0001'");
+            Assert.Equal("ANX-101", almacen["Anexo"]);
+            Assert.Equal("0001", almacen["IdUsuarioAlmacen"]);
+        }
+
+        [Fact]
+        public void UsuarioNuevoDelPersonalConPerfilEnElLocalPuedeIngresar()
+        {
+            using (frmRegistroUsuario registro = new frmRegistroUsuario())
+            {
+                registro.Show();
+                Tab(registro, "txtPersona", "12345678");
+                C<Control>(registro, "txtNombreUsuario").Text = "CAJERO";
+                C<Control>(registro, "txtClave").Text = "clave1";
+                C<DataGridView>(registro, "dtgLocales").Rows[0].Cells["IdPerfil"].Value = "0001";
+                Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
+            }
+            Usuarios usuarios = new Usuarios();
+            usuarios.Buscar(new FiltroUsuario { Nombre = "CAJERO", Clave = Utility.Criptografia.Encriptar("clave1") });
+            Assert.Equal("0003", Assert.Single(usuarios).IdPersona);
+            Assert.Equal("0001", usuarios[0].UsuarioLocales.Single(u => u.IdLocal == "0001").IdPerfil);
+        }
+
+        [Fact]
+        public void VendedorSeCargaAlEditarYSeEliminaSinTocarSuUsuario()
+        {
+            using (frmBusquedaUsuario busqueda = new frmBusquedaUsuario("ADM"))
+            {
+                busqueda.Show();
+                Llamar(busqueda, "Buscar");
+                Llamar(busqueda, "btnAceptar_Click");
+                Assert.Equal("0001", busqueda.usuario.IdUsuario);
+            }
+            using (frmRegistroVendedor registro = new frmRegistroVendedor())
+            {
+                registro.Show();
+                Tab(registro, "txtUsuario", "ADMIN");
+                C<CheckBox>(registro, "chkActivo").Checked = true;
+                Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
+            }
+            string idVendedor = Fila("SELECT IdVendedor FROM Vendedor WHERE IdUsuario='0001'")[0].ToString();
+            using (frmMantenimientoVendedor lista = new frmMantenimientoVendedor())
+            {
+                lista.Show();
+                Llamar(lista, "Buscar");
+                string cargado = null;
+                using (Timer lector = new Timer { Interval = 100 })
+                {
+                    // Editar abre el registro con ShowDialog: se lee lo cargado y se cierra.
+                    lector.Tick += (s, e) =>
+                    {
+                        Form f = Application.OpenForms.OfType<frmRegistroVendedor>().FirstOrDefault();
+                        if (f == null) return;
+                        cargado = C<Control>(f, "txtUsuario").Text;
+                        f.Close();
+                    };
+                    lector.Start();
+                    typeof(frmMantenimientoVendedor).GetMethod("Editar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, null);
+                }
+                Assert.Equal("ADMIN", cargado);
+            }
+            using (frmRegistroVendedor registro = new frmRegistroVendedor())
+            {
+                registro.Show();
+                registro.CargarEntidad(idVendedor);
+                Assert.True(C<CheckBox>(registro, "chkActivo").Checked);
+                Llamar(registro, "Eliminar");
+            }
+            Assert.Equal("*", Fila("SELECT EstadoRegistro FROM Vendedor WHERE IdVendedor='" + idVendedor + "'")[0]);
+            Assert.Equal("A", Fila("SELECT EstadoRegistro FROM Usuario WHERE IdUsuario='0001'")[0]);
+        }
+
+        [Fact]
+        public void PerfilConUnaOpcionApagadaLaOcultaEnMdiPrincipal()
+        {
+            using (frmRegistroPerfil perfiles = new frmRegistroPerfil())
+            {
+                perfiles.Show();
+                Llamar(perfiles, "Editar");
+                DataGridView permisos = C<DataGridView>(perfiles, "dtgPermisos");
+                permisos.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["IdMenu"].Value.ToString() == "0009").Cells["Activo"].Value = "N";
+                Assert.Contains("Se registro satisfactoriamente", Llamar(perfiles, "Guardar"));
+            }
+            using (mdiPrincipal principal = new mdiPrincipal())
+            {
+                ToolStripMenuItem maestros = (ToolStripMenuItem)principal.MainMenuStrip.Items["mnuMaestros"];
+                Assert.False(maestros.DropDownItems["mnuBancos"].Available);
+                Assert.True(maestros.DropDownItems["mnuPersonas"].Available);
+            }
+        }
+
+        [Fact]
+        public void BancoConUnaCuentaSeGuardaYSeListaConSuCuenta()
+        {
+            using (frmRegistroBanco registro = new frmRegistroBanco())
+            {
+                registro.Show();
+                C<Control>(registro, "txtNombre").Text = "BANCO DE CREDITO";
+                C<DataGridView>(registro, "dtgCuentasBancarias").Rows.Add(Funciones.ObtenerTipo("MONEDA", "SOLES").IdTipo, "191-1234567-0-01", 1500m, "CORRIENTE");
+                Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
+            }
+            using (frmMantenimientoBanco lista = new frmMantenimientoBanco())
+            {
+                lista.Show();
+                Llamar(lista, "Buscar");
+                Assert.Equal(1, Assert.Single(C<DataGridView>(lista, "dtgBancos").Rows.Cast<DataGridViewRow>()).Cells["Cuentas"].Value);
+            }
+            Assert.Equal(1500m, Convert.ToDecimal(Fila("SELECT Saldo FROM CuentaBancaria WHERE NumeroCuenta='191-1234567-0-01'")[0]));
+        }
+    }
+}
