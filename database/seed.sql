@@ -379,3 +379,18 @@ INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,
 ('0130','0025','REGISTRO DE COMPRA',1,'mnuRegistroCompra','',0);
 INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
 ('0001','0130','0001','REGISTRO DE COMPRA',1,'S');
+
+-- == Ventas (issue 11) ==
+-- CorrelativoActual is the number the next document of the series takes (the sale forms show it, Venta/NotaCreditoCliente.Guardar
+-- advance it): sale and credit-note series start at their first number. TICKET series of the POS (printed on the ticket printer).
+UPDATE LocalComprobante SET CorrelativoActual=CorrelativoInicial WHERE IdTipoComprobante IN ('0020','0021','0023') AND CorrelativoActual=0;
+INSERT INTO LocalComprobante (IdLocal,IdTipoComprobante,Serie,CorrelativoInicial,CorrelativoActual,CorrelativoFinal,IdImpresora,IdTipoEstadoVigencia) VALUES
+('0001','0022','T001',1,1,99999999,'0001','0073');
+INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,Orden) VALUES
+('0150','0028','NOTA DE CREDITO',1,'mnuNotaCreditoCliente','',5);
+INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
+('0001','0150','0001','NOTA DE CREDITO',1,'S');
+UPDATE Correlativo SET UltimoGenerado=GREATEST(UltimoGenerado,150) WHERE NombreTabla='MENU';
+-- The POS saves the client's address item: the default client CLIENTES VARIOS (PERSONA_DEFECTO_VENTA_RAPIDA) has one.
+INSERT IGNORE INTO PersonaDireccion (IdPersona,Item,IdEmpresa,IdUbigeo,Direccion,Urbanizacion,Telefono,Coordenada) VALUES
+('0001',1,'0001','150122','LIMA','','','');

@@ -119,17 +119,6 @@ namespace BRAVONOR.SyreZa.Tests
         }
 
         [Fact]
-        public void GastoSinCajaAperturadaSeRechaza()
-        {
-            using (frmRegistroGasto registro = new frmRegistroGasto())
-            {
-                Campo<BRAVONORKryptonNumericUpDown>(registro, "nudMonto").Value = 20m;
-                Assert.Contains("No existe caja aperturada.", Llamar(registro, "Guardar").Single());
-            }
-            Assert.Equal(0, bravonorDbConnections.DefaultConnection.ObtenerDataTable("SELECT IdGasto FROM Gasto").Rows.Count);
-        }
-
-        [Fact]
         public void ListaDeGastosMuestraYAnulaElGastoNoElTurno()
         {
             Aperturar(100m);

@@ -59,6 +59,7 @@ namespace BRAVONOR.SyreZa.Tests
 
         private static string Ingresar(frmLogin login, string usuario, string clave)
         {
+            BRAVONOR.SyreZa.Reportes.DatosComunes.tablaComun = new System.Data.DataTable(); // frmLogin la llena una vez por proceso
             Campo<TextBox>(login, "txtNombreUsuario").Text = usuario;
             Campo<TextBox>(login, "txtClave").Text = clave;
             return CerrarMensaje(() => Llamar(login, "btnIngresar_Click", null, EventArgs.Empty));

@@ -267,8 +267,31 @@ namespace ComponentFactory.Krypton.Toolkit
             set { headerStyleSecondary = value; secundario.EstiloSecundario = value == HeaderStyle.Secondary; }
         }
 
-        /// <summary>Kept but not acted on: the group keeps the size its designer gave it.</summary>
-        public override bool AutoSize { get => autoSize; set => autoSize = value; }
+        /// <summary>
+        /// Docked at the top or bottom with AutoSize, the group grows (never below its designer size) to show
+        /// its headers and the preferred height, at the panel's width, of a control filling its panel (a flow
+        /// panel of buttons filled at run time); other groups keep the size their designer gave them.
+        /// </summary>
+        public override bool AutoSize { get => autoSize; set { autoSize = value; Ajustar(); } }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control == Panel)
+                Panel.ControlAdded += (s, a) => a.Control.Layout += (o, l) => Ajustar();
+        }
+
+        private void Ajustar()
+        {
+            if (!autoSize || (Dock != DockStyle.Top && Dock != DockStyle.Bottom)) return;
+            int contenido = 0;
+            foreach (Control c in Panel.Controls)
+                if (c.Dock == DockStyle.Fill)
+                    contenido = Math.Max(contenido, c.GetPreferredSize(new Size(Panel.ClientSize.Width, 0)).Height);
+            int alto = Padding.Vertical + primario.Height + (headerVisibleSecondary ? secundario.Height : 0) + Panel.Padding.Vertical + contenido;
+            if (contenido > 0 && alto > Height) Height = alto;
+        }
+
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -12,7 +12,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Busquedas
 {
     public partial class frmBusquedaVenta : BRAVONOR.Control.Winforms.FormulariosKrypton.BRAVONORKryptonBaseForm
     {
-        Ventas ventas = new Ventas();
+        Entidades.Coleccion.Ventas ventas = new Entidades.Coleccion.Ventas();
         BindingSource bsVentas = new BindingSource();
         Persona cliente = new Persona();
         /// <summary>

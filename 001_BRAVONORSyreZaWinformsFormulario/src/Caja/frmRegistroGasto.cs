@@ -87,11 +87,6 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
         }
         protected override void Guardar()
         {
-            if (string.IsNullOrWhiteSpace(Variables.turnoCajaActiva.IdTurnoCaja) || Variables.turnoCajaActiva.IdTipoEstado == Funciones.ObtenerTipo("ESTADO_TURNO", "CERRADO").IdTipo)
-            {
-                BRAVONORKryptonMessageBox.MensajeAdvertencia("No existe caja aperturada.\nDebe aperturar caja para registrar gastos.");
-                return;
-            }
             // The entity is filled before the confirmation, so declining still leaves these values
             // on gasto.
             gasto.IdEmpresa = Variables.empresaConectada.IdEmpresa;

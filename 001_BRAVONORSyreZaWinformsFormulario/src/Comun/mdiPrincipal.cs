@@ -38,7 +38,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
             ToolStripMenuItem maestros = Grupo("mnuMaestros", "Maestros");
             ToolStripMenuItem almacen = Grupo("mnuAlmacen", "Almacén");
             ToolStripMenuItem compras = Grupo("mnuCompras", "Compras");
-            Grupo("mnuVentas", "Ventas");
+            ToolStripMenuItem ventas = Grupo("mnuVentas", "Ventas");
             ToolStripMenuItem caja = Grupo("mnuCaja", "Caja");
             ToolStripMenuItem facturacion = Grupo("mnuFacturacionElectronica", "Facturación Electrónica");
             ToolStripMenuItem reportes = Grupo("mnuReportes", "Reportes");
@@ -53,6 +53,11 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
             Agregar<Maestros.frmMantenimientoPersona>(maestros, "mnuPersonas", "Personas");
             Agregar<Maestros.frmMantenimientoBanco>(maestros, "mnuBancos", "Bancos");
             Agregar<frmConfiguracion>(maestros, "mnuConfiguracion", "Configuración");
+            Agregar(ventas, "mnuVentaRetail", "Venta Rápida", () => new Ventas.frmListaVentasRetail(Variables.turnoCajaActiva.IdTurnoCaja, true));
+            Agregar(ventas, "mnuListaVentasRetail", "Ventas Retail del Turno", () => new Ventas.frmListaVentasRetail(Variables.turnoCajaActiva.IdTurnoCaja));
+            Agregar<Ventas.frmListaVentas>(ventas, "mnuListaVentas", "Lista de Ventas");
+            Agregar<Ventas.frmListaVentasPorCobrar>(ventas, "mnuVentasPorCobrar", "Ventas por Cobrar");
+            Agregar<Ventas.frmRegistroNotaCreditoCliente>(ventas, "mnuNotaCreditoCliente", "Nota de Crédito");
             Agregar<frmRegistroEntrada>(almacen, "mnuEntradas", "Entradas");
             Agregar<frmRegistroSalida>(almacen, "mnuSalidas", "Salidas");
             Agregar<frmListaArticulosStock>(almacen, "mnuArticulosStock", "Stock de Artículos");
@@ -150,6 +155,20 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Comun
                     BRAVONOR.Control.Winforms.ControlesKrypton.BRAVONORKryptonMessageBox.Error(ex);
                 }
             }
+        }
+
+        /// <summary>Opcion de una pantalla que se crea con argumentos.</summary>
+        private void Agregar<T>(ToolStripMenuItem grupo, string nombre, string texto, Func<T> crear) where T : Form
+        {
+            ToolStripMenuItem opcion = new ToolStripMenuItem(texto) { Name = nombre };
+            opcion.Click += (s, e) =>
+            {
+                if (Funciones.ExisteFormulario(typeof(T).Name)) return;
+                T formulario = crear();
+                formulario.MdiParent = this;
+                formulario.Show();
+            };
+            grupo.DropDownItems.Add(opcion);
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using BRAVONOR.SyreZa.Entidades.Coleccion;
 using BRAVONOR.SyreZa.Entidades.Filtro;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.SyreZa.Winforms.Formularios.Busquedas;
-using BRAVONOR.Control.Winforms.ControlesBasicos;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using ComponentFactory.Krypton.Toolkit;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;

@@ -12,12 +12,6 @@ using Tipo = BRAVONOR.SyreZa.Entidades.Entidad.Tipo;
 using BRAVONOR.SyreZa.Entidades.Filtro;
 using BRAVONOR.SyreZa.Winforms.Comun;
 using System.IO;
-using BRAVONOR.FE.Api.CPE.Request.CPE;
-using BRAVONOR.FE.Api.CPE.Request;
-using BRAVONOR.FE.Api.CPE.Response;
-using BRAVONOR.FE.Api.CPE.Response.CPE;
-using BRAVONOR.FE.Api.CPE;
-using BRAVONOR.SyreZa.Winforms.Utilitarios;
 using BRAVONOR.FE.Api;
 using BRAVONOR.DataBase;
 using BRAVONOR.SyreZa.Winforms.Formularios.Caja;
@@ -109,6 +103,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             if (dtgVentas.ExisteFilaSeleccionada())
             {
                 frmRegistroVentaRetail frm = new frmRegistroVentaRetail { ShowInTaskbar = false, MdiParent = this.MdiParent };
+                frm.CargarVenta((BRAVONOR.SyreZa.Entidades.Entidad.Venta)dtgVentas.CurrentRow.DataBoundItem);
                 frm.Show();
                 Buscar();
             }
@@ -172,7 +167,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                             document.Open();
                             // Courier is monospaced, so space-padded columns in the ticket text
                             // stay aligned.
-                            iTextSharp.text.Font font = iTextSharp.text.FontFactory.GetFont("Courier", 10, iTextSharp.text.BaseColor.BLACK);
+                            iTextSharp.text.Font font = iTextSharp.text.FontFactory.GetFont("Courier", 10, iTextSharp.text.BaseColor.Black);
                             iTextSharp.text.Paragraph prgTemporal = new iTextSharp.text.Paragraph(T.ObtenerTexto(), font);
 
                             document.Add(prgTemporal);

@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using BRAVONOR.SyreZa.Winforms.Properties;
 using System.Data;
 using System.Collections.Generic;
-using BRAVONOR.SyreZa.Winforms.Reportes.Ventas;
 
 namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
 {
@@ -250,7 +249,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 {
                     // String values go through EscaparSql. Quantity and item are converted to
                     // numbers first, so they reach the text in numeric form.
-                    sql = string.Format("UPDATE VentaDetalle SET IdTipoAfectadoNotaCredito={0},SaldoAfectadoNotaCredito=SaldoAfectadoNotaCredito-{1} WHERE IdVenta='{2}' AND Item='{3}'",
+                    sql = string.Format("UPDATE VentaDetalle SET IdTipoAfectadoNotaCredito='{0}',SaldoAfectadoNotaCredito=SaldoAfectadoNotaCredito-{1} WHERE IdVenta='{2}' AND Item='{3}'",
                         esDevolucionItem ? IdTipoAfectadoNotaCreditoParcial : IdTipoAfectadoNotaCreditoTotal, Convert.ToDecimal(dgvr.Cells["Cantidad"].Value.ToString()), EscaparSql(dgvr.Cells["IdVenta"].Value.ToString()), Convert.ToInt32(dgvr.Cells["ItemVenta"].Value));
 
                     bravonorDbConnections.DefaultConnection.EjecutarConsulta(sql);
@@ -258,7 +257,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
 
                 // The sale header gets the same PARCIAL or TOTAL mark that its lines received
                 // above.
-                sql = string.Format("UPDATE Venta SET IdTipoAfectadoNotaCredito={0} WHERE IdVenta = '{1}'", esDevolucionItem ? IdTipoAfectadoNotaCreditoParcial : IdTipoAfectadoNotaCreditoTotal, EscaparSql(venta.IdVenta));
+                sql = string.Format("UPDATE Venta SET IdTipoAfectadoNotaCredito='{0}' WHERE IdVenta = '{1}'", esDevolucionItem ? IdTipoAfectadoNotaCreditoParcial : IdTipoAfectadoNotaCreditoTotal, EscaparSql(venta.IdVenta));
                 bravonorDbConnections.DefaultConnection.EjecutarConsulta(sql);
 
                 // Stock goes back only for item-based returns. The entry guide is saved in the
@@ -273,12 +272,12 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 // impresoras[0] throws if no printer matches.
                 impresoras.Buscar(new FiltroImpresora() { IdImpresora = ((DataRowView)cboTipoComprobante.SelectedItem).Row["IdImpresora"].ToString() });
 
-                Comun.FacturacionElectronica efactura = new Comun.FacturacionElectronica();
+                Winforms.Comun.FacturacionElectronica efactura = new Winforms.Comun.FacturacionElectronica();
                 efactura.GenerarNotaCreditoCPE(notaCreditoCliente.IdNotaCreditoCliente, impresoras[0].DireccionRed, "STAR", impresoras[0].NumeroSerie);
 
                 if (BRAVONORKryptonMessageBox.Pregunta("Desea imprimir documento", string.Empty, MessageBoxDefaultButton.Button2))
                 {
-                    Ticketera ticketera = new Ticketera();
+                    BRAVONOR.FE.Api.FormatoImpreso.Ticketera ticketera = new BRAVONOR.FE.Api.FormatoImpreso.Ticketera();
                     ticketera.Factura(notaCreditoCliente.IdNotaCreditoCliente, impresoras[0].DireccionRed, "STAR", impresoras[0].NumeroSerie, 0);
                     ticketera.Imprime();
                 }

@@ -107,6 +107,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 this.pagos.Agregar(new VentaPago()
                 {
                     NumeroPago = Convert.ToInt32(row.Cells["NumeroPago"].Value.ToString()),
+                    // A payment keeps its shift; a new one belongs to the open shift.
+                    IdTurnoCaja = this.venta.Pagos.FirstOrDefault(p => p.NumeroPago.ToString() == row.Cells["NumeroPago"].Value.ToString() && p.NumeroPago > 0)?.IdTurnoCaja ?? Variables.turnoCajaActiva.IdTurnoCaja,
                     IdEmpresa = Variables.empresaConectada.IdEmpresa,
                     IdTipoMedioPago = row.Cells["IdTipoMedioPago"].Value.ToString(),
                     Fecha = Convert.ToDateTime(row.Cells["Fecha"].Value.ToString()),

@@ -15,12 +15,9 @@ using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;
 using BRAVONOR.SyreZa.Reportes;
 using BRAVONOR.SyreZa.Winforms.Comun;
-using BRAVONOR.SyreZa.Winforms.Controles;
 using BRAVONOR.SyreZa.Winforms.Formularios.Busquedas;
 using BRAVONOR.SyreZa.Winforms.Formularios.Comun;
 using BRAVONOR.SyreZa.Winforms.Formularios.Maestros;
-using BRAVONOR.SyreZa.Winforms.Formularios.Seguridad;
-using BRAVONOR.SyreZa.Winforms.Reportes;
 using BRAVONOR.DataBase;
 using BRAVONOR.Utility;
 using System.IO;
@@ -28,9 +25,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using BRAVONOR.FE.Api.FormatoImpreso;
 using BRAVONOR.FE.Core;
-using BRAVONOR.SyreZa.FE.Shared;
 using BRAVONOR.FE.Api;
-using CPE.Facturacion.Electronica.Enums;
 
 #endregion
 
@@ -209,7 +204,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 impresoras.Buscar(new FiltroImpresora() { IdImpresora = ((DataRowView)cboTipoComprobante.SelectedItem).Row["IdImpresora"].ToString() });
 
 
-                var factura = new Ticketera();
+                var factura = new BRAVONOR.FE.Api.FormatoImpreso.Ticketera();
 
                 factura.Ticket(venta.IdVenta, impresoras[0].DireccionRed, "STAR", impresoras[0].NumeroSerie);
                 factura.Imprime();
@@ -226,7 +221,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
 
                     documento.Open();
 
-                    var par = new Paragraph(factura.ObtenerTexto(), FontFactory.GetFont("Courier", 10, BaseColor.BLACK));
+                    var par = new Paragraph(factura.ObtenerTexto(), FontFactory.GetFont("Courier", 10, BaseColor.Black));
                     documento.Add(par);
 
                     documento.Close();
@@ -340,25 +335,27 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             {
                 // A single payment is recorded for the full total, not for the amount tendered,
                 // and only when some amount was entered.
-                venta.Pagos.Agregar(new VentaPago() { IdTurnoCaja = Variables.turnoCajaActiva.IdTurnoCaja, NumeroPago = 0, IdEmpresa = Variables.empresaConectada.IdEmpresa, IdTipoMedioPago = cboMedioPago.Valor, Importe = venta.MontoTotal, Fecha = dtpFechaEmision.Valor });
+                venta.Pagos.Agregar(new VentaPago() { IdTurnoCaja = Variables.turnoCajaActiva.IdTurnoCaja, NumeroPago = 0, IdEmpresa = Variables.empresaConectada.IdEmpresa, IdTipoMedioPago = cboMedioPago.Valor, Importe = venta.MontoTotal, Fecha = dtpFechaEmision.Value });
             }
 
             try
             {
 
-                // The sale and its payments are saved within one transaction.
+                // The sale and its payments are saved within one transaction. A sale loaded by CargarVenta
+                // is updated: its number and its share of the shift were counted when it was made.
+                bool nueva = string.IsNullOrEmpty(venta.IdVenta);
                 bravonorDbConnections.DefaultConnection.IniciarTransaccion();
                 venta.Guardar();
                 bravonorDbConnections.DefaultConnection.ConfirmarTransaccion();
 
-                ((DataRowView)cboTipoComprobante.SelectedItem)["CorrelativoActual"] = Convert.ToInt32(((DataRowView)cboTipoComprobante.SelectedItem)["CorrelativoActual"]) + 1;
+                if (nueva) ((DataRowView)cboTipoComprobante.SelectedItem)["CorrelativoActual"] = Convert.ToInt32(((DataRowView)cboTipoComprobante.SelectedItem)["CorrelativoActual"]) + 1;
 
 
                 // Each payment is added to the open shift's closing amount for the sale currency.
                 // This expects the shift to hold an amount row for that currency.
                 foreach (VentaPago pago in venta.Pagos)
                 {
-                    Variables.turnoCajaActiva.Montos.First(m => m.IdTipoMoneda == venta.IdTipoMoneda).MontoCierre = Variables.turnoCajaActiva.Montos.First(m => m.IdTipoMoneda == venta.IdTipoMoneda).MontoCierre + pago.Importe; ;
+                    if (nueva) Variables.turnoCajaActiva.Montos.First(m => m.IdTipoMoneda == venta.IdTipoMoneda).MontoCierre = Variables.turnoCajaActiva.Montos.First(m => m.IdTipoMoneda == venta.IdTipoMoneda).MontoCierre + pago.Importe; ;
                 }
 
 
@@ -370,13 +367,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 // configured for the voucher type.
                 if (cboTipoComprobante.Text == "FACTURA")
                 {
-                    var fac = new FacturacionElectronica();
+                    var fac = new Winforms.Comun.FacturacionElectronica();
                     fac.GenerarFacturaCPE(venta.IdVenta, impresoras[0].DireccionRed, impresoras[0].Marca, impresoras[0].NumeroSerie);
                 }
 
                 if (cboTipoComprobante.Text == "BOLETA")
                 {
-                    var fac = new FacturacionElectronica();
+                    var fac = new Winforms.Comun.FacturacionElectronica();
                     fac.GenerarBoletaCPE(venta.IdVenta, impresoras[0].DireccionRed, impresoras[0].Marca, impresoras[0].NumeroSerie);
                 }
 

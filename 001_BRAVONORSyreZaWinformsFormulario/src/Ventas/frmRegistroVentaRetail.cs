@@ -2,38 +2,14 @@
 
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Toolkit;
-using BRAVONOR.Entity.Common.Maestros;
-using BRAVONOR.FE.Core.Entity;
-using BRAVONOR.FE.Core.SunatFE;
-using BRAVONOR.FE.Core.SunatFE.Comun;
 using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.Control.Winforms.FormulariosKrypton;
 using BRAVONOR.DataBase;
 using BRAVONOR.SyreZa.Entidades.Coleccion;
-using BRAVONOR.SyreZa.Entidades.Comun;
 using BRAVONOR.SyreZa.Entidades.Entidad;
 using BRAVONOR.SyreZa.Entidades.Filtro;
-using BRAVONOR.SyreZa.Entidades.SP;
-using BRAVONOR.SyreZa.FacturacionElectronica.Comun;
-using BRAVONOR.SyreZa.FacturacionElectronica.Core.SunatFE;
-using BRAVONOR.SyreZa.FacturacionElectronica.Core.Tools;
-using BRAVONOR.SyreZa.FacturacionElectronica.Excepciones;
-using BRAVONOR.SyreZa.FacturacionElectronica.Tablas;
-using BRAVONOR.SyreZa.Reportes.Reportes;
 using BRAVONOR.SyreZa.Winforms.Comun;
-using BRAVONOR.SyreZa.Winforms.Contenedores;
-using BRAVONOR.SyreZa.Winforms.Formularios.Procesos;
-using BRAVONOR.SyreZa.Winforms.Formularios.Seguridad;
-using BRAVONOR.SyreZa.Winforms.Integracion.Sunat;
-using BRAVONOR.SyreZa.Winforms.WebServices.Documentos.Caja;
-using BRAVONOR.SyreZa.Winforms.WebServices.Documentos.Personas;
-using BRAVONOR.SyreZa.Winforms.WebServices.Documentos.Ventas;
-using BRAVONOR.SyreZa.Winforms.WebServices.Tablas;
-using BRAVONOR.SyreZa.Winforms.WebServices.Utilitario;
-using BRAVONOR.SyreZa.Winforms.WebServices.Tablas.Catalogos;
 using BRAVONOR.Utility;
-using BRAVONOR.Utility.Constantes;
-using BRAVONOR.Utility.Reportes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -44,7 +20,6 @@ using System.Linq;
 using System.Windows.Forms;
 using static BRAVONOR.Control.Winforms.ControlesKrypton.BRAVONORKryptonTextBox;
 using static BRAVONOR.SyreZa.Winforms.Comun.Funciones;
-using static BRAVONOR.Utility.Constantes.ComprobanteConstants;
 using Keys = System.Windows.Forms.Keys;
 
 #endregion
@@ -393,6 +368,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             if (personas.Count > 0)
             {
                 cliente = personas[0];
+                venta.IdPersonaCliente = cliente.IdPersona;
                 txtCliente.Text = cliente.NombreCompleto;
                 txtDocumentoCliente.Text = $"{cliente.TipoDocumento.Abreviatura} {cliente.Documento}";
 
@@ -404,6 +380,40 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 ActualizaPrecioCliente();
             }
 
+        }
+
+
+        /// <summary>
+        /// Muestra una venta guardada (frmListaVentasRetail.Editar) para corregirla: cliente, comprobante y lineas.
+        /// El stock de cada linea suma lo que la propia venta desconto.
+        /// </summary>
+        public void CargarVenta(Venta ventaGuardada)
+        {
+            venta = ventaGuardada;
+            cliente = venta.Cliente;
+            txtCliente.Text = cliente.NombreCompleto;
+            txtDocumentoCliente.Text = $"{cliente.TipoDocumento.Abreviatura} {cliente.Documento}";
+            cboDireccion.LlenarCombo(cliente.Direcciones.Tabla, "Item", "Direccion", false);
+            cboDireccion.SelectedValue = venta.ItemPersonaClienteDireccion;
+            cboTipoComprobante.SelectedValue = venta.IdTipoComprobante;
+            cboSerie.SelectedValue = venta.Serie;
+            txtCorrelativo.Text = venta.Correlativo;
+            cboFormaPago.SelectedValue = venta.IdTipoFormaPago;
+            grbTiposComprobantes.Hide();
+            navPrincipal.Enabled = true;
+
+            dtgDetalle.Rows.Clear();
+            foreach (VentaDetalle d in venta.Detalles)
+            {
+                AlmacenArticulos stock = new AlmacenArticulos();
+                stock.Buscar(new FiltroAlmacenArticulo { IdEmpresa = venta.IdEmpresa, IdAlmacen = venta.IdAlmacen, IdArticulo = d.IdArticulo });
+                dtgDetalle.Rows.Add(d.Item, d.IdArticulo, d.Articulo.CodigoInterno, d.Articulo.NombreCorto, d.CodigoAfectacion, d.Gratuito, (stock.Count > 0 ? stock[0].StockDisponible : 0) + d.Cantidad,
+                    d.Cantidad, d.ValorCompraUnitario, d.PrecioCompraUnitario, d.ValorVentaUnitario, d.ValorDescuentoUnitario, d.PorcentajeDescuento, d.PrecioVentaUnitario,
+                    d.ValorVentaTotal, d.ValorIGVTotal, d.Importe, d.Utilidad, d.ValorDescuento, Properties.Resources.Cancel_16x16, d.ValorVentaUnitario, 0, 0, 0, 0, d.PrecioVentaUnitario);
+            }
+            dtgDetalle.Rows.Add();
+            nudPagaCon.Value = venta.MontoTotal + venta.Vuelto;
+            CalcularTotal("U");
         }
 
         #endregion
