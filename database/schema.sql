@@ -201,7 +201,8 @@ CREATE TABLE PersonaContacto (
 -- == Catalogo y almacen ==
 -- Articles, their classification, prices and stock, and stock movements (Entrada/Salida/Traslado + Kardex).
 -- AlmacenArticulo.StockDisponible is computed (StockActual - StockComprometido); the entities never write it.
--- Stock is moved only by Entrada/Salida/Traslado.Guardar/Eliminar (one Kardex row per article and warehouse).
+-- Stock is moved only by Entrada/Salida/Traslado/Compra/Venta.Guardar/Eliminar through Kardex.Registrar/Anular
+-- (one Kardex row per detail line, two for a Traslado: out of one warehouse, into the other).
 
 CREATE TABLE Clase (
   IdClase VARCHAR(20) NOT NULL PRIMARY KEY,

@@ -13,7 +13,9 @@ namespace ComponentFactory.Krypton.Toolkit
     internal class EstilosEntrada
     {
         private readonly Control control;
-        internal bool SiempreActivo = true, Enfocado;
+        private bool siempreActivo = true, enfocado;
+        internal bool SiempreActivo { get { return siempreActivo; } set { siempreActivo = value; Aplicar(); } }
+        internal bool Enfocado { set { enfocado = value; Aplicar(); } }
         internal readonly PaletteInputControlTripleStates Comun, Normal, Activo, Deshabilitado;
 
         internal EstilosEntrada(Control control)
@@ -27,7 +29,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         private PaletteInputControlTripleStates Actual
         {
-            get { return !control.Enabled ? Deshabilitado : (Enfocado || SiempreActivo) ? Activo : Normal; }
+            get { return !control.Enabled ? Deshabilitado : (enfocado || siempreActivo) ? Activo : Normal; }
         }
 
         internal void Aplicar()
@@ -80,15 +82,15 @@ namespace ComponentFactory.Krypton.Toolkit
             estilos.Aplicar();
         }
 
-        public bool AlwaysActive { get => estilos.SiempreActivo; set { estilos.SiempreActivo = value; estilos.Aplicar(); } }
+        public bool AlwaysActive { get => estilos.SiempreActivo; set => estilos.SiempreActivo = value; }
         public PaletteInputControlTripleStates StateCommon => estilos.Comun;
         public PaletteInputControlTripleStates StateNormal => estilos.Normal;
         public PaletteInputControlTripleStates StateActive => estilos.Activo;
         public PaletteInputControlTripleStates StateDisabled => estilos.Deshabilitado;
         public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; }
 
-        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; estilos.Aplicar(); base.OnEnter(e); }
-        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; estilos.Aplicar(); base.OnLeave(e); }
+        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; base.OnLeave(e); }
         protected override void OnEnabledChanged(EventArgs e) { estilos.Aplicar(); base.OnEnabledChanged(e); }
         protected override void WndProc(ref Message m) { base.WndProc(ref m); if (m.Msg == 0xF) estilos.PintarBorde(); }
     }
@@ -105,15 +107,15 @@ namespace ComponentFactory.Krypton.Toolkit
             estilos.Aplicar();
         }
 
-        public bool AlwaysActive { get => estilos.SiempreActivo; set { estilos.SiempreActivo = value; estilos.Aplicar(); } }
+        public bool AlwaysActive { get => estilos.SiempreActivo; set => estilos.SiempreActivo = value; }
         public PaletteInputControlTripleStates StateCommon => estilos.Comun;
         public PaletteInputControlTripleStates StateNormal => estilos.Normal;
         public PaletteInputControlTripleStates StateActive => estilos.Activo;
         public PaletteInputControlTripleStates StateDisabled => estilos.Deshabilitado;
         public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; }
 
-        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; estilos.Aplicar(); base.OnEnter(e); }
-        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; estilos.Aplicar(); base.OnLeave(e); }
+        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; base.OnLeave(e); }
         protected override void OnEnabledChanged(EventArgs e) { estilos.Aplicar(); base.OnEnabledChanged(e); }
         protected override void WndProc(ref Message m) { base.WndProc(ref m); if (m.Msg == 0xF) estilos.PintarBorde(); }
     }
@@ -138,15 +140,15 @@ namespace ComponentFactory.Krypton.Toolkit
             estilos.Aplicar();
         }
 
-        public bool AlwaysActive { get => estilos.SiempreActivo; set { estilos.SiempreActivo = value; estilos.Aplicar(); } }
+        public bool AlwaysActive { get => estilos.SiempreActivo; set => estilos.SiempreActivo = value; }
         public PaletteInputControlTripleStates StateCommon => estilos.Comun;
         public PaletteInputControlTripleStates StateNormal => estilos.Normal;
         public PaletteInputControlTripleStates StateActive => estilos.Activo;
         public PaletteInputControlTripleStates StateDisabled => estilos.Deshabilitado;
         public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; }
 
-        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; estilos.Aplicar(); base.OnEnter(e); }
-        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; estilos.Aplicar(); base.OnLeave(e); }
+        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; base.OnLeave(e); }
         protected override void OnEnabledChanged(EventArgs e) { estilos.Aplicar(); base.OnEnabledChanged(e); }
         protected override void WndProc(ref Message m) { base.WndProc(ref m); if (m.Msg == 0xF) estilos.PintarBorde(); }
     }
@@ -161,7 +163,7 @@ namespace ComponentFactory.Krypton.Toolkit
             estilos.Aplicar();
         }
 
-        public bool AlwaysActive { get => estilos.SiempreActivo; set { estilos.SiempreActivo = value; estilos.Aplicar(); } }
+        public bool AlwaysActive { get => estilos.SiempreActivo; set => estilos.SiempreActivo = value; }
         public PaletteInputControlTripleStates StateCommon => estilos.Comun;
         public PaletteInputControlTripleStates StateNormal => estilos.Normal;
         public PaletteInputControlTripleStates StateActive => estilos.Activo;
@@ -170,8 +172,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public string CalendarTodayText { get; set; } = "Today:";
         public DateTime CalendarTodayDate { get; set; } = DateTime.Today;
 
-        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; estilos.Aplicar(); base.OnEnter(e); }
-        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; estilos.Aplicar(); base.OnLeave(e); }
+        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; base.OnLeave(e); }
         protected override void OnEnabledChanged(EventArgs e) { estilos.Aplicar(); base.OnEnabledChanged(e); }
         protected override void WndProc(ref Message m) { base.WndProc(ref m); if (m.Msg == 0xF) estilos.PintarBorde(); }
     }
@@ -190,7 +192,7 @@ namespace ComponentFactory.Krypton.Toolkit
             estilos.Aplicar();
         }
 
-        public bool AlwaysActive { get => estilos.SiempreActivo; set { estilos.SiempreActivo = value; estilos.Aplicar(); } }
+        public bool AlwaysActive { get => estilos.SiempreActivo; set => estilos.SiempreActivo = value; }
         public PaletteComboBoxStates StateCommon { get; }
         public PaletteComboBoxStates StateNormal { get; }
         public PaletteComboBoxStates StateActive { get; }
@@ -211,8 +213,8 @@ namespace ComponentFactory.Krypton.Toolkit
                 OnSelectedIndexChanged(EventArgs.Empty);
         }
 
-        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; estilos.Aplicar(); base.OnEnter(e); }
-        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; estilos.Aplicar(); base.OnLeave(e); }
+        protected override void OnEnter(EventArgs e) { estilos.Enfocado = true; base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { estilos.Enfocado = false; base.OnLeave(e); }
         protected override void OnEnabledChanged(EventArgs e) { estilos.Aplicar(); base.OnEnabledChanged(e); }
         protected override void WndProc(ref Message m) { base.WndProc(ref m); if (m.Msg == 0xF) estilos.PintarBorde(); }
     }

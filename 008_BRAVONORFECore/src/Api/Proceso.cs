@@ -386,13 +386,21 @@ namespace BRAVONOR.FE.Api
             ultimoId = id;
             ultimoOrigen = origen;
             ultimoHash = documento.GetElementsByTagName("DigestValue", "http://www.w3.org/2000/09/xmldsig#")[0].InnerText;
+            return Archivo(ruc, c, ultimoHash, "xml", xml);
+        }
+
+        /// <summary>
+        /// Archivo de un comprobante (CodigoRespuesta "0"): NombreArchivo RUC-TT-SERIE-NUMERO.
+        /// </summary>
+        private static RespuestaArchivo Archivo(string ruc, DataRow c, string mensaje, string extension, byte[] archivo)
+        {
             return new RespuestaArchivo
             {
                 CodigoRespuesta = "0",
-                MensajeRespuesta = ultimoHash,
+                MensajeRespuesta = mensaje,
                 NombreArchivo = string.Format("{0}-{1}-{2}", ruc, Datos.Texto(c["CodigoTipoComprobante"]), Datos.Texto(c["Documento"])),
-                ExtensionArchivo = "xml",
-                Archivo = xml,
+                ExtensionArchivo = extension,
+                Archivo = archivo,
                 Documento = Datos.Texto(c["Documento"])
             };
         }
@@ -424,15 +432,7 @@ namespace BRAVONOR.FE.Api
             DataRow c = Datos.Comprobante(origen, id);
             string ruc = Datos.Emisor(Datos.Texto(c["IdEmpresa"])).Ruc;
             string texto = new FormatoImpreso.Ticketera().Texto(origen, id, nroSerieImpresora, id == ultimoId && origen == ultimoOrigen ? ultimoHash : null);
-            return new RespuestaArchivo
-            {
-                CodigoRespuesta = "0",
-                MensajeRespuesta = string.Empty,
-                NombreArchivo = string.Format("{0}-{1}-{2}", ruc, Datos.Texto(c["CodigoTipoComprobante"]), Datos.Texto(c["Documento"])),
-                ExtensionArchivo = "pdf",
-                Archivo = Pdf(texto),
-                Documento = Datos.Texto(c["Documento"])
-            };
+            return Archivo(ruc, c, string.Empty, "pdf", Pdf(texto));
         }
 
         /// <summary>

@@ -171,17 +171,6 @@ namespace BRAVONOR.SyreZa.Entidades
         }
 
         /// <summary>
-        /// Siguiente numero de Item (maximo + 1, contando filas borradas) de los hijos de un padre.
-        /// </summary>
-        public static int SiguienteItem(string tabla, string campoPadre, string idPadre)
-        {
-            DataTable dt = bravonorDbConnections.DefaultConnection.ObtenerDataTable(
-                string.Format("SELECT COALESCE(MAX(Item),0)+1 FROM {0} WHERE {1}=@{1}", tabla, campoPadre),
-                new List<bravonorParametro> { new bravonorParametro("@" + campoPadre, idPadre) }, "Q");
-            return Convert.ToInt32(dt.Rows[0][0]);
-        }
-
-        /// <summary>
         /// Borrado fisico por clave (DELETE ... WHERE clave1=@clave1 AND ...): los hijos de clave compuesta se
         /// reemplazan completos al guardar el padre y cada hijo se guarda como borrar + insertar.
         /// </summary>

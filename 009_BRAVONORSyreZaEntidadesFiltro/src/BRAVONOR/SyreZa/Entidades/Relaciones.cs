@@ -7,7 +7,7 @@ using System.Linq;
 namespace BRAVONOR.SyreZa.Entidades
 {
     /// <summary>
-    /// Apoyo de ventas, compras y bancos: numeracion de hijos de clave compuesta y correlativo de la serie.
+    /// Apoyo de ventas, compras, bancos y personas: numeracion de hijos de clave compuesta y correlativo de la serie.
     /// </summary>
     internal static class Relaciones
     {

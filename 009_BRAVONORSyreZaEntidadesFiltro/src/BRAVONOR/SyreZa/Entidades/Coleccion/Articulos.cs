@@ -18,18 +18,7 @@ namespace BRAVONOR.SyreZa.Entidades.Coleccion
         /// </summary>
         public DataTable Tabla
         {
-            get
-            {
-                DataTable tabla = new DataTable(nombreTabla);
-                tabla.Columns.Add("IdArticulo");
-                tabla.Columns.Add("CodigoInterno");
-                tabla.Columns.Add("NombreCorto");
-                tabla.Columns.Add("NombreLargo");
-                tabla.Columns.Add("CodigoProveedor");
-                foreach (Articulo articulo in lista)
-                    tabla.Rows.Add(articulo.IdArticulo, articulo.CodigoInterno, articulo.NombreCorto, articulo.NombreLargo, articulo.CodigoProveedor);
-                return tabla;
-            }
+            get { return Consulta.Tabla(nombreTabla, lista, new[] { "IdArticulo", "CodigoInterno", "NombreCorto", "NombreLargo", "CodigoProveedor" }, a => new object[] { a.IdArticulo, a.CodigoInterno, a.NombreCorto, a.NombreLargo, a.CodigoProveedor }); }
         }
 
         public override int Buscar()

@@ -16,15 +16,7 @@ namespace BRAVONOR.SyreZa.Entidades.Coleccion
         /// </summary>
         public DataTable Tabla
         {
-            get
-            {
-                DataTable tabla = new DataTable(nombreTabla);
-                tabla.Columns.Add("IdCategoria");
-                tabla.Columns.Add("Nombre");
-                foreach (Categoria categoria in lista)
-                    tabla.Rows.Add(categoria.IdCategoria, categoria.Nombre);
-                return tabla;
-            }
+            get { return Consulta.Tabla(nombreTabla, lista, new[] { "IdCategoria", "Nombre" }, c => new object[] { c.IdCategoria, c.Nombre }); }
         }
 
         public override int Buscar()

@@ -16,15 +16,7 @@ namespace BRAVONOR.SyreZa.Entidades.Coleccion
         /// </summary>
         public DataTable Tabla
         {
-            get
-            {
-                DataTable tabla = new DataTable(nombreTabla);
-                tabla.Columns.Add("IdClase");
-                tabla.Columns.Add("Nombre");
-                foreach (Clase clase in lista)
-                    tabla.Rows.Add(clase.IdClase, clase.Nombre);
-                return tabla;
-            }
+            get { return Consulta.Tabla(nombreTabla, lista, new[] { "IdClase", "Nombre" }, c => new object[] { c.IdClase, c.Nombre }); }
         }
 
         public override int Buscar()

@@ -16,15 +16,7 @@ namespace BRAVONOR.SyreZa.Entidades.Coleccion
         /// </summary>
         public DataTable Tabla
         {
-            get
-            {
-                DataTable tabla = new DataTable(nombreTabla);
-                tabla.Columns.Add("IdFamilia");
-                tabla.Columns.Add("Nombre");
-                foreach (Familia familia in lista)
-                    tabla.Rows.Add(familia.IdFamilia, familia.Nombre);
-                return tabla;
-            }
+            get { return Consulta.Tabla(nombreTabla, lista, new[] { "IdFamilia", "Nombre" }, f => new object[] { f.IdFamilia, f.Nombre }); }
         }
 
         public override int Buscar()

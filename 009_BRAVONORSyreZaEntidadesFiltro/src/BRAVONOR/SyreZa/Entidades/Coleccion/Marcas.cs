@@ -17,15 +17,7 @@ namespace BRAVONOR.SyreZa.Entidades.Coleccion
         /// </summary>
         public DataTable Tabla
         {
-            get
-            {
-                DataTable tabla = new DataTable(nombreTabla);
-                tabla.Columns.Add("IdMarca");
-                tabla.Columns.Add("Nombre");
-                foreach (Marca marca in lista)
-                    tabla.Rows.Add(marca.IdMarca, marca.Nombre);
-                return tabla;
-            }
+            get { return Consulta.Tabla(nombreTabla, lista, new[] { "IdMarca", "Nombre" }, m => new object[] { m.IdMarca, m.Nombre }); }
         }
 
         public override int Buscar()

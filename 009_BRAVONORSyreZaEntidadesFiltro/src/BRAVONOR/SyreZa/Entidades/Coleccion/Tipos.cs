@@ -16,18 +16,7 @@ namespace BRAVONOR.SyreZa.Entidades.Coleccion
         /// </summary>
         public DataTable Tabla
         {
-            get
-            {
-                DataTable tabla = new DataTable(nombreTabla);
-                tabla.Columns.Add("IdTipo");
-                tabla.Columns.Add("Nombre");
-                tabla.Columns.Add("Abreviatura");
-                tabla.Columns.Add("OtroCodigo");
-                tabla.Columns.Add("Grupo");
-                foreach (Tipo tipo in lista)
-                    tabla.Rows.Add(tipo.IdTipo, tipo.Nombre, tipo.Abreviatura, tipo.OtroCodigo, tipo.Grupo);
-                return tabla;
-            }
+            get { return Consulta.Tabla(nombreTabla, lista, new[] { "IdTipo", "Nombre", "Abreviatura", "OtroCodigo", "Grupo" }, t => new object[] { t.IdTipo, t.Nombre, t.Abreviatura, t.OtroCodigo, t.Grupo }); }
         }
 
         public override int Buscar()

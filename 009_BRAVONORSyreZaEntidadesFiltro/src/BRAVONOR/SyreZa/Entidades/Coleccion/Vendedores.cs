@@ -16,16 +16,7 @@ namespace BRAVONOR.SyreZa.Entidades.Coleccion
         /// </summary>
         public DataTable Tabla
         {
-            get
-            {
-                DataTable tabla = new DataTable(nombreTabla);
-                tabla.Columns.Add("IdVendedor");
-                tabla.Columns.Add("Usuario");
-                tabla.Columns.Add("Activo");
-                foreach (Vendedor vendedor in lista)
-                    tabla.Rows.Add(vendedor.IdVendedor, vendedor.Usuario.Nombre, vendedor.Activo);
-                return tabla;
-            }
+            get { return Consulta.Tabla(nombreTabla, lista, new[] { "IdVendedor", "Usuario", "Activo" }, v => new object[] { v.IdVendedor, v.Usuario.Nombre, v.Activo }); }
         }
 
         public override int Buscar()

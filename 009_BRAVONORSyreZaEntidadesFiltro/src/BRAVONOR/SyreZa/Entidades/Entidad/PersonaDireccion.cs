@@ -73,7 +73,7 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
         public override void Guardar()
         {
             if (Item == 0)
-                Item = Consulta.SiguienteItem(nombreTabla, "IdPersona", IdPersona);
+                Item = Relaciones.Siguiente(nombreTabla, "Item", new bravonorParametro("@IdPersona", IdPersona));
             List<bravonorParametro> parametros = new List<bravonorParametro>(Clave())
             {
                 new bravonorParametro("@IdEmpresa", IdEmpresa ?? ""),
