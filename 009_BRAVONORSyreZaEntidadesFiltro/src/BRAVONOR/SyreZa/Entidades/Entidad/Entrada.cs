@@ -119,7 +119,7 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
             else
             {
                 Kardex.Anular(nombreTabla, IdEntrada);
-                Consulta.Ejecutar("DELETE FROM EntradaDetalle WHERE IdEntrada=@IdEntrada", new List<bravonorParametro> { new bravonorParametro("@IdEntrada", IdEntrada) });
+                Consulta.Borrar("EntradaDetalle", new bravonorParametro("@IdEntrada", IdEntrada));
             }
 
             List<bravonorParametro> parametros = new List<bravonorParametro>

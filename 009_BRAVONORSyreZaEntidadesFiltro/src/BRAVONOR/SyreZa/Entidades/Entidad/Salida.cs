@@ -117,7 +117,7 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
             else
             {
                 Kardex.Anular(nombreTabla, IdSalida);
-                Consulta.Ejecutar("DELETE FROM SalidaDetalle WHERE IdSalida=@IdSalida", new List<bravonorParametro> { new bravonorParametro("@IdSalida", IdSalida) });
+                Consulta.Borrar("SalidaDetalle", new bravonorParametro("@IdSalida", IdSalida));
             }
 
             List<bravonorParametro> parametros = new List<bravonorParametro>

@@ -102,7 +102,7 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
             else
             {
                 Kardex.Anular(nombreTabla, IdTraslado);
-                Consulta.Ejecutar("DELETE FROM TrasladoDetalle WHERE IdTraslado=@IdTraslado", new List<bravonorParametro> { new bravonorParametro("@IdTraslado", IdTraslado) });
+                Consulta.Borrar("TrasladoDetalle", new bravonorParametro("@IdTraslado", IdTraslado));
             }
 
             List<bravonorParametro> parametros = new List<bravonorParametro>
