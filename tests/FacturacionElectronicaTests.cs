@@ -184,5 +184,35 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Equal("Error", estados["99999"]);
             }
         }
+
+        [Fact]
+        public void RetencionSeGeneraFirmaYEnviaAceptadaConImportesSinSeparador()
+        {
+            string carpeta = System.Configuration.ConfigurationManager.AppSettings["RutaTemporal"];
+            FE.Core.Entidad.Retencion retencion = new FE.Core.Entidad.Retencion
+            {
+                Documento = "R001-1", TipoDocumento = "20", Fecha = DateTime.Now, TipoDocumentoReceptor = "6", DocumentoReceptor = "20601234565",
+                ImporteTotalRetenido = 35.40m, ImporteTotalPagado = 1144.60m,
+                RutaXML = Path.Combine(carpeta, "20123456786-20-R001-1.xml"), RutaCDR = Path.Combine(carpeta, "R-20123456786-20-R001-1.zip"),
+                empresa = new FE.Core.Entidad.Empresa
+                {
+                    Ruc = "20123456786", UsuarioSOL = "MODDATOS", ClaveSOL = "moddatos", LlaveCertificadoDigital = Utility.Criptografia.Encriptar("prueba123"),
+                    CertificadoDigital = File.ReadAllBytes(Path.Combine(BaseDatos.Raiz, "database", "certificado-prueba.pfx"))
+                }
+            };
+            Assert.True(retencion.GenerarXML(), retencion.MensajeError);
+            Assert.True(retencion.Firmar(), retencion.MensajeError);
+            File.WriteAllBytes(retencion.RutaXML, retencion.Archivo);
+            Assert.True(retencion.EnviarSUNAT(), retencion.MensajeError);
+
+            XmlDocument xml = new XmlDocument();
+            xml.Load(retencion.RutaXML);
+            Assert.Single(xml.GetElementsByTagName("ds:Signature").Cast<XmlNode>());
+            Assert.Equal("35.40", xml.GetElementsByTagName("cbc:TotalInvoiceAmount")[0].InnerText);
+            Assert.Equal("1144.60", xml.GetElementsByTagName("sac:SUNATTotalPaid")[0].InnerText);
+            XmlDocument cdr = new XmlDocument();
+            cdr.Load(retencion.RutaCDR.Replace("zip", "xml"));
+            Assert.Equal("0", cdr.GetElementsByTagName("cbc:ResponseCode")[0].InnerText);
+        }
     }
 }

@@ -118,13 +118,13 @@ namespace SunatStandIn
         #region Operaciones
         static string EnviarComprobante(string fileName, string contentFile)
         {
-            Match m = Regex.Match(fileName ?? "", @"^(\d{11})-(01|03|07|08)-([A-Z0-9]{4})-(\d{1,8})\.zip$");
+            Match m = Regex.Match(fileName ?? "", @"^(\d{11})-(01|03|07|08|20)-([A-Z0-9]{4})-(\d{1,8})\.zip$");
             if (!m.Success) throw new FallaSunat("0151", "El nombre del archivo ZIP es incorrecto: " + fileName);
             string nombre = Recibir(fileName, contentFile, out byte[] xml);
             string ruc = m.Groups[1].Value, tipo = m.Groups[2].Value;
             XmlDocument doc = ValidarXml(xml, ruc, m.Groups[3].Value + "-" + m.Groups[4].Value);
             string id = Texto(doc, "/*/cbc:ID");
-            string tipoTexto = tipo == "01" ? "La Factura" : tipo == "03" ? "La Boleta" : tipo == "07" ? "La Nota de Credito" : "La Nota de Debito";
+            string tipoTexto = tipo == "01" ? "La Factura" : tipo == "03" ? "La Boleta" : tipo == "07" ? "La Nota de Credito" : tipo == "08" ? "La Nota de Debito" : "La Retencion";
             string cdr = GuardarCdr(nombre, ruc, id, "0", $"{tipoTexto} numero {id}, ha sido aceptada");
             Registrar(Clave(ruc, tipo, id), "A", Texto(doc, "/*/cac:*/cbc:PayableAmount"), cdr);
             return Respuesta("sendBill", $"<applicationResponse>{Convert.ToBase64String(Zip(cdr))}</applicationResponse>");
@@ -219,8 +219,8 @@ namespace SunatStandIn
             }
             catch (CryptographicException) { valida = false; }
             if (!valida) throw new FallaSunat("2335", "El documento electronico ingresado ha sido alterado (la firma no es valida)");
-            // Invoice and notes: Party/PartyIdentification/ID; SummaryDocuments and VoidedDocuments: CustomerAssignedAccountID.
-            if ((Texto(doc, "/*/cac:AccountingSupplierParty/cac:Party/cac:PartyIdentification/cbc:ID") ?? Texto(doc, "/*/cac:AccountingSupplierParty/cbc:CustomerAssignedAccountID")) != ruc)
+            // Invoice and notes: Party/PartyIdentification/ID; SummaryDocuments and VoidedDocuments: CustomerAssignedAccountID; Retention: AgentParty.
+            if ((Texto(doc, "/*/cac:AccountingSupplierParty/cac:Party/cac:PartyIdentification/cbc:ID") ?? Texto(doc, "/*/cac:AccountingSupplierParty/cbc:CustomerAssignedAccountID") ?? Texto(doc, "/*/cac:AgentParty/cac:PartyIdentification/cbc:ID")) != ruc)
                 throw new FallaSunat("1034", "Numero de RUC del nombre del archivo no coincide con el consignado en el contenido del archivo XML");
             if (Normal(Texto(doc, "/*/cbc:ID")) != Normal(id))
                 throw new FallaSunat("1035", "Numero de serie o de documento del nombre del archivo no coincide con el consignado en el contenido del archivo XML");

@@ -214,14 +214,13 @@ namespace BRAVONOR.FE.Core.Entidad
             retencionV2.ReceiverParty.PostalAddress.Country = new Country { IdentificationCode = new IdentificationCode { Text = "PE" } };
 
             retencionV2.SUNATRetentionSystemCode = CodigoRegimenRetencion;
-            // "N2" uses the current culture. Under en-US, 1234.5 becomes "1,234.50", with a group
-            // separator and two decimals. The same applies to every amount and to the exchange
-            // rate below.
+            // "N2" writes two decimals and a group separator, which is removed from every amount
+            // (1234.5 becomes "1234.50"). The percent and the exchange rate below keep "N2".
             retencionV2.SUNATRetentionPercent = TasaRetencion.ToString("N2");
             retencionV2.Note = Nota;
-            retencionV2.TotalInvoiceAmount = new TotalInvoiceAmount { Text = ImporteTotalRetenido.ToString("N2"), CurrencyID = MonedaImporteTotalRetenido };
-            retencionV2.SUNATTotalPaid = new SUNATTotalPaid { Text = ImporteTotalPagado.ToString("N2"), CurrencyID = MonedaImporteTotalPagado };
-            retencionV2.PayableRoundingAmount = new SUNATTotalPaid { Text = MontoRedondeoImporteTotalPagado.ToString("N2"), CurrencyID = MonedaRedondeoImporteTotalPagado };
+            retencionV2.TotalInvoiceAmount = new TotalInvoiceAmount { Text = ImporteTotalRetenido.ToString("N2").Replace(",", ""), CurrencyID = MonedaImporteTotalRetenido };
+            retencionV2.SUNATTotalPaid = new SUNATTotalPaid { Text = ImporteTotalPagado.ToString("N2").Replace(",", ""), CurrencyID = MonedaImporteTotalPagado };
+            retencionV2.PayableRoundingAmount = new SUNATTotalPaid { Text = MontoRedondeoImporteTotalPagado.ToString("N2").Replace(",", ""), CurrencyID = MonedaRedondeoImporteTotalPagado };
 
             // A receipt always carries exactly one related document, built from the
             // single-document properties of this class.
@@ -229,17 +228,17 @@ namespace BRAVONOR.FE.Core.Entidad
             SUNATRetentionDocumentReference retencion = new SUNATRetentionDocumentReference();
             retencion.ID = new ID { SchemeID = TipoDocumentoRelacionado, Text = DocumentoRelacionado };
             retencion.IssueDate = FechaDocumentoRelacionado.ToString("yyyy-MM-dd");
-            retencion.TotalInvoiceAmount = new TotalInvoiceAmount { Text = ImporteTotalDocumentoRelacionado.ToString("N2"), CurrencyID = MonedaImporteTotalDocumentoRelacionado };
+            retencion.TotalInvoiceAmount = new TotalInvoiceAmount { Text = ImporteTotalDocumentoRelacionado.ToString("N2").Replace(",", ""), CurrencyID = MonedaImporteTotalDocumentoRelacionado };
             retencion.Payment = new Payment();
             retencion.Payment.PaidDate = FechaPago.ToString("yyyy-MM-dd");
             retencion.Payment.ID = NumeroPago.ToString();
-            retencion.Payment.PaidAmount = new PaidAmount { Text = ImportePagoSinRetencion.ToString("N2"), CurrencyID = MonedaImportePagoSinRetencion };
+            retencion.Payment.PaidAmount = new PaidAmount { Text = ImportePagoSinRetencion.ToString("N2").Replace(",", ""), CurrencyID = MonedaImportePagoSinRetencion };
             retencion.SUNATRetentionInformation = new SUNATRetentionInformation();
             // The retained amount and the net paid amount reuse the receipt totals. Both totals
             // must therefore refer to this single related document.
-            retencion.SUNATRetentionInformation.SUNATRetentionAmount = new SUNATRetentionAmount { Text = ImporteTotalRetenido.ToString("N2"), CurrencyID = MonedaImporteTotalRetenido };
+            retencion.SUNATRetentionInformation.SUNATRetentionAmount = new SUNATRetentionAmount { Text = ImporteTotalRetenido.ToString("N2").Replace(",", ""), CurrencyID = MonedaImporteTotalRetenido };
             retencion.SUNATRetentionInformation.SUNATRetentionDate = Fecha.ToString("yyyy-MM-dd");
-            retencion.SUNATRetentionInformation.SUNATNetTotalPaid = new SUNATNetTotalPaid { Text = ImporteTotalPagado.ToString("N2"), CurrencyID = MonedaImporteTotalPagado };
+            retencion.SUNATRetentionInformation.SUNATNetTotalPaid = new SUNATNetTotalPaid { Text = ImporteTotalPagado.ToString("N2").Replace(",", ""), CurrencyID = MonedaImporteTotalPagado };
             // The exchange rate is also formatted with "N2", so a rate of 3.7485 is written as
             // "3.75".
             retencion.SUNATRetentionInformation.ExchangeRate = new ExchangeRate { SourceCurrencyCode = MonedaReferenciaTipoCambio, TargetCurrencyCode = MonedaObjetivoTipoCambio, CalculationRate = TipoCambio.ToString("N2"), Date = FechaTipoCambio.ToString("yyyy-MM-dd") };

@@ -480,6 +480,11 @@ namespace BRAVONOR.FE.Core.Util
                     mgr.AddNamespace("tns", "urn:oasis:names:specification:ubl:schema:xsd:DebitNote-2");
                     xPath = "/tns:DebitNote/ext:UBLExtensions/ext:UBLExtension[1]/ext:ExtensionContent";
                 }
+                if (nombreArchivo.Contains("-20-"))
+                {
+                    mgr.AddNamespace("tns", "urn:sunat:names:specification:ubl:peru:schema:xsd:Retention-1");
+                    xPath = "/tns:Retention/ext:UBLExtensions/ext:UBLExtension[1]/ext:ExtensionContent";
+                }
                 if (nombreArchivo.Contains("-RC-"))
                 {
                     mgr.AddNamespace("tns", "urn:sunat:names:specification:ubl:peru:schema:xsd:SummaryDocuments-1");
@@ -564,6 +569,11 @@ namespace BRAVONOR.FE.Core.Util
                 {
                     mgr.AddNamespace("tns", "urn:oasis:names:specification:ubl:schema:xsd:DebitNote-2");
                     xPath = "/tns:DebitNote/ext:UBLExtensions/ext:UBLExtension[1]/ext:ExtensionContent";
+                }
+                if (nombreArchivo.Contains("-20-"))
+                {
+                    mgr.AddNamespace("tns", "urn:sunat:names:specification:ubl:peru:schema:xsd:Retention-1");
+                    xPath = "/tns:Retention/ext:UBLExtensions/ext:UBLExtension[1]/ext:ExtensionContent";
                 }
                 if (nombreArchivo.Contains("-RC-"))
                 {
