@@ -188,6 +188,17 @@ namespace BRAVONOR.SyreZa.Tests
             Assert.Equal(111.80m, Variables.turnoCajaActiva.Montos.Single(m => m.IdTipoMoneda == "0001").MontoCierre);
             Assert.Contains("GASEOSA 500ML", Tickets("T001-1").Single());
             CerrarVisor();
+
+            // Un ticket vacio no se guarda; un cliente cuyo tipo de precio no tiene precio del articulo lo agrega a 0.
+            Sql("UPDATE Persona SET IdTipoPrecio='0053' WHERE IdPersona='0001'");
+            using (frmRegistroVentaRetail pos = new frmRegistroVentaRetail())
+            {
+                Elegir(pos, "TICKET");
+                Assert.Contains("Debe agregar Articulos", Pulsar(pos, "Guardar"));
+                Pulsar(pos, "AgregarArticulo", "9002");
+                Assert.Equal(0m, Convert.ToDecimal(Control<DataGridView>(pos, "dtgDetalle")["Importe", 0].Value));
+            }
+            Assert.Equal("1", Valor("SELECT COUNT(*) FROM Venta"));
         }
 
         [Fact]
@@ -224,6 +235,7 @@ namespace BRAVONOR.SyreZa.Tests
         [Fact]
         public void VentaAlCreditoApareceEnPorCobrarYUnCobroParcialDejaElSaldo()
         {
+            Sql("UPDATE ArticuloPrecio SET ValorVenta=3.81, PrecioVenta=4.50 WHERE IdArticulo='9001'"); // 3.81 x 1.18 = 4.4958
             using (frmRegistroVenta registro = new frmRegistroVenta())
             {
                 Control<ComboBox>(registro, "cboTipoComprobante").SelectedValue = "0022";
@@ -236,11 +248,22 @@ namespace BRAVONOR.SyreZa.Tests
                 detalle.CurrentCell = detalle["Nombre", 0];
                 detalle.CurrentCell.Value = "GASEOSA 500ML";
                 Pulsar(registro, "dtgDetalle_CellEndEdit", null, new DataGridViewCellEventArgs(detalle.Columns["Nombre"].Index, 0));
-                detalle["Cantidad", 0].Value = "5";
+                detalle["Cantidad", 0].Value = "3";
                 Pulsar(registro, "dtgDetalle_CellEndEdit", null, new DataGridViewCellEventArgs(detalle.Columns["Cantidad"].Index, 0));
                 Assert.Contains("satisfactoriamente", Pulsar(registro, "Guardar"));
             }
-            Assert.Equal("11.8000 11.8000 0005", Valor("SELECT CONCAT_WS(' ',MontoTotal,Saldo,IdTipoEstadoPago) FROM Venta WHERE Serie='T001' AND Correlativo='1'"));
+            // Importe en centimos; el valor y el IGV de la linea son los de sus 3 unidades.
+            Assert.Equal("13.4900 13.4900 0005", Valor("SELECT CONCAT_WS(' ',MontoTotal,Saldo,IdTipoEstadoPago) FROM Venta WHERE Serie='T001' AND Correlativo='1'"));
+            Assert.Equal("11.4300 2.0600", Valor("SELECT CONCAT_WS(' ',ValorVentaTotal,ValorIGVTotal) FROM VentaDetalle"));
+
+            // Editar: el siguiente numero es el 2; la venta cargada guarda con su propio stock.
+            using (frmRegistroVenta registro = new frmRegistroVenta())
+            {
+                Control<ComboBox>(registro, "cboTipoComprobante").SelectedValue = "0022";
+                Assert.Equal("2", Control<TextBox>(registro, "txtCorrelativo").Text);
+                registro.CargarEntidad(Valor("SELECT IdVenta FROM Venta"));
+                Assert.Contains("satisfactoriamente", Pulsar(registro, "Guardar"));
+            }
             Assert.NotEmpty(Directory.GetFiles(Variables.rutaTemporal, "VE_*.xml"));
 
             using (frmListaVentas lista = new frmListaVentas())
@@ -255,7 +278,7 @@ namespace BRAVONOR.SyreZa.Tests
                 Control<CheckBox>(porCobrar, "chkFechaVencimiento").Checked = false;
                 Pulsar(porCobrar, "Buscar");
                 DataGridView grilla = Control<DataGridView>(porCobrar, "dtgVentas");
-                Assert.Equal("11.8000", grilla["Saldo", 0].Value.ToString());
+                Assert.Equal("13.4900", grilla["Saldo", 0].Value.ToString());
 
                 string aviso = null;
                 Pulsar(f =>
@@ -268,7 +291,7 @@ namespace BRAVONOR.SyreZa.Tests
                     Pulsar(f, "Guardar");
                 }, porCobrar, "btnCobrar_Click", null, EventArgs.Empty);
                 Assert.Equal("El importe a pagar supera el saldo, porfavor corrija.", aviso);
-                Assert.Equal("6.8000 PARCIAL", grilla["Saldo", 0].Value + " " + grilla["EstadoPago", 0].Value);
+                Assert.Equal("8.4900 PARCIAL", grilla["Saldo", 0].Value + " " + grilla["EstadoPago", 0].Value);
             }
             Assert.Equal(Variables.turnoCajaActiva.IdTurnoCaja, Valor("SELECT IdTurnoCaja FROM VentaPago"));
         }
@@ -310,9 +333,31 @@ namespace BRAVONOR.SyreZa.Tests
             }
 
             Assert.Equal("FC01-1 2.3600", Valor("SELECT CONCAT(Serie,'-',Correlativo,' ',MontoTotal) FROM NotaCreditoCliente WHERE IdComprobanteArchivoXML IS NOT NULL"));
+            Assert.Equal("2.0000 0.3600", Valor("SELECT CONCAT_WS(' ',ValorVentaTotal,ValorIGVTotal) FROM NotaCreditoClienteDetalle")); // la unidad devuelta
             Assert.Equal("9.0000 20.0000", Stock());
             Assert.Equal("0036 1.0000", Valor("SELECT CONCAT_WS(' ',IdTipoAfectadoNotaCredito,SaldoAfectadoNotaCredito) FROM VentaDetalle WHERE IdVenta='" + idVenta + "'"));
             Assert.Single(Tickets("FC01-1"));
+
+            // Una segunda nota lleva el numero siguiente y no devuelve mas de lo que queda.
+            using (frmRegistroNotaCreditoCliente nota = new frmRegistroNotaCreditoCliente())
+            {
+                ComboBox comprobante = Control<ComboBox>(nota, "cboTipoComprobante");
+                comprobante.SelectedIndex = comprobante.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Serie"].ToString() == "FC01");
+                Assert.Equal("2", Control<TextBox>(nota, "txtCorrelativo").Text);
+                Control<TextBox>(nota, "txtCliente").Text = "BODEGA";
+                Pulsar(nota, "txtCliente_PreviewKeyDown", null, new PreviewKeyDownEventArgs(Keys.Tab));
+                Pulsar(f =>
+                {
+                    Pulsar(f, "Buscar");
+                    Pulsar(f, "dtgVentas_CellContentDoubleClick", null, null);
+                }, nota, "btnBuscarComprobante_Click", null, EventArgs.Empty);
+                Control<ComboBox>(nota, "cboTipoNotaCredito").Text = "DEVOLUCION POR ITEM";
+                Pulsar(nota, "btnAgregarArticulos_Click", null, EventArgs.Empty);
+                DataGridView detalle = Control<DataGridView>(nota, "dtgDetalle");
+                detalle.CurrentCell = detalle["Cantidad", 0];
+                detalle.CurrentCell.Value = 2m;
+                Assert.StartsWith("La cantidad maxima a devolver es 1", Pulsar(nota, "dtgDetalle_CellEndEdit", null, new DataGridViewCellEventArgs(detalle.Columns["Cantidad"].Index, 0)));
+            }
         }
     }
 }

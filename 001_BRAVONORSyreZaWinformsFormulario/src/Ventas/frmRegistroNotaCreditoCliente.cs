@@ -63,6 +63,9 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             IdTipoAfectadoNotaCreditoTotal = Variables.tipos.First(t => t.Grupo == "TIPO_AFECTADO_NOTA_CREDITO" && t.Nombre == "TOTAL").IdTipo;
             IdTipoAfectadoNotaCreditoParcial = Variables.tipos.First(t => t.Grupo == "TIPO_AFECTADO_NOTA_CREDITO" && t.Nombre == "PARCIAL").IdTipo;
 
+            // The local's series are read again, so the next number is the current one.
+            Variables.localConectado.Comprobantes = new LocalComprobantes();
+            Variables.localConectado.Comprobantes.Buscar(new FiltroLocalComprobante { IdLocal = Variables.localConectado.IdLocal });
             // CopyToDataTable throws InvalidOperationException when no NOTA CREDITO comprobante
             // exists for the local.
             DataRow[] rows = Variables.localConectado.Comprobantes.Tabla.Select(string.Format("TipoComprobante='{0}'", "NOTA CREDITO"));
@@ -182,6 +185,9 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                         {
                             row.Cells["Importe"].Value = Convert.ToDecimal(row.Cells["PrecioVentaUnitario"].Value) * Convert.ToDecimal(row.Cells["Cantidad"].Value);
                         }
+                        // The line's value and tax are backed out of its amount, as the totals below.
+                        row.Cells["ValorVentaTotal"].Value = Math.Round(Convert.ToDecimal(row.Cells["Importe"].Value) / (1 + Variables.IGV), 2);
+                        row.Cells["ValorIGVTotal"].Value = Convert.ToDecimal(row.Cells["Importe"].Value) - Convert.ToDecimal(row.Cells["ValorVentaTotal"].Value);
 
 
                     }
@@ -528,9 +534,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
 
         /// <summary>
         /// Lists only sale lines that still have a creditable balance and are already marked
-        /// PARCIAL. Quantity starts at that balance. CantidadDocumento keeps the original sold
-        /// quantity and PrecioVentaDocumento the sold unit price, and CellEndEdit uses both as
-        /// caps.
+        /// PARCIAL. Quantity starts at that balance. CantidadDocumento keeps that balance too and
+        /// PrecioVentaDocumento the sold unit price, and CellEndEdit uses both as caps.
         /// </summary>
         private void AgregarArticulosPorDevolucion()
         {
@@ -544,7 +549,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                     dtgDetalle.Rows.Add(0, item.IdArticulo, item.Articulo.CodigoInterno, item.Articulo.NombreCorto, item.CodigoAfectacion, 0,
                         item.SaldoAfectadoNotaCredito, item.ValorCompraUnitario, item.PrecioCompraUnitario,
                         item.ValorVentaUnitario, item.PrecioVentaUnitario, item.ValorVentaTotal, item.ValorIGVTotal, item.Importe, item.Utilidad, Resources.Cancel_16x16,
-                        item.PrecioVentaUnitario, item.Cantidad, item.IdVenta, item.Item);
+                        item.PrecioVentaUnitario, item.SaldoAfectadoNotaCredito, item.IdVenta, item.Item);
                 }
 
             }
@@ -705,7 +710,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             {
                 if (dtgDetalle.Columns[e.ColumnIndex].Name == "Cantidad")
                 {
-                    // A quantity above the sold quantity is reset to the sold quantity.
+                    // A quantity above what is left to credit is reset to that balance.
                     if (Convert.ToDecimal(dtgDetalle.CurrentCell.Value.ToString()) > Convert.ToDecimal(dtgDetalle["CantidadDocumento", e.RowIndex].Value.ToString()))
                     {
                         BRAVONORKryptonMessageBox.MensajeAdvertencia(string.Format("La cantidad maxima a devolver es {0}", dtgDetalle.ValorColumna("CantidadDocumento")));

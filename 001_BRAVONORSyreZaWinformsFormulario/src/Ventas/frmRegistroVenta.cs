@@ -26,6 +26,9 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas {
 
         private void IniciarDatos() {
             // Comprobantes
+            // The local's series are read again, so the next number is the current one.
+            Variables.localConectado.Comprobantes = new LocalComprobantes();
+            Variables.localConectado.Comprobantes.Buscar(new FiltroLocalComprobante { IdLocal = Variables.localConectado.IdLocal });
             cboTipoComprobante.LlenarCombo(Variables.localConectado.Comprobantes.Tabla, "IdTipoComprobante", "TipoComprobante", false);
             // Monedas
             Tipos monedas = new Tipos();
@@ -101,10 +104,12 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas {
                 lblIgv.Text = String.Format("IGV {0}%", venta.PorcentajeIGV);
 
                 foreach (VentaDetalle detalle in venta.Detalles) {
+                    AlmacenArticulos stock = new AlmacenArticulos();
+                    stock.Buscar(new FiltroAlmacenArticulo { IdEmpresa = venta.IdEmpresa, IdAlmacen = venta.IdAlmacen, IdArticulo = detalle.IdArticulo });
                     // Values are positional, so they must follow the column order declared for
                     // dtgDetalle, ending with QuitarDetalle and then ValorVentaUnitarioSoles. The
                     // last value seeds the soles price that CalcularTotal converts from.
-                    dtgDetalle.Rows.Add(detalle.Item, detalle.IdArticulo, detalle.Articulo.CodigoInterno, detalle.Articulo.NombreCorto, "10", "N", 0, detalle.Cantidad, detalle.ValorCompraUnitario, detalle.PrecioCompraUnitario, detalle.ValorVentaUnitario, detalle.ValorDescuentoUnitario, detalle.PorcentajeDescuento, detalle.PrecioVentaUnitario, detalle.ValorVentaTotal, detalle.ValorIGVTotal, detalle.Importe, detalle.Utilidad, detalle.ValorDescuento, Properties.Resources.Trash_16x16, detalle.ValorVentaUnitario);
+                    dtgDetalle.Rows.Add(detalle.Item, detalle.IdArticulo, detalle.Articulo.CodigoInterno, detalle.Articulo.NombreCorto, "10", "N", (stock.Count > 0 ? stock[0].StockDisponible : 0) + detalle.Cantidad, detalle.Cantidad, detalle.ValorCompraUnitario, detalle.PrecioCompraUnitario, detalle.ValorVentaUnitario, detalle.ValorDescuentoUnitario, detalle.PorcentajeDescuento, detalle.PrecioVentaUnitario, detalle.ValorVentaTotal, detalle.ValorIGVTotal, detalle.Importe, detalle.Utilidad, detalle.ValorDescuento, Properties.Resources.Trash_16x16, detalle.ValorVentaUnitario);
                 }
 
             } catch (Exception ex) {
@@ -125,14 +130,17 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas {
                     // Variables.IGV is a fraction here, not a percent. A price of 100 with a
                     // discount of 10 at 0.18 gives (100 - 10) * 1.18 = 106.2.
                     row.Cells["PrecioVentaUnitario"].Value = (Convert.ToDecimal(row.Cells["ValorVentaUnitario"].Value) - Convert.ToDecimal(row.Cells["ValorDescuentoUnitario"].Value)) * (1 + Variables.IGV);
-                    row.Cells["Importe"].Value = Convert.ToDecimal(row.Cells["PrecioVentaUnitario"].Value) * Convert.ToDecimal(row.Cells["Cantidad"].Value);
+                    row.Cells["Importe"].Value = Math.Round(Convert.ToDecimal(row.Cells["PrecioVentaUnitario"].Value) * Convert.ToDecimal(row.Cells["Cantidad"].Value), 2);
+                    // The line's value and tax are backed out of its amount, as the totals below.
+                    row.Cells["ValorVentaTotal"].Value = Math.Round(Convert.ToDecimal(row.Cells["Importe"].Value) / (1 + Variables.IGV), 2);
+                    row.Cells["ValorIGVTotal"].Value = Convert.ToDecimal(row.Cells["Importe"].Value) - Convert.ToDecimal(row.Cells["ValorVentaTotal"].Value);
                 }
             }
 
             // The totals come from the line Importe values, and the base and tax are backed out of
             // that sum. For example, 212.4 / 1.18 = 180 base and 212.4 - 180 = 32.4 IGV.
-            nudMontoTotal.Value = dtgDetalle.SumaColumna("Importe");
-            nudMontoBaseImponible.Value = nudMontoTotal.Value / (1 + Variables.IGV);
+            nudMontoTotal.Value = Math.Round(dtgDetalle.SumaColumna("Importe"), 2);
+            nudMontoBaseImponible.Value = Math.Round(nudMontoTotal.Value / (1 + Variables.IGV), 2);
             nudMontoIgv.Value = nudMontoTotal.Value - nudMontoBaseImponible.Value;
 
             // Graba temporal

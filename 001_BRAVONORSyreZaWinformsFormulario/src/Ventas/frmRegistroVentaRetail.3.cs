@@ -40,7 +40,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             int pos = 0;
             foreach (DataGridViewRow r in dtgDetalle.Rows)
             {
-                if (!r.IsNewRow)
+                if (!r.IsNewRow && r.Cells["IdArticulo"].Value != null)
                     pos++;
             }
             if (pos == 0)
@@ -218,7 +218,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                "A.ValorCompra ValorCompraUnitario, A.PrecioCompra PrecioCompraUnitario," +
                "ISNULL(AP.ValorVenta, 0) ValorVentaUnitario, 0 ValorDescuentoUnitario, 0 PorcentajeDescuento," +
                "ISNULL(AP.PrecioVenta, 0) PrecioVentaUnitario,ISNULL(AP.ValorVenta, 0) ValorVentaTotal,ISNULL(AP.PrecioVenta,0)-ISNULL(AP.ValorVenta,0) ValorIGVTotal,ISNULL(AP.PrecioVenta, 0) Importe," +
-               "0 ValorDescuento,ISNULL(AP.ValorVenta, 0) - A.ValorCompra Utilidad,AP.ValorVentaBlister,AP.PrecioVentaBlister,AP.CantidadBlister,AP.ValorVentaCaja,AP.PrecioVentaCaja,AP.CantidadCaja " +
+               "0 ValorDescuento,ISNULL(AP.ValorVenta, 0) - A.ValorCompra Utilidad,ISNULL(AP.ValorVentaBlister, 0) ValorVentaBlister,ISNULL(AP.PrecioVentaBlister, 0) PrecioVentaBlister,ISNULL(AP.CantidadBlister, 0) CantidadBlister,ISNULL(AP.ValorVentaCaja, 0) ValorVentaCaja,ISNULL(AP.PrecioVentaCaja, 0) PrecioVentaCaja,ISNULL(AP.CantidadCaja, 0) CantidadCaja " +
                "FROM Articulo A " +
                "INNER JOIN AlmacenArticulo AA ON A.IdArticulo = AA.IdArticulo " +
                "INNER JOIN Almacen AL ON AA.IdAlmacen = AL.IdAlmacen " +

@@ -33,7 +33,7 @@ namespace BRAVONOR.SyreZa.Entidades.Coleccion
                 .Igual("Nombre", filtro.Nombre)
                 .Igual("Abreviatura", filtro.Abreviatura)
                 .Igual("OtroCodigo", filtro.OtroCodigo)
-                .Ejecutar(nombreTabla, "Nombre");
+                .Ejecutar(nombreTabla, "IdTipo");
             foreach (DataRow fila in tabla.Rows)
                 lista.Add(new Tipo(fila));
             return lista.Count;
