@@ -139,6 +139,9 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Equal(3, articulos[0].Precios.Count);
                 Assert.Equal(3.5m, articulos[0].Precios.Single(p => p.IdTipoPrecio == Variables.TipoPrecioPublico.IdTipo).PrecioVenta);
                 Assert.Equal(24m, articulos[0].Stocks.Single(s => s.IdAlmacen == Variables.localConectado.Almacenes[0].IdAlmacen).StockActual);
+
+                Llamar(lista, "Editar"); // cierra la ficha y vuelve a la fila editada
+                Assert.Equal("GAS-001", Campo<DataGridView>(lista, "dtgArticulos").CurrentRow.Cells["CodigoInterno"].Value);
             }
         }
 

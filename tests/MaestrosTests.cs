@@ -89,12 +89,13 @@ namespace BRAVONOR.SyreZa.Tests
                 C<Control>(registro, "txtApellidoPaterno").Text = "QUISPE";
                 C<Control>(registro, "txtApellidoMaterno").Text = "MAMANI";
                 C<Control>(registro, "txtDireccion").Text = "JR. CAMANA 780";
-                foreach (string sufijo in new[] { "", "Local" })
-                {
-                    C<ComboBox>(registro, "cboDepartamento" + sufijo).SelectedValue = "150000";
-                    C<ComboBox>(registro, "cboProvincia" + sufijo).SelectedValue = "150100";
-                    C<ComboBox>(registro, "cboDistrito" + sufijo).SelectedValue = "150122";
-                }
+                C<ComboBox>(registro, "cboDepartamento").SelectedValue = "150000";
+                C<ComboBox>(registro, "cboProvincia").SelectedValue = "150100";
+                C<ComboBox>(registro, "cboDistrito").SelectedValue = "150122";
+                // La direccion extra, en otro departamento, deja el ubigeo principal como esta.
+                C<ComboBox>(registro, "cboDepartamentoLocal").SelectedValue = "040000";
+                C<ComboBox>(registro, "cboProvinciaLocal").SelectedValue = "040100";
+                C<ComboBox>(registro, "cboDistritoLocal").SelectedValue = "040101";
                 C<CheckBox>(registro, "chkCliente").Checked = true;
                 C<Control>(registro, "txtDireccionLocal").Text = "AV. LARCO 500";
                 Llamar(registro, "btnAgregarLocal_Click");
@@ -102,6 +103,7 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
             }
             Assert.Equal(2, Convert.ToInt32(Fila("SELECT COUNT(*) FROM PersonaDireccion D JOIN Persona P ON P.IdPersona=D.IdPersona WHERE P.Documento='45678912'")[0]));
+            Assert.Equal("150122", Fila("SELECT IdUbigeo FROM Persona WHERE Documento='45678912'")[0]);
             Assert.Equal("ANA TORRES", Fila("SELECT C.Nombre FROM PersonaContacto C JOIN Persona P ON P.IdPersona=C.IdPersona WHERE P.Documento='45678912'")[0]);
 
             using (frmMantenimientoPersona lista = new frmMantenimientoPersona())

@@ -36,10 +36,14 @@ namespace ComponentFactory.Krypton.Toolkit
             Image = Values.Image;
             ImageAlign = ContentAlignment.MiddleLeft;
             if (Image != null)
-            {
-                AutoSize = false;
                 TextAlign = ContentAlignment.MiddleRight;
-            }
+        }
+
+        /// <summary>AutoSize leaves room for the image beside the text.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var tamano = base.GetPreferredSize(proposedSize);
+            return Image == null ? tamano : new Size(tamano.Width + Image.Width + 2, Math.Max(tamano.Height, Image.Height));
         }
     }
 

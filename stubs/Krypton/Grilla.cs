@@ -1,7 +1,7 @@
 // Stand-in for ComponentFactory.Krypton.Toolkit (Krypton toolkit): KryptonDataGridView on DataGridView
 // and its numeric, check box and date columns on the WinForms column types. The numeric and date
 // columns show their values with the decimals and date format they are given. Under Mono the grid
-// also mends eight gaps of Mono's DataGridView (see the "Mono" region).
+// also mends nine gaps of Mono's DataGridView (see the "Mono" region).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -227,6 +227,26 @@ namespace ComponentFactory.Krypton.Toolkit
                     e.ErrorText, estilo, e.IsFirstDisplayedRow, e.IsLastVisibleRow);
             }
             base.OnRowPostPaint(e);
+        }
+
+        /// <summary>
+        /// Mono leaves FirstDisplayedCell null: it is the cell of the first displayed row and column, and
+        /// setting it scrolls to that row.
+        /// </summary>
+        public new DataGridViewCell FirstDisplayedCell
+        {
+            get
+            {
+                if (Type.GetType("Mono.Runtime") == null) return base.FirstDisplayedCell;
+                var columna = FirstDisplayedScrollingColumnIndex >= 0 ? FirstDisplayedScrollingColumnIndex
+                    : Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? -1;
+                return FirstDisplayedScrollingRowIndex >= 0 && columna >= 0 ? this[columna, FirstDisplayedScrollingRowIndex] : null;
+            }
+            set
+            {
+                if (Type.GetType("Mono.Runtime") == null) base.FirstDisplayedCell = value;
+                else if (value != null) FirstDisplayedScrollingRowIndex = value.RowIndex;
+            }
         }
 
         /// <summary>Mono never raises CellContentDoubleClick: a double click on a cell raises it too.</summary>

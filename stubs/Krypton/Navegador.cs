@@ -4,6 +4,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
@@ -24,6 +25,7 @@ namespace ComponentFactory.Krypton.Navigator
     public class KryptonPage : System.Windows.Forms.Panel, ISupportInitialize
     {
         private Image imageSmall;
+        private bool visible = true;
         internal KryptonNavigator navegador;
 
         public KryptonPage()
@@ -37,6 +39,8 @@ namespace ComponentFactory.Krypton.Navigator
         public string ToolTipTitle { get; set; }
         public string UniqueName { get; set; }
         public Image ImageSmall { get => imageSmall; set { imageSmall = value; navegador?.ReconstruirBarra(); } }
+        /// <summary>A hidden page has no button in the bar and is never shown.</summary>
+        public new bool Visible { get => visible; set { visible = value; navegador?.ReconstruirBarra(); } }
 
         protected override void OnTextChanged(EventArgs e)
         {
@@ -109,7 +113,8 @@ namespace ComponentFactory.Krypton.Navigator
                     Text = Pages[i].Text,
                     Image = Pages[i].ImageSmall,
                     TextImageRelation = TextImageRelation.ImageBeforeText,
-                    Checked = i == selectedIndex
+                    Checked = i == selectedIndex,
+                    Visible = Pages[i].Visible
                 };
                 boton.Click += (s, e) => SelectedIndex = indice;
                 barra.Controls.Add(boton);
@@ -120,6 +125,7 @@ namespace ComponentFactory.Krypton.Navigator
         internal void Refrescar()
         {
             if (Header == null) return;
+            if (SelectedPage != null && !SelectedPage.Visible) selectedIndex = Pages.IndexOf(Pages.FirstOrDefault(p => p.Visible));
             var modo = navigatorMode;
             var conEncabezado = modo == NavigatorMode.HeaderGroup || modo == NavigatorMode.Header
                 || modo == NavigatorMode.HeaderBarCheckButtonGroupOnly || modo == NavigatorMode.OutlookFull;
@@ -129,7 +135,7 @@ namespace ComponentFactory.Krypton.Navigator
                 || modo == NavigatorMode.HeaderBarCheckButtonGroupOnly || modo == NavigatorMode.OutlookFull || modo == 0);
             barra.Dock = modo == NavigatorMode.OutlookFull ? DockStyle.Bottom : DockStyle.Top;
             for (var i = 0; i < Pages.Count; i++)
-                Pages[i].Visible = i == selectedIndex;
+                ((Control)Pages[i]).Visible = i == selectedIndex;
             for (var i = 0; i < barra.Controls.Count; i++)
                 ((RadioButton)barra.Controls[i]).Checked = i == selectedIndex;
 

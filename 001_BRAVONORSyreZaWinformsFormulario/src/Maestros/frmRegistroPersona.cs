@@ -86,7 +86,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             Ubigeos departamentos = new Ubigeos();
             departamentos.Buscar();
             cboDepartamento.LlenarCombo(departamentos.Tabla, "IdUbigeo", "Nombre", false);
-            // The main and extra-address cascades share one departamento table. Each fills its own
+            // The main and extra-address cascades share one departamento search. Each fills its own
             // provincia and distrito combos through its own SelectedIndexChanged handler.
             cboDepartamentoLocal.LlenarCombo(departamentos.Tabla, "IdUbigeo", "Nombre", false);
 

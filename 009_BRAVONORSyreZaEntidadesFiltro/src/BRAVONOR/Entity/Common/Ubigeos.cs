@@ -10,10 +10,12 @@ namespace BRAVONOR.Entity.Common
     /// </summary>
     public class Ubigeos
     {
+        private DataTable tabla = new DataTable("Ubigeo");
+
         /// <summary>
-        /// Resultado de la ultima busqueda: IdUbigeo, Nombre.
+        /// Resultado de la ultima busqueda: IdUbigeo, Nombre; cada llamada da su propia tabla.
         /// </summary>
-        public DataTable Tabla { get; private set; } = new DataTable("Ubigeo");
+        public DataTable Tabla { get { return tabla.Copy(); } }
 
         /// <summary>
         /// Departamentos (ubigeos sin padre).
@@ -33,10 +35,10 @@ namespace BRAVONOR.Entity.Common
 
         private int Cargar(string condicion, List<bravonorParametro> parametros)
         {
-            Tabla = bravonorDbConnections.DefaultConnection.ObtenerDataTable(
+            tabla = bravonorDbConnections.DefaultConnection.ObtenerDataTable(
                 "SELECT IdUbigeo, Nombre FROM Ubigeo WHERE EstadoRegistro='A' AND " + condicion + " ORDER BY Nombre", parametros, "Q");
-            Tabla.TableName = "Ubigeo";
-            return Tabla.Rows.Count;
+            tabla.TableName = "Ubigeo";
+            return tabla.Rows.Count;
         }
     }
 }
