@@ -13,6 +13,7 @@ fi
 bash stubs/db/start.sh
 bash stubs/servicios/iniciar.sh
 bash stubs/sunat/iniciar.sh
+bash stubs/impresora/iniciar.sh
 # Assembly.LoadFile necesita la ruta absoluta de la carpeta del proveedor (providerName "ruta;dll;namespace;clase").
 sed -i "s|providerName=\"[^;\"]*;|providerName=\"$bin;|" "$exe.config"
 unset LC_ALL

@@ -22,6 +22,7 @@ namespace DGVPrinterHelper
         public StringAlignment HeaderCellAlignment { get; set; } = StringAlignment.Near;
         public string Footer { get; set; } = "";
         public float FooterSpacing { get; set; }
+        private bool enPapel;
 
         public void PrintDataGridView(DataGridView grilla)
         {
@@ -46,7 +47,7 @@ namespace DGVPrinterHelper
             var documento = new PrintDocument { DocumentName = Title };
             var fila = 0;
             var pagina = 0;
-            documento.BeginPrint += (s, e) => { fila = 0; pagina = 0; };
+            documento.BeginPrint += (s, e) => { fila = 0; pagina = 0; enPapel = !documento.PrintController.IsPreview; };
             documento.PrintPage += (s, e) =>
             {
                 pagina++;
@@ -78,13 +79,13 @@ namespace DGVPrinterHelper
                 }
                 if (Title.Length > 0)
                 {
-                    g.DrawString(Title, fuenteTitulo, Brushes.Black, new RectangleF(m.Left, y, m.Width, fuenteTitulo.GetHeight(g) * 2), centrado);
+                    Texto(g, Title, fuenteTitulo, new RectangleF(m.Left, y, m.Width, fuenteTitulo.GetHeight(g) * 2), centrado);
                     y += g.MeasureString(Title, fuenteTitulo, m.Width).Height + 4;
                 }
                 if (SubTitle.Length > 0)
                 {
                     var alto = g.MeasureString(SubTitle, fuenteSub, m.Width, formatoSub).Height;
-                    g.DrawString(SubTitle, fuenteSub, Brushes.Black, new RectangleF(m.Left, y, m.Width, alto), formatoSub);
+                    Texto(g, SubTitle, fuenteSub, new RectangleF(m.Left, y, m.Width, alto), formatoSub);
                     y += alto + 6;
                 }
 
@@ -99,7 +100,7 @@ namespace DGVPrinterHelper
                     var celda = new RectangleF(x, y, Math.Min(anchos[i], m.Right - x), altoFila);
                     g.FillRectangle(Brushes.Gainsboro, celda);
                     g.DrawRectangle(Pens.Black, celda.X, celda.Y, celda.Width, celda.Height);
-                    g.DrawString(columnas[i].HeaderText, negrita, Brushes.Black, celda, formatoCabecera);
+                    Texto(g, columnas[i].HeaderText, negrita, celda, formatoCabecera);
                     x += anchos[i];
                 }
                 y += altoFila;
@@ -112,7 +113,7 @@ namespace DGVPrinterHelper
                         var celda = new RectangleF(x, y, Math.Min(anchos[i], m.Right - x), altoFila);
                         g.DrawRectangle(Pens.Gray, celda.X, celda.Y, celda.Width, celda.Height);
                         formatoCelda.Alignment = Alineacion(columnas[i].DefaultCellStyle.Alignment);
-                        g.DrawString(filas[fila][i], fuente, Brushes.Black, celda, formatoCelda);
+                        Texto(g, filas[fila][i], fuente, celda, formatoCelda);
                         x += anchos[i];
                     }
                     y += altoFila;
@@ -123,12 +124,24 @@ namespace DGVPrinterHelper
                 {
                     var yNumero = PageNumberInHeader ? m.Top : m.Bottom - altoTexto;
                     using (var derecha = new StringFormat { Alignment = StringAlignment.Far })
-                        g.DrawString(numero, fuente, Brushes.Black, new RectangleF(m.Left, yNumero, m.Width, altoTexto), derecha);
+                        Texto(g, numero, fuente, new RectangleF(m.Left, yNumero, m.Width, altoTexto), derecha);
                 }
                 if (Footer.Length > 0)
-                    g.DrawString(Footer, fuente, Brushes.Black, new RectangleF(m.Left, pie + FooterSpacing, m.Width, altoTexto), centrado);
+                    Texto(g, Footer, fuente, new RectangleF(m.Left, pie + FooterSpacing, m.Width, altoTexto), centrado);
             }
             return fila;
+        }
+
+        // On paper Mono lays text out as on a 72-dpi screen (1/100 inch taken for a point, letters 96/72 too big), so it
+        // fell outside its clip rectangle and vanished: there it is drawn in points, in the preview's proportions.
+        private void Texto(Graphics g, string texto, Font fuente, RectangleF r, StringFormat formato)
+        {
+            if (!enPapel) { g.DrawString(texto, fuente, Brushes.Black, r, formato); return; }
+            var unidad = g.PageUnit;
+            g.PageUnit = GraphicsUnit.Point;
+            using (var letra = new Font(fuente.FontFamily, fuente.SizeInPoints * 0.72f, fuente.Style))
+                g.DrawString(texto, letra, Brushes.Black, new RectangleF(r.X * 0.72f, r.Y * 0.72f, r.Width * 0.72f, r.Height * 0.72f), formato);
+            g.PageUnit = unidad;
         }
 
         private static StringAlignment Alineacion(DataGridViewContentAlignment alineacion)

@@ -57,14 +57,17 @@ namespace Microsoft.Reporting.WinForms
             int siguiente = 0;
             using (PrintDocument documento = new PrintDocument { DocumentName = LocalReport.Titulo })
             using (System.Windows.Forms.PrintDialog dialogo = new System.Windows.Forms.PrintDialog { Document = documento, UseEXDialog = true })
-            using (Font letra = new Font(FontFamily.GenericMonospace, 8))
+            using (Font letra = new Font(FontFamily.GenericMonospace, 8 * 0.72f))
             {
                 documento.PrintPage += (s, e) =>
                 {
-                    float y = e.MarginBounds.Top;
-                    while (siguiente < lineas.Count && y + letra.Height <= e.MarginBounds.Bottom)
+                    // En papel Mono ubica el texto como en una pantalla de 72 ppp (toma 1/100 de pulgada por un punto y agranda
+                    // las letras 96/72; las líneas del final caían fuera de la hoja): se escribe en puntos, todo a 0,72.
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    float y = e.MarginBounds.Top * 0.72f;
+                    while (siguiente < lineas.Count && y + letra.Height <= e.MarginBounds.Bottom * 0.72f)
                     {
-                        e.Graphics.DrawString(lineas[siguiente++], letra, Brushes.Black, e.MarginBounds.Left, y);
+                        e.Graphics.DrawString(lineas[siguiente++], letra, Brushes.Black, e.MarginBounds.Left * 0.72f, y);
                         y += letra.Height;
                     }
                     e.HasMorePages = siguiente < lineas.Count;
