@@ -168,6 +168,25 @@ namespace BRAVONOR.SyreZa.Tests
             return trabajos;
         }
 
+        /// <summary>Nota de credito FC01 de BODEGA, DEVOLUCION POR ITEM de su factura, con los articulos por devolver.</summary>
+        private static frmRegistroNotaCreditoCliente DevolucionPorItem()
+        {
+            frmRegistroNotaCreditoCliente nota = new frmRegistroNotaCreditoCliente();
+            ComboBox comprobante = Control<ComboBox>(nota, "cboTipoComprobante");
+            comprobante.SelectedIndex = comprobante.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Serie"].ToString() == "FC01");
+            Control<TextBox>(nota, "txtCliente").Text = "BODEGA";
+            Pulsar(nota, "txtCliente_PreviewKeyDown", null, new PreviewKeyDownEventArgs(Keys.Tab));
+            // frmBusquedaVenta: buscar y doble clic en la venta.
+            Pulsar(f =>
+            {
+                Pulsar(f, "Buscar");
+                Pulsar(f, "dtgVentas_CellContentDoubleClick", null, null);
+            }, nota, "btnBuscarComprobante_Click", null, EventArgs.Empty);
+            Control<ComboBox>(nota, "cboTipoNotaCredito").Text = "DEVOLUCION POR ITEM";
+            Pulsar(nota, "btnAgregarArticulos_Click", null, EventArgs.Empty);
+            return nota;
+        }
+
         /// <summary>El PDF que se mostro tiene sus paginas dibujadas.</summary>
         private static void CerrarVisor()
         {
@@ -313,20 +332,8 @@ namespace BRAVONOR.SyreZa.Tests
             CerrarVisor();
             string idVenta = Valor("SELECT IdVenta FROM Venta WHERE Serie='F001' AND Correlativo='1' AND IdComprobanteArchivoPDF IS NOT NULL AND IdComprobanteArchivoXML IS NOT NULL");
 
-            using (frmRegistroNotaCreditoCliente nota = new frmRegistroNotaCreditoCliente())
+            using (frmRegistroNotaCreditoCliente nota = DevolucionPorItem())
             {
-                ComboBox comprobante = Control<ComboBox>(nota, "cboTipoComprobante");
-                comprobante.SelectedIndex = comprobante.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Serie"].ToString() == "FC01");
-                Control<TextBox>(nota, "txtCliente").Text = "BODEGA";
-                Pulsar(nota, "txtCliente_PreviewKeyDown", null, new PreviewKeyDownEventArgs(Keys.Tab));
-                // frmBusquedaVenta: buscar y doble clic en la venta.
-                Pulsar(f =>
-                {
-                    Pulsar(f, "Buscar");
-                    Pulsar(f, "dtgVentas_CellContentDoubleClick", null, null);
-                }, nota, "btnBuscarComprobante_Click", null, EventArgs.Empty);
-                Control<ComboBox>(nota, "cboTipoNotaCredito").Text = "DEVOLUCION POR ITEM";
-                Pulsar(nota, "btnAgregarArticulos_Click", null, EventArgs.Empty);
                 Control<DataGridView>(nota, "dtgDetalle")["Cantidad", 0].Value = 1m;
                 Pulsar(nota, "CalcularTotal", "C");
                 Pulsar(nota, "Guardar");
@@ -339,20 +346,9 @@ namespace BRAVONOR.SyreZa.Tests
             Assert.Single(Tickets("FC01-1"));
 
             // Una segunda nota lleva el numero siguiente y no devuelve mas de lo que queda.
-            using (frmRegistroNotaCreditoCliente nota = new frmRegistroNotaCreditoCliente())
+            using (frmRegistroNotaCreditoCliente nota = DevolucionPorItem())
             {
-                ComboBox comprobante = Control<ComboBox>(nota, "cboTipoComprobante");
-                comprobante.SelectedIndex = comprobante.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Serie"].ToString() == "FC01");
                 Assert.Equal("2", Control<TextBox>(nota, "txtCorrelativo").Text);
-                Control<TextBox>(nota, "txtCliente").Text = "BODEGA";
-                Pulsar(nota, "txtCliente_PreviewKeyDown", null, new PreviewKeyDownEventArgs(Keys.Tab));
-                Pulsar(f =>
-                {
-                    Pulsar(f, "Buscar");
-                    Pulsar(f, "dtgVentas_CellContentDoubleClick", null, null);
-                }, nota, "btnBuscarComprobante_Click", null, EventArgs.Empty);
-                Control<ComboBox>(nota, "cboTipoNotaCredito").Text = "DEVOLUCION POR ITEM";
-                Pulsar(nota, "btnAgregarArticulos_Click", null, EventArgs.Empty);
                 DataGridView detalle = Control<DataGridView>(nota, "dtgDetalle");
                 detalle.CurrentCell = detalle["Cantidad", 0];
                 detalle.CurrentCell.Value = 2m;
