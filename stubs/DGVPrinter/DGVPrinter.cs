@@ -1,6 +1,6 @@
 // Stand-in for DGVPrinter (DGVPrinterHelper.DGVPrinter): prints a DataGridView's visible columns
-// (in display order) and visible rows through a PrintDocument, shown with PrintDialog or
-// PrintPreviewDialog, with the title, subtitle, footer and page numbers that are set.
+// (in display order, narrowed to the page with their letters when wider, text wrapped in its cell) and visible rows
+// through a PrintDocument, shown with PrintDialog or PrintPreviewDialog, with the title, subtitle, footer and page numbers that are set.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -63,14 +63,17 @@ namespace DGVPrinterHelper
             var m = e.MarginBounds;
             var y = (float)m.Top;
             var altoTexto = fuente.GetHeight(g);
-            var altoFila = altoTexto + 6;
+            var total = columnas.Sum(c => (float)c.Width);
+            // A grid wider than the page is narrowed to it, letters and all; what still does not fit wraps in its cell.
+            var escala = total > m.Width ? m.Width / total : 1f;
+            using (var letra = new Font(fuente.FontFamily, fuente.SizeInPoints * escala, fuente.Style))
             using (var fuenteTitulo = new Font(fuente.FontFamily, 14f, FontStyle.Bold))
             using (var fuenteSub = new Font(fuente.FontFamily, 10f))
-            using (var negrita = new Font(fuente, FontStyle.Bold))
+            using (var negrita = new Font(letra, FontStyle.Bold))
             using (var centrado = new StringFormat { Alignment = StringAlignment.Center })
             using (var formatoSub = new StringFormat(SubTitleFormatFlags) { Alignment = StringAlignment.Center })
-            using (var formatoCabecera = new StringFormat(StringFormatFlags.NoWrap) { Alignment = HeaderCellAlignment, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
-            using (var formatoCelda = new StringFormat(StringFormatFlags.NoWrap) { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
+            using (var formatoCabecera = new StringFormat { Alignment = HeaderCellAlignment, LineAlignment = StringAlignment.Center })
+            using (var formatoCelda = new StringFormat { LineAlignment = StringAlignment.Center })
             {
                 var pie = m.Bottom - (Footer.Length > 0 ? altoTexto + FooterSpacing : 0) - (PageNumbers && !PageNumberInHeader ? altoTexto : 0);
                 if (PageNumbers && PageNumberInHeader)
@@ -89,21 +92,23 @@ namespace DGVPrinterHelper
                     y += alto + 6;
                 }
 
-                var total = columnas.Sum(c => (float)c.Width);
-                var anchos = columnas.Select(c => PorportionalColumns && total > 0 ? c.Width * m.Width / total : c.Width).ToList();
-                var porPagina = Math.Max(1, (int)((pie - y - altoFila) / altoFila));
+                var anchos = columnas.Select(c => PorportionalColumns && total > 0 ? c.Width * m.Width / total : c.Width * escala).ToList();
+                // Rows are as tall as the tallest wrapped cell, the header as its tallest title.
+                var altoCabecera = columnas.Select((c, i) => Medir(g, c.HeaderText, negrita, anchos[i])).DefaultIfEmpty(altoTexto).Max() + 6;
+                var altoFila = filas.SelectMany(f => f.Select((t, i) => Medir(g, t, letra, anchos[i]))).DefaultIfEmpty(altoTexto).Max() + 6;
+                var porPagina = Math.Max(1, (int)((pie - y - altoCabecera) / altoFila));
                 var paginas = Math.Max(1, (filas.Count + porPagina - 1) / porPagina);
 
                 var x = (float)m.Left;
                 for (var i = 0; i < columnas.Count && x < m.Right; i++)
                 {
-                    var celda = new RectangleF(x, y, Math.Min(anchos[i], m.Right - x), altoFila);
+                    var celda = new RectangleF(x, y, Math.Min(anchos[i], m.Right - x), altoCabecera);
                     g.FillRectangle(Brushes.Gainsboro, celda);
                     g.DrawRectangle(Pens.Black, celda.X, celda.Y, celda.Width, celda.Height);
                     Texto(g, columnas[i].HeaderText, negrita, celda, formatoCabecera);
                     x += anchos[i];
                 }
-                y += altoFila;
+                y += altoCabecera;
 
                 for (var n = 0; n < porPagina && fila < filas.Count; n++, fila++)
                 {
@@ -113,7 +118,7 @@ namespace DGVPrinterHelper
                         var celda = new RectangleF(x, y, Math.Min(anchos[i], m.Right - x), altoFila);
                         g.DrawRectangle(Pens.Gray, celda.X, celda.Y, celda.Width, celda.Height);
                         formatoCelda.Alignment = Alineacion(columnas[i].DefaultCellStyle.Alignment);
-                        Texto(g, filas[fila][i], fuente, celda, formatoCelda);
+                        Texto(g, filas[fila][i], letra, celda, formatoCelda);
                         x += anchos[i];
                     }
                     y += altoFila;
@@ -142,6 +147,16 @@ namespace DGVPrinterHelper
             using (var letra = new Font(fuente.FontFamily, fuente.SizeInPoints * 0.72f, fuente.Style))
                 g.DrawString(texto, letra, Brushes.Black, new RectangleF(r.X * 0.72f, r.Y * 0.72f, r.Width * 0.72f, r.Height * 0.72f), formato);
             g.PageUnit = unidad;
+        }
+
+        private float Medir(Graphics g, string texto, Font fuente, float ancho)
+        {
+            if (!enPapel) return g.MeasureString(texto, fuente, new SizeF(ancho, 0)).Height;
+            var unidad = g.PageUnit;
+            g.PageUnit = GraphicsUnit.Point;
+            using (var letra = new Font(fuente.FontFamily, fuente.SizeInPoints * 0.72f, fuente.Style))
+            try { return g.MeasureString(texto, letra, new SizeF(ancho * 0.72f, 0)).Height / 0.72f; }
+            finally { g.PageUnit = unidad; }
         }
 
         private static StringAlignment Alineacion(DataGridViewContentAlignment alineacion)

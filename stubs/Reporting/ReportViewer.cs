@@ -64,11 +64,12 @@ namespace Microsoft.Reporting.WinForms
                     // En papel Mono ubica el texto como en una pantalla de 72 ppp (toma 1/100 de pulgada por un punto y agranda
                     // las letras 96/72; las líneas del final caían fuera de la hoja): se escribe en puntos, todo a 0,72.
                     e.Graphics.PageUnit = GraphicsUnit.Point;
-                    float y = e.MarginBounds.Top * 0.72f;
-                    while (siguiente < lineas.Count && y + letra.Height <= e.MarginBounds.Bottom * 0.72f)
+                    // Cada línea se parte dentro del ancho del margen (una vacía ocupa una línea).
+                    float y = e.MarginBounds.Top * 0.72f, ancho = e.MarginBounds.Width * 0.72f, alto;
+                    while (siguiente < lineas.Count && y + (alto = Math.Max(letra.Height, e.Graphics.MeasureString(lineas[siguiente], letra, (int)ancho).Height)) <= e.MarginBounds.Bottom * 0.72f)
                     {
-                        e.Graphics.DrawString(lineas[siguiente++], letra, Brushes.Black, e.MarginBounds.Left * 0.72f, y);
-                        y += letra.Height;
+                        e.Graphics.DrawString(lineas[siguiente++], letra, Brushes.Black, new RectangleF(e.MarginBounds.Left * 0.72f, y, ancho, alto));
+                        y += alto;
                     }
                     e.HasMorePages = siguiente < lineas.Count;
                 };
