@@ -23,6 +23,7 @@ namespace DGVPrinterHelper
         public string Footer { get; set; } = "";
         public float FooterSpacing { get; set; }
         private bool enPapel;
+        private float altoFila;
 
         public void PrintDataGridView(DataGridView grilla)
         {
@@ -47,7 +48,7 @@ namespace DGVPrinterHelper
             var documento = new PrintDocument { DocumentName = Title };
             var fila = 0;
             var pagina = 0;
-            documento.BeginPrint += (s, e) => { fila = 0; pagina = 0; enPapel = !documento.PrintController.IsPreview; };
+            documento.BeginPrint += (s, e) => { fila = 0; pagina = 0; enPapel = !documento.PrintController.IsPreview; altoFila = 0; };
             documento.PrintPage += (s, e) =>
             {
                 pagina++;
@@ -93,9 +94,9 @@ namespace DGVPrinterHelper
                 }
 
                 var anchos = columnas.Select(c => PorportionalColumns && total > 0 ? c.Width * m.Width / total : c.Width * escala).ToList();
-                // Rows are as tall as the tallest wrapped cell, the header as its tallest title.
+                // Rows are as tall as the tallest wrapped cell (measured once a print), the header as its tallest title.
                 var altoCabecera = columnas.Select((c, i) => Medir(g, c.HeaderText, negrita, anchos[i])).DefaultIfEmpty(altoTexto).Max() + 6;
-                var altoFila = filas.SelectMany(f => f.Select((t, i) => Medir(g, t, letra, anchos[i]))).DefaultIfEmpty(altoTexto).Max() + 6;
+                if (altoFila == 0) altoFila = filas.SelectMany(f => f.Select((t, i) => Medir(g, t, letra, anchos[i]))).DefaultIfEmpty(altoTexto).Max() + 6;
                 var porPagina = Math.Max(1, (int)((pie - y - altoCabecera) / altoFila));
                 var paginas = Math.Max(1, (filas.Count + porPagina - 1) / porPagina);
 
@@ -141,21 +142,22 @@ namespace DGVPrinterHelper
         // fell outside its clip rectangle and vanished: there it is drawn in points, in the preview's proportions.
         private void Texto(Graphics g, string texto, Font fuente, RectangleF r, StringFormat formato)
         {
-            if (!enPapel) { g.DrawString(texto, fuente, Brushes.Black, r, formato); return; }
-            var unidad = g.PageUnit;
-            g.PageUnit = GraphicsUnit.Point;
-            using (var letra = new Font(fuente.FontFamily, fuente.SizeInPoints * 0.72f, fuente.Style))
-                g.DrawString(texto, letra, Brushes.Black, new RectangleF(r.X * 0.72f, r.Y * 0.72f, r.Width * 0.72f, r.Height * 0.72f), formato);
-            g.PageUnit = unidad;
+            EnPuntos(g, fuente, (letra, k) => { g.DrawString(texto, letra, Brushes.Black, new RectangleF(r.X * k, r.Y * k, r.Width * k, r.Height * k), formato); return 0f; });
         }
 
         private float Medir(Graphics g, string texto, Font fuente, float ancho)
         {
-            if (!enPapel) return g.MeasureString(texto, fuente, new SizeF(ancho, 0)).Height;
+            return EnPuntos(g, fuente, (letra, k) => g.MeasureString(texto, letra, new SizeF(ancho * k, 0)).Height / k);
+        }
+
+        /// <summary>Runs a text call with the letter and scale to use: on paper in points (k = 0.72), else as given (k = 1).</summary>
+        private float EnPuntos(Graphics g, Font fuente, Func<Font, float, float> llamada)
+        {
+            if (!enPapel) return llamada(fuente, 1f);
             var unidad = g.PageUnit;
             g.PageUnit = GraphicsUnit.Point;
             using (var letra = new Font(fuente.FontFamily, fuente.SizeInPoints * 0.72f, fuente.Style))
-            try { return g.MeasureString(texto, letra, new SizeF(ancho * 0.72f, 0)).Height / 0.72f; }
+            try { return llamada(letra, 0.72f); }
             finally { g.PageUnit = unidad; }
         }
 
