@@ -231,7 +231,8 @@ namespace BRAVONOR.SyreZa.Tests
         public void ActualizarStockPoneElStockDeUnaTablaCopiadaDeExcel()
         {
             string hoja = "<?xml version=\"1.0\"?><Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\"><Worksheet ss:Name=\"Hoja1\"><Table>" +
-                "<Row><Cell><Data ss:Type=\"String\">A001</Data></Cell><Cell><Data ss:Type=\"Number\">7.5</Data></Cell></Row></Table></Worksheet></Workbook>\0";
+                "<Row><Cell><Data ss:Type=\"String\">A001</Data></Cell><Cell><Data ss:Type=\"Number\">7.5</Data></Cell></Row>" +
+                "<Row><Cell><Data ss:Type=\"String\">A001</Data></Cell><Cell><Data ss:Type=\"Number\">2</Data></Cell></Row></Table></Worksheet></Workbook>\0";
             DataObject datos = new DataObject();
             datos.SetData("XML Spreadsheet", new MemoryStream(Encoding.UTF8.GetBytes(hoja)));
             Clipboard.SetDataObject(datos, true);
@@ -244,7 +245,8 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Equal(10m, Convert.ToDecimal(Campo<DataGridView>(actualizar, "dtgDetalle").Rows[0].Cells["Stock"].Value));
                 Assert.Contains("satisfactoriamente", Responder(() => Llamar(actualizar, "Guardar")).Last());
             }
-            Assert.Equal(7.5m, Stock("0001"));
+            // El codigo repetido suma su cantidad.
+            Assert.Equal(9.5m, Stock("0001"));
         }
 
         [Fact]

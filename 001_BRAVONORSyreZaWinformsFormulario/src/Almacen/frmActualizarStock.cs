@@ -104,7 +104,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
         }
         public void AgregarArticuloDesdeImportar(string CodigoInterno , decimal Cantidad)
         {
-            string instruccion = string.Format("SELECT 0 Item," +
+            string instruccion = string.Format("SELECT 0 Item, 0 Cantidad," +
                 " A.IdArticulo,A.CodigoInterno,A.NombreCorto Nombre,ISNULL((SELECT StockActual FROM AlmacenArticulo AA " +
                 " WHERE AA.IdArticulo = A.IdArticulo " +
                 " AND AA.IdAlmacen = '{2}'),0) Stock " +
@@ -145,7 +145,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 else
                 {
                     filaDetalles = ((DataGridView)dtgDetalle).Rows.Cast<DataGridViewRow>().First(f => f.Cells["IdArticulo"].Value.ToString() == tablaData.Rows[0]["IdArticulo"].ToString()).Index;
-                    ((DataGridView)dtgDetalle)["Cantidad", filaDetalles].Value = Convert.ToDecimal(((DataGridView)dtgDetalle)["Cantidad", filaDetalles].Value.ToString()) + 1;
+                    ((DataGridView)dtgDetalle)["Cantidad", filaDetalles].Value = Convert.ToDecimal(((DataGridView)dtgDetalle)["Cantidad", filaDetalles].Value.ToString()) + Cantidad;
                 }
             }
         }
