@@ -89,13 +89,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                             {
                                 firstRow = false;
                             }
-                            else
+                            else if (!row.IsEmpty())
                             {
                                 dataArticulos.Rows.Add();
                                 int i = 0;
-                                // The range starts at the row's first used cell, so a blank
-                                // leading cell shifts every value one column to the left.
-                                foreach (IXLCell cell in row.Cells(row.FirstCellUsed().Address.ColumnNumber, row.LastCellUsed().Address.ColumnNumber))
+                                // The range starts at column 1, so a blank leading cell keeps its
+                                // place; blank rows are skipped.
+                                foreach (IXLCell cell in row.Cells(1, row.LastCellUsed().Address.ColumnNumber))
                                 {
                                     // Cells go into the table by position, not by header name, so
                                     // the sheet's columns must follow the grid's column order,
@@ -146,6 +146,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 hgrFiltros.Enabled = false;
                 dtgData.Enabled = false;
                 pnlCargando.Show();
+                dtgData.DataSource = null;
                 bwCargaInicial.RunWorkerAsync();
             }
         }
@@ -380,7 +381,11 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
         /// </summary>
         private void bwCargaInicial_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            BRAVONORKryptonMessageBox.Mensaje("Se termino carga inicial de Articulos");
+            if (e.Error != null)
+                BRAVONORKryptonMessageBox.Error(e.Error);
+            else
+                BRAVONORKryptonMessageBox.Mensaje("Se termino carga inicial de Articulos");
+            dtgData.DataSource = dataArticulos;
             hgrFiltros.Enabled = true;
             dtgData.Enabled = true;
             pnlCargando.Visible = false;
