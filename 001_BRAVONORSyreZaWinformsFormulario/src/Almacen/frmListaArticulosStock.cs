@@ -65,16 +65,16 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             string consulta = string.Format("SELECT AA.IdAlmacen,AA.IdArticulo, " +
                 "L.Nombre Local,AR.CodigoInterno,A.Nombre Almacen,AR.NombreCorto Articulo,AA.StockActual,AA.StockComprometido, " +
                 "AA.StockDisponible, AA.StockMinimo, AA.StockMaximo FROM AlmacenArticulo AA INNER JOIN Articulo AR ON AA.IdArticulo = AR.IdArticulo INNER JOIN " +
-                "Almacen A ON AA.IdAlmacen = A.IdAlmacen INNER JOIN Local L ON A.IdLocal = L.IdLocal WHERE A.IdEmpresa={0} {1} {2} {3} {4} {5} {6} {7} {8}",
+                "Almacen A ON AA.IdAlmacen = A.IdAlmacen INNER JOIN Local L ON A.IdLocal = L.IdLocal WHERE A.IdEmpresa={0} {1} {8} {2} {3} {4} {5} {6} {7}",
                 Variables.empresaConectada.IdEmpresa,
-                string.IsNullOrWhiteSpace(txtCodigoInterno.Texto)?string.Empty: string.Format("AND AR.CodigoInterno LIKE '{0}%'",Escapar(txtCodigoInterno.Texto)),
+                string.IsNullOrWhiteSpace(txtCodigoInterno.Texto)?string.Empty: string.Format("AND (AR.CodigoInterno LIKE '{0}%'",Escapar(txtCodigoInterno.Texto)),
                 string.IsNullOrWhiteSpace(txtCodigoProveedor.Texto) ? string.Empty : string.Format("AND AR.CodigoProveedor LIKE '{0}%'", Escapar(txtCodigoProveedor.Texto)),
                 string.IsNullOrWhiteSpace(cboCategoria.Valor) ? string.Empty : string.Format("AND AR.IdCategoria ='{0}'", Escapar(cboCategoria.Valor)),
                 string.IsNullOrWhiteSpace(cboMarca.Valor) ? string.Empty : string.Format("AND AR.IdMarca = '{0}'", Escapar(cboMarca.Valor)),
                 string.IsNullOrWhiteSpace(txtNombre.Texto) ? string.Empty : string.Format("AND AR.NombreCorto LIKE '{0}%'", Escapar(txtNombre.Texto)),
                 string.IsNullOrWhiteSpace(cboAlmacen.Valor) ? string.Empty : string.Format("AND AA.IdAlmacen = '{0}'", Escapar(cboAlmacen.Valor)),
                 string.IsNullOrWhiteSpace(txtCodigoFabricante.Texto) ? string.Empty : string.Format("AND AR.CodigoFabricante = '{0}'",Escapar(txtCodigoFabricante.Texto)),
-                string.IsNullOrWhiteSpace(txtCodigoInterno.Texto) ? string.Empty : string.Format("OR (AR.CodigoFabricante = (SELECT CodigoFabricante FROM Articulo A1 WHERE A1.CodigoInterno = '{0}') AND (SELECT CodigoFabricante FROM Articulo A1 WHERE A1.CodigoInterno = '{0}')<>'')", Escapar(txtCodigoInterno.Texto))
+                string.IsNullOrWhiteSpace(txtCodigoInterno.Texto) ? string.Empty : string.Format("OR (AR.CodigoFabricante = (SELECT CodigoFabricante FROM Articulo A1 WHERE A1.CodigoInterno = '{0}') AND (SELECT CodigoFabricante FROM Articulo A1 WHERE A1.CodigoInterno = '{0}')<>''))", Escapar(txtCodigoInterno.Texto))
                 );
             almacenArticulos = bravonorDbConnections.DefaultConnection.ObtenerDataTable(consulta);
             dtgStock.DataSource = almacenArticulos;
