@@ -91,15 +91,15 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
 
                     conteo++;
                 }
+            }
 
-                // Padding is computed after each detail rather than once at the end. Example: with
-                // 2 stickers conteo is 3, so 3 % 3 = 0 blanks are added.
-                finaliza = conteo % 3;
+            // Padding is computed once at the end. Example: with 2 stickers conteo is 3, so
+            // (3 - 2 % 3) % 3 = 1 blank is added.
+            finaliza = (3 - (conteo - 1) % 3) % 3;
 
-                for (int x = 1; x <= finaliza; x++)
-                {
-                    tableBase.AddCell(new PdfPCell());
-                }
+            for (int x = 1; x <= finaliza; x++)
+            {
+                tableBase.AddCell(new PdfPCell());
             }
 
             // The PDF is written only when the document is closed; the writer is closed after it.
