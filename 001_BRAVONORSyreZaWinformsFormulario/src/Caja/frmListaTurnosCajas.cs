@@ -101,6 +101,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
         /// </summary>
         protected override void Eliminar()
         {
+            if (!dtgCajasTurnos.ExisteFilaSeleccionada())
+                return;
             var idTurnoCaja = dtgCajasTurnos.ValorColumna("IdTurnoCaja");
 
             // Only active sales (EstadoRegistro 'A') count, but every expense counts. A single row
