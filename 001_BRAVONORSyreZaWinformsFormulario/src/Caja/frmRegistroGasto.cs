@@ -17,6 +17,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
     {
         Gasto gasto = new Gasto();
         Persona personal = new Persona();
+        decimal montoAnterior = 0;
         public frmRegistroGasto()
         {
             InitializeComponent();
@@ -68,6 +69,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
                 // Indexing throws when no expense matches IdGasto; the catch shows it and the form
                 // keeps its previous values.
                 gasto = gastos[0];
+                montoAnterior = gasto.Monto;
                 cboUsuario.SelectedValue = gasto.IdUsuario;
                 cboTipo.SelectedValue = gasto.IdTipoGasto;
                 personal = gasto.Personal;
@@ -111,7 +113,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
                     // currency; without one it throws and the catch shows the error.
                     Variables.turnoCajaActiva.Montos
                         .First(m => m.IdTipoMoneda == gasto.IdTipoMoneda)
-                        .MontoCierre += gasto.Monto;
+                        .MontoCierre += gasto.Monto - montoAnterior;
                     BRAVONORKryptonMessageBox.MensajeRegistroSatisfactorio();
                     // After a successful save, the form resets for the next entry.
                     Nuevo();
@@ -126,6 +128,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
         {
             gasto = new Gasto();
             personal = new Persona();
+            montoAnterior = 0;
             txtPersonsaResponsable.Text = string.Empty;
             txtDocumento.Text = string.Empty;
             nudMonto.Value = 0;
@@ -133,6 +136,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Caja
         }
         private void btnLimpiarPersonal_Click(object sender, EventArgs e)
         {
+            txtPersonsaResponsable.Clear();
             personal = new Persona();
             gasto.IdPersonaResponsable = string.Empty;
         }
