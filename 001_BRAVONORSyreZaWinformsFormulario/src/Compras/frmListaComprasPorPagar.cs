@@ -55,7 +55,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
         {
             string comando = "SELECT IdCompra,NumeroCuota,Proveedor,Comprobante,Numero,FechaCompra,FechaVencimiento,DiasVencimiento,Importe,Saldo,EstadoPago,UltimaFechaPago " +
             "FROM v1_compras_por_pagar WHERE IdEmpresa='{0}' AND IdTipoFormaPago='{1}' {2} {3} {4} {5} {6} {7} {8}" +
-            "ORDER BY FechaVencimiento,Comprobante,Numero";
+            " ORDER BY FechaVencimiento,Comprobante,Numero";
             comando = string.Format(comando
                 , Variables.empresaConectada.IdEmpresa
                 , cboFormaPago.Valor
