@@ -152,7 +152,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
         {
             // Removal is honoured only when adding instalments; otherwise the action panel is
             // hidden too.
-            if (dtgCuotas.Columns[e.ColumnIndex].Name == "QuitarCuota" && esAgregacionCuotas)
+            if (e.RowIndex >= 0 && dtgCuotas.Columns[e.ColumnIndex].Name == "QuitarCuota" && esAgregacionCuotas)
             {
                 dtgCuotas.Rows.RemoveAt(e.RowIndex);
                 CalcularTotales();
