@@ -204,6 +204,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
             if (dtgListaComunicadosBaja.Columns[e.ColumnIndex].Name == "VerCDR")
             {
                 //Obteniendo archivo desde la BD
+                if (string.IsNullOrWhiteSpace(Convert.ToString(dtgListaComunicadosBaja["IdArchivoCDR", e.RowIndex].Value))) return;
                 var sentencia = string.Format("SELECT Nombre,Extension,Archivo FROM ComprobanteArchivo WHERE IdComprobanteArchivo={0}", Convert.ToInt32(dtgListaComunicadosBaja["IdArchivoCDR", e.RowIndex].Value.ToString()));
                 tabladetalle = bravonorDbConnections.DefaultConnection.ObtenerDataTable(sentencia);
                 var ultimaRuta = string.Format("{0}{1}.{2}", ConfigurationManager.AppSettings["RutaTemporal"], tabladetalle.Rows[0]["Nombre"], tabladetalle.Rows[0]["Extension"]);
