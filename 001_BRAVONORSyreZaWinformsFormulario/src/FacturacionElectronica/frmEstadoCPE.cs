@@ -278,6 +278,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
         private void dtgListaComprobantes_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             DataTable tablaArchivo = new DataTable();
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             // The dialog title is built as "Tipo Serie-Correlativo", for example "FACTURA
             // F001-123".
             string tituloForm = string.Format("{0} {1}-{2}", dtgListaComprobantes["Tipo", e.RowIndex].Value.ToString(), dtgListaComprobantes["Serie", e.RowIndex].Value.ToString(), dtgListaComprobantes["Correlativo", e.RowIndex].Value.ToString());
@@ -481,14 +485,22 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
             if (dtgListaComprobantes.ExisteFilaSeleccionada())
             {
                 DataTable tablaArchivo = new DataTable();
-                // Writes the selected row's PDF to the temporary folder, reusing a file already
-                // there by name.
-                string sql = string.Format(@"SELECT Nombre,Extension,Archivo FROM ComprobanteArchivo WHERE IdComprobanteArchivo={0}", Convert.ToInt32(dtgListaComprobantes.ValorColumna("IdArchivoPDF")));
-                tablaArchivo = DataBase.bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql);
-                string fileRes = string.Format("{0}{1}.{2}", ConfigurationManager.AppSettings["RutaTemporal"], tablaArchivo.Rows[0]["Nombre"], tablaArchivo.Rows[0]["Extension"]);
-                if (!File.Exists(fileRes))
+                try
                 {
-                    File.WriteAllBytes(fileRes, (byte[])tablaArchivo.Rows[0]["Archivo"]);
+                    // Writes the selected row's PDF to the temporary folder, reusing a file already
+                    // there by name, and sends it to the default printer with CUPS' lp.
+                    string sql = string.Format(@"SELECT Nombre,Extension,Archivo FROM ComprobanteArchivo WHERE IdComprobanteArchivo={0}", Convert.ToInt32(dtgListaComprobantes.ValorColumna("IdArchivoPDF")));
+                    tablaArchivo = DataBase.bravonorDbConnections.DefaultConnection.ObtenerDataTable(sql);
+                    string fileRes = string.Format("{0}{1}.{2}", ConfigurationManager.AppSettings["RutaTemporal"], tablaArchivo.Rows[0]["Nombre"], tablaArchivo.Rows[0]["Extension"]);
+                    if (!File.Exists(fileRes))
+                    {
+                        File.WriteAllBytes(fileRes, (byte[])tablaArchivo.Rows[0]["Archivo"]);
+                    }
+                    System.Diagnostics.Process.Start("lp", string.Format("\"{0}\"", fileRes));
+                }
+                catch (Exception ex)
+                {
+                    BRAVONORKryptonMessageBox.Error(ex);
                 }
             }
         }
