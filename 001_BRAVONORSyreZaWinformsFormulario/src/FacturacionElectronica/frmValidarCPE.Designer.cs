@@ -181,7 +181,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
             this.dtgComprobantes.RowHeadersWidth = 30;
             this.dtgComprobantes.Size = new System.Drawing.Size(798, 269);
             this.dtgComprobantes.StateCommon.BackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundList;
-            this.dtgComprobantes.StateCommon.HeaderColumn.Content.Draw = ComponentFactory.Krypton.Toolkit.InheritBool.False;
+            this.dtgComprobantes.StateCommon.HeaderColumn.Content.Draw = ComponentFactory.Krypton.Toolkit.InheritBool.True;
             this.dtgComprobantes.StateCommon.HeaderColumn.Content.MultiLine = ComponentFactory.Krypton.Toolkit.InheritBool.True;
             this.dtgComprobantes.StateNormal.HeaderColumn.Content.MultiLine = ComponentFactory.Krypton.Toolkit.InheritBool.True;
             this.dtgComprobantes.StateNormal.HeaderRow.Content.MultiLine = ComponentFactory.Krypton.Toolkit.InheritBool.True;
