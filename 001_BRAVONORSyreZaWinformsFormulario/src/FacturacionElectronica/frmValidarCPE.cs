@@ -1,5 +1,6 @@
 using BRAVONOR.Base;
 using BRAVONOR.Control.Winforms.Comun;
+using BRAVONOR.Control.Winforms.ControlesKrypton;
 using BRAVONOR.DataBase;
 using BRAVONOR.FE.Api;
 using BRAVONOR.FE.Core.Util;
@@ -59,13 +60,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
                 // reply doesn't count.
                 if (respuestaSunat.MensajeRespuesta.Contains(" no ") || respuestaSunat.MensajeRespuesta.ToLower().Contains(" error "))
                 {
-                    r["EstadoCPE"] = "Error";
+                    this.Invoke(new Action(() => r["EstadoCPE"] = "Error"));
                 }
                 else
                 {
-                    r["EstadoCPE"] = "Ok";
+                    this.Invoke(new Action(() => r["EstadoCPE"] = "Ok"));
                 }
-                r["MensajeCPE"] = respuestaSunat.MensajeRespuesta;
+                this.Invoke(new Action(() => r["MensajeCPE"] = respuestaSunat.MensajeRespuesta));
             }
         }
 
@@ -78,6 +79,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.FacturacionElectronica
             this.Invoke(new Action(() => hgrFiltros.Enabled = true));
             this.Invoke(new Action(() => dtgComprobantes.Enabled = true));
             this.Invoke(new Action(() => this.ControlBox = true));
+            if (e.Error != null)
+            {
+                BRAVONORKryptonMessageBox.Error(e.Error);
+            }
         }
 
         private void btnValidar_Click(object sender, EventArgs e)
