@@ -231,6 +231,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 IdEmpresa = Winforms.Comun.Variables.empresaConectada.IdEmpresa
             });
             //ForEach de las categorias que nos devolvio la consulta
+            TreeNodeAdv nodoASeleccionar = tvwRaiz;
             foreach (Categoria objCat in objCategoria)
             {
                 //Añadir la categoria al TreeView
@@ -246,15 +247,16 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 // any background.
                 tvwNodoCategoria.TextColor = Utility.Colores.Invertido(tvwNodoCategoria.Background.BackColor);
                 tvwRaiz.Nodes.Add(tvwNodoCategoria);
+                if (ultimoNodoSeleccionado != null && ultimoNodoSeleccionado.TagObject is Categoria
+                    && ((Categoria)ultimoNodoSeleccionado.TagObject).IdCategoria == objCat.IdCategoria)
+                    nodoASeleccionar = tvwNodoCategoria;
             }
             //Para que el Treeview siempre salga expandido
             tvwClasificacion.ExpandAll();
 
             //Seleccion del ultimo elemento Modificado
             //Si no existe ultimo elemento la seleccion es el nodo raiz
-            tvwClasificacion.SelectedNode = (ultimoNodoSeleccionado == null || ultimoNodoSeleccionado.Index < 0)
-                ? tvwRaiz
-                : ultimoNodoSeleccionado;
+            tvwClasificacion.SelectedNode = nodoASeleccionar;
         }
 
         #region Nuevo
