@@ -77,10 +77,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                     foreach (DataRow row in articulosPrecio.Rows)
                     {
                         decimal precioVenta = Convert.ToDecimal(row["PrecioVenta"]);
-                        decimal precioVentaBlister = Convert.ToDecimal(row["PrecioVentaBlister"]);
-                        decimal cantBlister = Convert.ToDecimal(row["CantidadBlister"]);
-                        decimal precioVentaCaja = Convert.ToDecimal(row["PrecioVentaCaja"]);
-                        decimal cantCaja = Convert.ToDecimal(row["CantidadCaja"]);
+                        decimal precioVentaBlister = row["PrecioVentaBlister"] == DBNull.Value ? 0 : Convert.ToDecimal(row["PrecioVentaBlister"]);
+                        decimal cantBlister = row["CantidadBlister"] == DBNull.Value ? 0 : Convert.ToDecimal(row["CantidadBlister"]);
+                        decimal precioVentaCaja = row["PrecioVentaCaja"] == DBNull.Value ? 0 : Convert.ToDecimal(row["PrecioVentaCaja"]);
+                        decimal cantCaja = row["CantidadCaja"] == DBNull.Value ? 0 : Convert.ToDecimal(row["CantidadCaja"]);
                         decimal precioCompra = Convert.ToDecimal(row["PrecioCompra"]);
 
                         ArticuloPrecio precio = new ArticuloPrecio
