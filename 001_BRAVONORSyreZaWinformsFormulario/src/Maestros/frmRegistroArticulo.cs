@@ -57,6 +57,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 }
             }
 
+            dtgStock.Rows.Clear();
             foreach (BRAVONOR.SyreZa.Entidades.Entidad.Local l in Variables.localesUsuario)
             {
                 foreach (BRAVONOR.SyreZa.Entidades.Entidad.Almacen a in l.Almacenes)
