@@ -88,14 +88,14 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                     foreach (IXLRow row in worksheet.Rows()) //Skip first row used(1) for headers  
                     {
                         if (firstRow) { firstRow = false; }
-                        else
+                        else if (!row.IsEmpty())
                         {
                             dataArticulos.Rows.Add();
                             int i = 0;
-                            // Only the span from the row's first used cell to its last is read,
-                            // and values land left to right from column 0. A row with more cells
-                            // than table columns throws.
-                            foreach (IXLCell cell in row.Cells(row.FirstCellUsed().Address.ColumnNumber, row.LastCellUsed().Address.ColumnNumber))
+                            // The span from column 1 to the row's last used cell is read, and
+                            // values land left to right from column 0. Blank rows are skipped. A
+                            // row with more cells than table columns throws.
+                            foreach (IXLCell cell in row.Cells(1, row.LastCellUsed().Address.ColumnNumber))
                             {
                                 dataArticulos.Rows[dataArticulos.Rows.Count - 1][i] = cell.Value.ToString();
                                 i++;
