@@ -152,6 +152,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
         protected override void Nuevo()
         {
             IniciarDatos();
+            dtgCuentasBancarias.Rows.Clear();
             txtNombre.Clear();
             txtAbreviatura.Clear();
             txtNombre.Focus();
