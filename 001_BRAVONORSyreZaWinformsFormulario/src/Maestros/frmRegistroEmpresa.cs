@@ -357,6 +357,27 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 			this.txtTelefono.Clear();
 			this.txtCorreoElectronico.Clear();
 			this.pbxLogo.Image = null;
+			this.txtRepresentanteLegal.Clear();
+			this.txtDireccion.Clear();
+			this.txtUrbanizacion.Clear();
+			this.chkEmiteCPE.Checked = false;
+			this.txtUsuarioSOL.Clear();
+			this.txtClaveSOL.Text = "";
+			this.certificadoDigital = null;
+			this.certificadoValido = false;
+			this.fechaExpiracionCertificado = Convert.ToDateTime("1900-01-01");
+			this.txtCertificadoDigital.Clear();
+			this.lblValidacionCertificado.Text = "";
+			this.lblFechaExpiracionCertificado.Text = "";
+			this.txtLlaveCertificadoDigital.Text = "";
+			this.txtCorreoElectronicoEnvio.Clear();
+			this.txtClaveCorreoElectronicoEnvio.Text = "";
+			this.txtSMTPCorreoElectronicoEnvio.Clear();
+			this.nudPuertoCorreoElectronicoEnvio.Value = 0;
+			this.chkSSLCorreoElectronicoEnvio.Checked = false;
+			this.txtRemitenteCorreoElectronicoEnvio.Clear();
+			this.txtURLConsulta.Clear();
+			this.txtURLCarga.Clear();
 			this.txtRazonSocial.Focus();
 		}
 
