@@ -130,9 +130,16 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 return; 
             if (BRAVONORKryptonMessageBox.Pregunta("Desea eliminar familia " + familia.Nombre + "?", "", MessageBoxDefaultButton.Button1))
             {
-                familia.Eliminar();
-                BRAVONORKryptonMessageBox.MensajeElimnacionSatisfactorio();
-                this.Cerrar();
+                try
+                {
+                    familia.Eliminar();
+                    BRAVONORKryptonMessageBox.MensajeElimnacionSatisfactorio();
+                    this.Cerrar();
+                }
+                catch (Exception e)
+                {
+                    BRAVONORKryptonMessageBox.Error(e);
+                }
             }
         }
     }
