@@ -181,7 +181,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                     // double-click.
                     dtgComprobantes.Rows.Add(comprobante.IdTipoComprobante,comprobante.IdImpresora
                    , comprobante.IdTipoEstadoVigencia,comprobante.TipoComprobante.Nombre, comprobante.Serie, comprobante.CorrelativoInicial, comprobante.CorrelativoActual,
-                    comprobante.CorrelativoFinal,cboImpresora.Text,comprobante.TipoEstadoVigencia.Nombre, "N",Properties.Resources.Cancel_16x16);
+                    comprobante.CorrelativoFinal,NombreImpresora(comprobante.IdImpresora),comprobante.TipoEstadoVigencia.Nombre, "N",Properties.Resources.Cancel_16x16);
                 }
 
                 kgrbComrpobantes.Values.Description = string.Format("Cantidad: {0}", local.Comprobantes.Count);
@@ -190,6 +190,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             {
                 BRAVONORKryptonMessageBox.Error(ex);
             }
+        }
+
+        private string NombreImpresora(string idImpresora)
+        {
+            var fila = Variables.localConectado.Impresoras.Tabla.Rows.Cast<DataRow>()
+                .FirstOrDefault(r => r["IdImpresora"].ToString() == idImpresora);
+            return fila == null ? string.Empty : fila["Nombre"].ToString();
         }
 
         protected override void Guardar()
@@ -232,7 +239,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             txtDireccion.Clear();
             txtTelefono.Clear();
             txtCoordenada.Clear();
-            txtTelefono.Clear();
+            txtCodigoEstablecimiento.Clear();
+            dtgComprobantes.Rows.Clear();
+            indice = -1;
+            kgrbComrpobantes.Values.Description = string.Format("Cantidad: {0}", dtgComprobantes.Rows.Count);
             txtNombre.Focus();
          }
 
@@ -361,8 +371,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 return;
             }
 
-            // Type plus serie identify a row. A match updates the row at indice, the one last
-            // opened by double-click; otherwise a new row is appended.
+            // Type plus serie identify a row. A match updates the matching row in place;
+            // otherwise a new row is appended.
             if (dtgComprobantes.Rows.Cast<DataGridViewRow>().Count(r => r.Cells["IdTipoComprobante"].Value.ToString() == cboTipoComprobante.Valor && r.Cells["Serie"].Value.ToString() == txtSerie.Texto) == 0)
             {
                 // Same column order as the designer. "S" marks a row added in this session, so its
@@ -371,6 +381,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             }
             else
             {
+                indice = dtgComprobantes.Rows.Cast<DataGridViewRow>().First(r => r.Cells["IdTipoComprobante"].Value.ToString() == cboTipoComprobante.Valor && r.Cells["Serie"].Value.ToString() == txtSerie.Texto).Index;
                 dtgComprobantes["IdTipoComprobante", indice].Value = cboTipoComprobante.Valor;
                 dtgComprobantes["IdImpresora", indice].Value = cboImpresora.Valor;
                 dtgComprobantes["IdTipoEstadoVigencia", indice].Value = cboTipoEstadoVigencia.Valor;
