@@ -100,9 +100,16 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             if (string.IsNullOrWhiteSpace(marca.IdEmpresa)) {return;}
             if (BRAVONORKryptonMessageBox.Pregunta(string.Format("Desea eliminar marca {0}?", marca.Nombre),"", MessageBoxDefaultButton.Button1))
             {
-                marca.Eliminar();
-                BRAVONORKryptonMessageBox.MensajeElimnacionSatisfactorio("","");
-                Cerrar(false);
+                try
+                {
+                    marca.Eliminar();
+                    BRAVONORKryptonMessageBox.MensajeElimnacionSatisfactorio("","");
+                    Cerrar(false);
+                }
+                catch (Exception ex)
+                {
+                    BRAVONORKryptonMessageBox.Error(ex, "", "");
+                }
             }
         }
 
