@@ -10,6 +10,7 @@ using BRAVONOR.SyreZa.Winforms.Comun;
 using BRAVONOR.SyreZa.Winforms.Properties;
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Net;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
@@ -42,9 +43,9 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
         {
             InitializeComponent();
             this.tipoPersona = tipoPersona;
+            IniciarDatos();
             txtDocumento.Text = documentoPersona;
             if (!string.IsNullOrWhiteSpace(tipoDocumento)) cboTipoDocumento.SelectedValue = tipoDocumento;
-            IniciarDatos();
         }
         #endregion
 
@@ -261,7 +262,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 chkTieneCredito.Checked = persona.TieneCredito == "S";
                 
                 // Stored addresses go into the grid in collection order. For an existing person,
-                // LlenarDirecciones treats grid row 0 as the main address.
+                // LlenarDirecciones treats the grid row with Item 1 as the main address.
                 foreach (PersonaDireccion dir in persona.Direcciones)
                 {
                     dtgLocales.Rows.Add(
@@ -295,13 +296,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
         {
             persona.Direcciones = new PersonaDirecciones(persona.IdPersona);
             // A new person gets the main address from the Datos tab as Item 0, followed by every
-            // grid row.
-            if (string.IsNullOrWhiteSpace(persona.IdPersona))
+            // grid row. An existing person with no grid row of Item 1 gets it here as Item 1.
+            if (string.IsNullOrWhiteSpace(persona.IdPersona) || !dtgLocales.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt32(r.Cells["Item"].Value) == 1))
             {
                 PersonaDireccion direccion = new PersonaDireccion()
                 {
                     IdPersona = persona.IdPersona,
-                    Item = 0,
+                    Item = string.IsNullOrWhiteSpace(persona.IdPersona) ? 0 : 1,
                     IdEmpresa = Variables.empresaConectada.IdEmpresa,
                     IdUbigeo = cboDistrito.Valor,
                     Direccion = txtDireccion.Texto,
@@ -312,13 +313,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 };
                 persona.Direcciones.Agregar(direccion);
             }
-            // For an existing person, grid row 0 is replaced by the main address from the Datos
-            // tab with Item 1. An empty grid adds no address at all on this path.
+            // For an existing person, the grid row with Item 1 is replaced by the main address
+            // from the Datos tab with Item 1.
             foreach (DataGridViewRow row in dtgLocales.Rows)
             {
                 if (!string.IsNullOrWhiteSpace(persona.IdPersona))
                 {
-                    if (row.Index == 0)
+                    if (Convert.ToInt32(row.Cells["Item"].Value) == 1)
                     {
                         PersonaDireccion direccion = new PersonaDireccion()
                         {
@@ -482,6 +483,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             txtCorreoElectronico.Clear();
             txtObservacion.Clear();
             dtgLocales.Rows.Clear();
+            dtgContactos.Rows.Clear();
+            indice = -1;
             nudLineaCredito.Value = 0;
             nudMontoCreditoActual.Value = 0;
             txtNombre.Focus();
@@ -649,6 +652,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                 if (BRAVONORKryptonMessageBox.Pregunta(string.Format("Desea quitar la dirección {0}", dtgLocales.ValorColumna("DireccionLocal")), "", MessageBoxDefaultButton.Button1))
                 {
                     dtgLocales.Rows.RemoveAt(e.RowIndex);
+                    indice = -1;
                 }
             }
         }
@@ -715,7 +719,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 
         private void dtgContactos_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dtgContactos.Columns[e.ColumnIndex].Name == "QuitarContacto")
+            if (this.dtgContactos.Columns[e.ColumnIndex].Name == "QuitarContacto" && !dtgContactos.Rows[e.RowIndex].IsNewRow)
             {
                 if (BRAVONORKryptonMessageBox.Pregunta(string.Format("Desea quitar el contacto {0}", dtgContactos.ValorColumna("NombreContacto")), "", MessageBoxDefaultButton.Button1))
                 {
