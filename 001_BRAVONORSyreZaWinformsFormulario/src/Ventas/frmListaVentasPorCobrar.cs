@@ -16,6 +16,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
     public partial class frmListaVentasPorCobrar : BRAVONORKryptonMantenimientoLista
     {
         private string IdPersona = string.Empty;
+        private static readonly Font fuenteVencido = new Font("Arial", 10, FontStyle.Bold);
         DataTable tablaCuentasPorCobrar = new DataTable();
         public frmListaVentasPorCobrar()
         {
@@ -167,11 +168,11 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 {
                     e.CellStyle.BackColor = Color.MistyRose;
                     this.dtgVentas["DiasVencimiento", e.RowIndex].Style.ForeColor = Color.Red;
-                    this.dtgVentas["DiasVencimiento", e.RowIndex].Style.Font = new Font("Arial", 10, FontStyle.Bold);
+                    this.dtgVentas["DiasVencimiento", e.RowIndex].Style.Font = fuenteVencido;
                     this.dtgVentas["Saldo", e.RowIndex].Style.ForeColor = Color.Red;
-                    this.dtgVentas["Saldo", e.RowIndex].Style.Font = new Font("Arial", 10, FontStyle.Bold);
+                    this.dtgVentas["Saldo", e.RowIndex].Style.Font = fuenteVencido;
                     this.dtgVentas["FechaVencimiento", e.RowIndex].Style.ForeColor = Color.Red;
-                    this.dtgVentas["FechaVencimiento", e.RowIndex].Style.Font = new Font("Arial", 10, FontStyle.Bold);
+                    this.dtgVentas["FechaVencimiento", e.RowIndex].Style.Font = fuenteVencido;
                 }
                 if (Convert.ToInt32(dtgVentas["DiasVencimiento", e.RowIndex].Value) < 0)
                 {
