@@ -148,6 +148,11 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                         //EL COMPROBANTE ES EN RETAIL CONSIDERAR UNA IMPRESORA DE TICKETS
                         BRAVONOR.SyreZa.Entidades.Coleccion.Impresoras Impresoras = new BRAVONOR.SyreZa.Entidades.Coleccion.Impresoras();
                         Impresoras.Buscar(new BRAVONOR.SyreZa.Entidades.Filtro.FiltroImpresora { IdEmpresa = Variables.empresaConectada.IdEmpresa });
+                        if (Impresoras.Count == 0)
+                        {
+                            BRAVONORKryptonMessageBox.MensajeAdvertencia("No existe impresora configurada para la empresa.", "");
+                            return;
+                        }
 
                         BRAVONOR.FE.Api.FormatoImpreso.Ticketera T = new FE.Api.FormatoImpreso.Ticketera();
                         // The ticket goes to the first printer returned for the connected company.
