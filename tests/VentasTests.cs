@@ -307,6 +307,9 @@ namespace BRAVONOR.SyreZa.Tests
                     aviso = Pulsar(f, "btnAgregarPago_Click", null, EventArgs.Empty);
                     importe.Value = 5;
                     Pulsar(f, "btnAgregarPago_Click", null, EventArgs.Empty);
+                    // Cada importe cabe en el saldo, pero juntos lo superan.
+                    importe.Value = 10;
+                    Assert.Equal(aviso, Pulsar(f, "btnAgregarPago_Click", null, EventArgs.Empty));
                     Pulsar(f, "Guardar");
                 }, porCobrar, "btnCobrar_Click", null, EventArgs.Empty);
                 Assert.Equal("El importe a pagar supera el saldo, porfavor corrija.", aviso);

@@ -434,8 +434,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas {
                 venta.IdTipoComprobante = cboTipoComprobante.Valor;
                 venta.Serie = txtSerie.Texto;
                 venta.Correlativo = txtCorrelativo.Texto;
-                // The payment dialog starts from the full total as the balance. The payments it
-                // returns replace the previous ones instead of being added to them.
+                // The payment dialog starts from the full total as the balance and caps the
+                // payments at it. The payments it returns replace the previous ones instead of
+                // being added to them.
+                venta.MontoTotal = nudMontoTotal.Value;
                 venta.Saldo = nudMontoTotal.Value;
                 frmRegistroVentaPago frm = new frmRegistroVentaPago(venta, false);
                 frm.ShowDialog();

@@ -61,8 +61,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
 
         private void btnAgregarPago_Click(object sender, EventArgs e)
         {
-            // Each amount is checked on its own against the balance loaded when the form opened.
-            if (this.nudImporte.Value > this.nudSaldo.Value)
+            // The amount plus the payments already in the grid must not exceed the sale total.
+            if (this.nudImporte.Value + this.nudTotalPagos.Value > this.venta.MontoTotal)
             {
                 BRAVONORKryptonMessageBox.MensajeAdvertencia("El importe a pagar supera el saldo, porfavor corrija.", "");
             }
