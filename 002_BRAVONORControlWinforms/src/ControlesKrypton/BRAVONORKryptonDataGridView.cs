@@ -1093,8 +1093,9 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
                     //Carga el diseño de la grilla.
                     foreach (var diseñoColumna in diseno.DisenoColumnas)
                     {
-                        // Every saved column must still exist in the grid; a removed or renamed
-                        // column throws from the indexer and stops the restore partway.
+                        // Saved columns that no longer exist in the grid are skipped.
+                        if (!Columns.Contains(diseñoColumna.Nombre))
+                            continue;
                         Columns[diseñoColumna.Nombre].Width = diseñoColumna.Ancho;
                         Columns[diseñoColumna.Nombre].Visible = diseñoColumna.Visible;
                         // DisplayIndex is set one column at a time, and each change shifts the
@@ -1200,16 +1201,20 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
                 return;
             }
 
+            CurrencyManager cm = null;
             try
             {
+                // Binding is suspended while filtering so the row at the currency manager's
+                // position can be hidden; it is resumed in the finally block.
+                cm = DataSource != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
+                if (cm != null)
+                    cm.SuspendBinding();
+
                 for (var i = 0; i < RowCount; i++)
                 {
-                    // A null cell throws here, filtering stops, and the remaining rows keep their
-                    // earlier visibility. ToUpper uses the current culture.
-                    if (this[nombreColumna, i].Value.ToString().ToUpper().Contains(valor.ToUpper()))
+                    // A null cell is read as an empty string. ToUpper uses the current culture.
+                    if (Convert.ToString(this[nombreColumna, i].Value).ToUpper().Contains(valor.ToUpper()))
                     {
-                        // Hiding the current row throws InvalidOperationException in WinForms, so
-                        // the catch below shows that error and stops filtering.
                         Rows[i].Visible = true;
                         continue;
                     }
@@ -1220,6 +1225,11 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
             catch (Exception ex)
             {
                 BRAVONORKryptonMessageBox.Error(ex);
+            }
+            finally
+            {
+                if (cm != null)
+                    cm.ResumeBinding();
             }
         }
 
@@ -1252,8 +1262,15 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
                 return;
             }
 
+            CurrencyManager cm = null;
             try
             {
+                // As in the single-column version, binding is suspended so the current row can
+                // be hidden.
+                cm = DataSource != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
+                if (cm != null)
+                    cm.SuspendBinding();
+
                 foreach (DataGridViewRow row in Rows)
                 {
                     flag = false;
@@ -1284,6 +1301,11 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
             catch (Exception ex)
             {
                 BRAVONORKryptonMessageBox.Error(ex);
+            }
+            finally
+            {
+                if (cm != null)
+                    cm.ResumeBinding();
             }
         }
     }
