@@ -65,6 +65,11 @@ namespace BRAVONOR.SyreZa.Tests
             Salida("bash", string.Format("-c \"mariadb --no-defaults -h{0} -P{1} -u{2} -p{3} {4} < '{5}'\"",
                 datos["data source"], datos["port"], datos["user id"], datos["password"], datos["database"], Path.Combine(carpeta, Path.GetFileName(bak))));
             Assert.Equal("ARROZ COSTEÑO 1KG", bravonorDbConnections.DefaultConnection.ObtenerDataTable("SELECT NombreCorto FROM Articulo WHERE CodigoInterno='7750001'").Rows[0][0]);
+
+            // Sin "bak" en la ruta el zip no puede ocupar la ruta de la copia: se le agrega ".zip".
+            string mayusculas = Temporal(".BAK");
+            Backup.GenerarBackup(CadenaCifrada, mayusculas);
+            Assert.True(File.Exists(mayusculas + ".zip"));
         }
 
         [Fact]

@@ -15,8 +15,9 @@ namespace BRAVONOR.BackupBD.Core
             {
                 // Replace swaps every "bak" in the whole path, not only the extension, so a folder
                 // or file name containing "bak" also changes; a path without "bak" yields the same
-                // path as the backup itself.
+                // path, so ".zip" is appended to it instead.
                 string rutaCompre = rutaDestino.Replace("bak", "zip");
+                if (rutaCompre == rutaDestino) { rutaCompre = rutaDestino + ".zip"; }
                 string carpeta = Path.GetDirectoryName(rutaCompre);
                 if (!string.IsNullOrEmpty(carpeta) && !Directory.Exists(carpeta)) { Directory.CreateDirectory(carpeta); }
                 
@@ -46,6 +47,7 @@ namespace BRAVONOR.BackupBD.Core
             try
             {
                 string rutaCompre = dbDestino.Replace("bak", "zip");
+                if (rutaCompre == dbDestino) { rutaCompre = dbDestino + ".zip"; }
                 string carpeta = Path.GetDirectoryName(rutaCompre);
                 if (!string.IsNullOrEmpty(carpeta) && !Directory.Exists(carpeta)) { Directory.CreateDirectory(carpeta); }
                 string origen = dbOrigen ?? string.Empty;
