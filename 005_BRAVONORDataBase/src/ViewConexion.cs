@@ -102,8 +102,18 @@ namespace BRAVONOR.DataBase
             {
                 txtAssembly.Text = _file.FileName;
                 bool _valido = false;
-                Assembly _ensamblado = Assembly.LoadFrom(_file.FileName);
-                Type[] _tipos = _ensamblado.GetTypes();
+                Assembly _ensamblado;
+                Type[] _tipos;
+                try
+                {
+                    _ensamblado = Assembly.LoadFrom(_file.FileName);
+                    _tipos = _ensamblado.GetTypes();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(string.Format("Ocurrio un error al cargar el ensamblado\nMensaje:\n{0}", ex.Message), "Error cargando ensamblado", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 foreach (Type _tipo in _tipos)
                 {
                     // Only direct subclasses match. A type that derives through an intermediate
@@ -209,6 +219,7 @@ namespace BRAVONOR.DataBase
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return;
             }
             DialogResult = DialogResult.OK;
             Close();
