@@ -68,6 +68,10 @@ namespace BRAVONOR.DataBase
         {
             foreach (bravonorConnectionStringSettings item in config)
             {
+                // Entries without a path;assembly;namespace;class provider name, such as
+                // inherited machine-level connection strings, are not provider connections.
+                if (item.ClassName == null)
+                    continue;
                 string connectionStringDecrip = Criptografia.Desencriptar(item.ConnectionString);
                 // FullNameAssembly must be an absolute path, since Assembly.LoadFile requires one;
                 // GetType returns null for an unknown class name and CreateInstance then throws.
