@@ -118,7 +118,7 @@ namespace BRAVONOR.DataBase.Common.Config
                 }
             }
 
-            if (idx >= 0)
+            if (idx >= 0 && assembliesInfo[idx].Name.Equals(cnxInfo.Name))
             {
                 // actualiza la conf encontrada
                 assembliesInfo[idx] = cnxInfo;
