@@ -661,12 +661,11 @@ namespace BRAVONOR.FE.Core.Entidad
                 CurrencyID = Moneda,
                 Text = MontoGravado.ToString("N2").Replace(",", "")
             };
-            // The IGV subtotal carries the same combined sum, IGV + ISC + other taxes, as the
-            // document total above.
+            // The IGV subtotal carries MontoIGV alone; ISC has its own subtotal below.
             txs.TaxAmount = new UBL2_1.Comun.TaxAmount
             {
                 CurrencyID = Moneda,
-                Text = (MontoIGV + MontoISC + MontoOtrosTributos).ToString("N2").Replace(",", "")
+                Text = MontoIGV.ToString("N2").Replace(",", "")
             };
             txs.TaxCategory = new UBL2_1.Comun.TaxCategory();
             txs.TaxCategory.ID = new UBL2_1.Comun.ID
@@ -1107,7 +1106,8 @@ namespace BRAVONOR.FE.Core.Entidad
                     invoiceLine.TaxTotal.TaxSubtotal.Add(txs1);
                 }
 
-                // These codes report zero tax and percent 0.00 under category Z with scheme 9996.
+                // These codes report zero tax and percent 0.00 under category Z with scheme 9996,
+                // export (40) under category G with scheme 9995.
                 if (i.CodigoAfectacion == "21" || i.CodigoAfectacion == "31" || i.CodigoAfectacion == "32"
                     || i.CodigoAfectacion == "33" || i.CodigoAfectacion == "34" || i.CodigoAfectacion == "35"
                     || i.CodigoAfectacion == "36" || i.CodigoAfectacion == "40"
@@ -1143,7 +1143,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "Z"
+                        Text = i.CodigoAfectacion == "40" ? "G" : "Z"
                     };
                     txs1.TaxCategory.Percent = "0.00";
                     txs1.TaxCategory.TaxExemptionReasonCode = new UBL2_1.Comun.TaxExemptionReasonCode
@@ -1159,9 +1159,9 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeURI = "urn:pe:gob:sunat:cpe:see:gem:catalogos:catalogo05",
                         SchemeName = "Codigo de tributos",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "9996"
+                        Text = i.CodigoAfectacion == "40" ? "9995" : "9996"
                     };
-                    txs1.TaxCategory.TaxScheme.Name = "GRA";
+                    txs1.TaxCategory.TaxScheme.Name = i.CodigoAfectacion == "40" ? "EXP" : "GRA";
                     txs1.TaxCategory.TaxScheme.TaxTypeCode = "FRE";
 
                     invoiceLine.TaxTotal.TaxSubtotal.Add(txs1);
@@ -1201,7 +1201,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "S"
+                        Text = "E"
                     };
                     txs1.TaxCategory.Percent = "0.00";
                     txs1.TaxCategory.TaxExemptionReasonCode = new UBL2_1.Comun.TaxExemptionReasonCode
@@ -1259,7 +1259,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "S"
+                        Text = "O"
                     };
                     txs1.TaxCategory.Percent = "0.00";
                     txs1.TaxCategory.TaxExemptionReasonCode = new UBL2_1.Comun.TaxExemptionReasonCode
