@@ -501,12 +501,11 @@ namespace BRAVONOR.FE.Core.Entidad
                 Text = MontoGravado.ToString("N2").Replace(",", "")
             };
 
-            // The IGV subtotal repeats the same combined sum as the document total rather than
-            // MontoIGV alone.
+            // The IGV subtotal carries MontoIGV alone, unlike the combined document total.
             taxSubtotal.TaxAmount = new UBL2_1.Comun.TaxAmount()
             {
                 CurrencyID = Moneda,
-                Text = (MontoIGV + MontoISC + MontoOtrosTributos).ToString("N2").Replace(",", "")
+                Text = MontoIGV.ToString("N2").Replace(",", "")
             };
 
             taxSubtotal.TaxCategory = new TaxCategory();
@@ -998,7 +997,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "Z"
+                        Text = detalle.CodigoAfectacion == "40" ? "G" : "Z"
                     };
 
                     taxSubtotal11.TaxCategory.Percent = "0.00";
@@ -1018,10 +1017,10 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeURI = "urn:pe:gob:sunat:cpe:see:gem:catalogos:catalogo05",
                         SchemeName = "Codigo de tributos",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "9996"
+                        Text = detalle.CodigoAfectacion == "40" ? "9995" : "9996"
                     };
 
-                    taxSubtotal11.TaxCategory.TaxScheme.Name = "GRA";
+                    taxSubtotal11.TaxCategory.TaxScheme.Name = detalle.CodigoAfectacion == "40" ? "EXP" : "GRA";
                     taxSubtotal11.TaxCategory.TaxScheme.TaxTypeCode = "FRE";
 
                     invoiceLine.TaxTotal.TaxSubtotal.Add(taxSubtotal11);
@@ -1062,7 +1061,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "S"
+                        Text = "E"
                     };
 
                     taxSubtotal20.TaxCategory.Percent = "0.00";
@@ -1126,7 +1125,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "S"
+                        Text = "O"
                     };
 
                     taxSubtotal30.TaxCategory.Percent = "0.00";
