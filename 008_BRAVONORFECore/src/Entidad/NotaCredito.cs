@@ -350,7 +350,7 @@ namespace BRAVONOR.FE.Core.Entidad
 
             notaCreditoV2_1.TaxTotal.TaxAmount = new List<TaxAmount>();
             // The document tax total adds IGV, ISC and other taxes. For example, 18.00 + 2.00 +
-            // 0.00 gives "20.00". The IGV subtotal below repeats that same sum as its tax amount.
+            // 0.00 gives "20.00". The IGV subtotal below reports only MontoIGV as its tax amount.
             notaCreditoV2_1.TaxTotal.TaxAmount.Add(
                 new TaxAmount()
                 {
@@ -372,7 +372,7 @@ namespace BRAVONOR.FE.Core.Entidad
             taxSubtotalIGV.TaxAmount = new TaxAmount()
             {
                 CurrencyID = Moneda,
-                Text = (MontoIGV + MontoISC + MontoOtrosTributos).ToString("N2").Replace(",", "")
+                Text = MontoIGV.ToString("N2").Replace(",", "")
             };
 
             taxSubtotalIGV.TaxCategory = new UBL2_1.Comun.TaxCategory();
@@ -856,7 +856,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "Z"
+                        Text = item.CodigoAfectacion == "40" ? "G" : "Z"
                     };
 
                     xmlGRATUITO.TaxCategory.Percent = "0.00";
@@ -876,9 +876,9 @@ namespace BRAVONOR.FE.Core.Entidad
                             SchemeURI = "urn:pe:gob:sunat:cpe:see:gem:catalogos:catalogo05",
                             SchemeName = "Codigo de tributos",
                             SchemeAgencyName = "PE:SUNAT",
-                            Text = "9996"
+                            Text = item.CodigoAfectacion == "40" ? "9995" : "9996"
                         },
-                        Name = "GRA",
+                        Name = item.CodigoAfectacion == "40" ? "EXP" : "GRA",
                         TaxTypeCode = "FRE"
                     };
 
@@ -922,7 +922,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "S"
+                        Text = "E"
                     };
 
                     xmlEXO.TaxCategory.Percent = "0.00";
@@ -988,7 +988,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "S"
+                        Text = "O"
                     };
 
                     xmlINA.TaxCategory.Percent = "0.00";
