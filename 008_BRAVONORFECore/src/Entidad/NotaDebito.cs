@@ -416,8 +416,8 @@ namespace BRAVONOR.FE.Core.Entidad
             };
 
             // The document-level tax amount is the sum of three taxes. For example, IGV 18.00 +
-            // ISC 5.00 + other 0.00 gives "23.00". The same sum is repeated in the IGV subtotal
-            // below.
+            // ISC 5.00 + other 0.00 gives "23.00". The IGV subtotal below carries MontoIGV
+            // alone.
             notaDebitoV2_1.TaxTotal = new TaxTotal();
             notaDebitoV2_1.TaxTotal.TaxAmount = new List<TaxAmount>();
             notaDebitoV2_1.TaxTotal.TaxAmount.Add(new TaxAmount
@@ -438,7 +438,7 @@ namespace BRAVONOR.FE.Core.Entidad
             ts.TaxAmount = new TaxAmount()
                            {
                                CurrencyID = Moneda,
-                               Text = (MontoIGV+MontoISC+MontoOtrosTributos).ToString("N2").Replace(",", "")
+                               Text = MontoIGV.ToString("N2").Replace(",", "")
                            };
             ts.TaxCategory = new TaxCategory();
             ts.TaxCategory.ID = new ID
@@ -855,8 +855,8 @@ namespace BRAVONOR.FE.Core.Entidad
                     credetLine.TaxTotal.TaxSubtotal.Add(tas);
                 }
 
-                // These codes get a zero tax and a zero percent but still use the free-goods
-                // scheme "9996". The base is still ValorVentaTotal.
+                // These codes get a zero tax and a zero percent under the free-goods scheme
+                // "9996", export (40) under "9995". The base is still ValorVentaTotal.
                 if (item.CodigoAfectacion == "21" ||
                     item.CodigoAfectacion == "31" ||
                     item.CodigoAfectacion == "32" ||
@@ -893,7 +893,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "Z"
+                        Text = item.CodigoAfectacion == "40" ? "G" : "Z"
                     };
                     tas.TaxCategory.Percent = "0.00";
                     tas.TaxCategory.TaxExemptionReasonCode = new TaxExemptionReasonCode
@@ -909,9 +909,9 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeURI = "urn:pe:gob:sunat:cpe:see:gem:catalogos:catalogo05",
                         SchemeName = "Codigo de tributos",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "9996"
+                        Text = item.CodigoAfectacion == "40" ? "9995" : "9996"
                     };
-                    tas.TaxCategory.TaxScheme.Name = "GRA";
+                    tas.TaxCategory.TaxScheme.Name = item.CodigoAfectacion == "40" ? "EXP" : "GRA";
                     tas.TaxCategory.TaxScheme.TaxTypeCode = "FRE";
                     credetLine.TaxTotal.TaxSubtotal.Add(tas);
                 }
@@ -947,7 +947,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "S"
+                        Text = "E"
                     };
                     tas.TaxCategory.Percent = "0.00";
                     tas.TaxCategory.TaxExemptionReasonCode = new TaxExemptionReasonCode
@@ -1001,7 +1001,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
                         SchemeAgencyName = "PE:SUNAT",
-                        Text = "S"
+                        Text = "O"
                     };
                     tas.TaxCategory.Percent = "0.00";
                     tas.TaxCategory.TaxExemptionReasonCode = new TaxExemptionReasonCode
