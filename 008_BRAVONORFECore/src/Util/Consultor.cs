@@ -146,9 +146,10 @@ namespace BRAVONOR.FE.Core.Util
                     // Here the status code itself is classified with the same ranges as a CDR
                     // response code.
                     CodigoError = objRespuesta.statusCode;
-                    // MensajeError is not read from the response here, so this keeps whatever text
-                    // an earlier call on the same instance left behind.
-                    MensajeError = string.IsNullOrWhiteSpace(MensajeError) ? string.Empty : MensajeError.Replace("'", string.Empty);
+                    // MensajeError is not read from the response here, so it and ExisteNota are
+                    // cleared for this call.
+                    MensajeError = string.Empty;
+                    ExisteNota = false;
 
                     archivo.CodigoRespuesta = CodigoError;
                     if (Convert.ToInt32(archivo.CodigoRespuesta) == 0)
