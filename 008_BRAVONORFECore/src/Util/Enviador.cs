@@ -105,10 +105,9 @@ namespace BRAVONOR.FE.Core.Util
             catch (Exception ex)
             {
                 // A fault code such as "soap-env:Client.0306" keeps only the part after the first
-                // dot, "0306"; a code with no dot throws IndexOutOfRangeException inside the
-                // catch. Only exceptions of exactly type FaultException match, not
-                // FaultException<T>.
-                string codeException = ex.GetType() == typeof(FaultException) ? ((FaultException)ex).Code.Name.Split('.')[1] : ex.GetType().Name;
+                // dot, "0306"; a code with no dot is kept whole. Only exceptions of exactly type
+                // FaultException match, not FaultException<T>.
+                string codeException = ex.GetType() == typeof(FaultException) ? CodigoFalla((FaultException)ex) : ex.GetType().Name;
 
                 CodigoError = codeException;
                 MensajeError = ex.Message;
@@ -362,7 +361,7 @@ namespace BRAVONOR.FE.Core.Util
             {
                 // A fault code like "soap-env:Client.2335" yields "2335"; any other exception
                 // records its type name.
-                string codeException = ex.GetType() == typeof(FaultException) ? ((FaultException)ex).Code.Name.Split('.')[1] : ex.GetType().Name;
+                string codeException = ex.GetType() == typeof(FaultException) ? CodigoFalla((FaultException)ex) : ex.GetType().Name;
                 CodigoError = codeException;
                 MensajeError = ex.Message;
                 archivo.CodigoRespuesta = CodigoError;
@@ -373,6 +372,12 @@ namespace BRAVONOR.FE.Core.Util
         }
 
        
+        private static string CodigoFalla(FaultException fault)
+        {
+            string[] partes = fault.Code.Name.Split('.');
+            return partes.Length > 1 ? partes[1] : fault.Code.Name;
+        }
+
         /// <summary>
         /// Permite Enviar el resumen diario a SUNAT.
         /// </summary>        
