@@ -116,6 +116,7 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
                              det.NuevoStock, Escapar(det.IdArticulo), Escapar(this.IdAlmacen));
                         DataBase.bravonorDbConnections.DefaultConnection.EjecutarConsulta(strQuery);
                     }
+                    IdActualizacion = strId;
                 }
                 catch (Exception ex)
                 {
