@@ -147,7 +147,7 @@ namespace BRAVONOR.Utility
                 return mOut;
             }
             else
-                return ob;
+                return ob == DBNull.Value ? null : ob;
         }
 
         public static DataTable ConvertirDataGridViewADataTable(System.Windows.Forms.DataGridView data)
