@@ -6,10 +6,10 @@ namespace BRAVONOR.Utility
     {
         public static DateTime PrimerDiaSemana(DateTime? fechaActual)
         {
-            var mPrimerDiaSemana = DateTime.Today.AddDays(1 - Convert.ToDouble(DateTime.Today.DayOfWeek));
+            var mPrimerDiaSemana = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
             if (fechaActual != null)
             {
-                mPrimerDiaSemana = fechaActual.Value.AddDays(1 - Convert.ToDouble(fechaActual.Value.DayOfWeek));
+                mPrimerDiaSemana = fechaActual.Value.AddDays(-(((int)fechaActual.Value.DayOfWeek + 6) % 7));
             }
             return mPrimerDiaSemana.Date;
         }
