@@ -4,10 +4,10 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 raiz=$(pwd)
-bin=$raiz/001_BRAVONORSyreZaWinformsFormulario/bin/Debug
+bin=$raiz/BRAVONOR.SyreZa.Winforms/bin/Debug
 exe=$bin/BRAVONOR.SyreZa.Winforms.exe
 if [ ! -f "$exe" ] || [ -n "$(find . -path ./stubs/db/data -prune -o -path '*/obj' -prune -o -path '*/bin' -prune -o -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name app.config \) -print -quit)" ]; then
-  dotnet build 001_BRAVONORSyreZaWinformsFormulario/ -nologo -v q
+  dotnet build BRAVONOR.SyreZa.Winforms/ -nologo -v q
   touch "$exe"
 fi
 bash stubs/db/start.sh
