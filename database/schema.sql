@@ -803,7 +803,7 @@ FROM v1_cpe_comprobante C
 INNER JOIN ComprobanteArchivo CA ON CA.IdComprobanteArchivo = C.IdArchivoPDF
 WHERE C.Origen = 'VENTA';
 
--- == Caja (issue 10) ==
+-- == Caja ==
 -- frmListaTurnosCajas, Funciones.EnviarCierreTurno, ReporteCierreTurno: one row per active shift.
 -- TotalSoles/TotalDolares = MontoCierre of the shift's SOLES/DOLARES row; FechaCierre is NULL while open.
 CREATE VIEW v1_lista_cajas AS
@@ -846,7 +846,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- == Reportes (issue 12) ==
+-- == Reportes ==
 -- fmrRptClienteVehiculosVisita (ReporteFramework.ClienteVehiculosVisita): visits of a client's vehicles to a branch,
 -- by plate and date (the fields FiltroVehiculoVisita names). No screen of the program writes it.
 CREATE TABLE VehiculoVisita (
@@ -858,7 +858,7 @@ CREATE TABLE VehiculoVisita (
   KEY (IdPersonaCliente, FechaVisita)
 );
 
--- == Almacen: stock (issue 8) ==
+-- == Almacen: stock ==
 -- frmActualizarStock: ActualizaStock.Guardar writes the header (table named as its code writes it) and one
 -- row per article with the counted stock, then sets AlmacenArticulo.StockActual to it.
 CREATE TABLE Actualizastock (
@@ -876,7 +876,7 @@ CREATE TABLE ActualizaStockDetalle (
   PRIMARY KEY (IdActualizacion, IdArticulo)
 );
 
--- == Maestros (issue 7) ==
+-- == Maestros ==
 -- Ubigeo: departamento (sin padre), provincia y distrito; codigos de 6 digitos (150000 > 150100 > 150122).
 CREATE TABLE Ubigeo (
   IdUbigeo VARCHAR(6) NOT NULL PRIMARY KEY,

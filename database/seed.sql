@@ -305,14 +305,14 @@ INSERT INTO Correlativo (NombreTabla,UltimoGenerado,Longitud,CodigoTipoDato) VAL
 ('BANCO',0,4,'C'),
 ('VENDEDOR',0,4,'C');
 
--- == Facturacion electronica (issue 13) ==
+-- == Facturacion electronica ==
 -- Empresa 0001 emits CPE: SOL user/password (ClaveSOL Criptografia-encrypted, "moddatos") and the test
 -- certificate database/certificado-prueba.pfx as bytes, its password encrypted ("prueba123").
 UPDATE Empresa SET UsuarioSOL='MODDATOS', ClaveSOL='9NGHSziHFhHAMXN5SXBM+w==', CertificadoDigital=0x30820a9202010330820a5806092a864886f70d010701a0820a4904820a4530820a413082049f06092a864886f70d010706a08204903082048c0201003082048506092a864886f70d010701301c060a2a864886f70d010c0103300e040810f615b2ad2042430202080080820458fc2adc67c6b02db148052e5bcb02992759a4c03cbd1e8617ef31ddaa02b2edb05835a0089475fc4869d1df7a60c198fbfa5cc95799d3b489b8b13e904abd0758135f517597031e2265cd0ca73131e758249e4a4535245bd8336a426918a8faa9715be58aa4350a3068d85c46cac4c012cb040e36fc0c638226a6e2735de587a7a150ecc46a6177316eb49aeab78a5eb3a599424f944eaf555e0c36c8e3359b5899f73b0505e7e1674cd965cf0db3555b437d6a4b8c27ace6589c40084457e807b61669660c0a27d5e57f8d20a8bc5db827641307ab940eede6fefcde051e5cb94f411b79b11335ab1e6effa60dab9309b4f4eab4e8ee7a7b099543d47b5334f86b7cb2a89bf9376399197d2606e69fef8e2ee20fae1ef146225c34cf2ac631998074881c38ba289d9edf2118fc9c0298cb16fa2050f6e29a6b8d35598ca37924d698366ed72d956dd5edbac3afe4a0f92d7ca9dd141f48554c65b739c73a5a1759c7e0ac1e3c143b80e92d822931120e649416311745a1b47cc171794ea0880357eecf72c7c898ee606b523e367b89d6bc905a93379215112eff14dd38b60126c34a5220dc4c239ac1dccffeda5ffe392dc9e071b71a6267e05386283f6ccd8480e695f49d5156241bd8d07fe184da81d4539e6817043c683eb968ab4041a4e0045a8a27d6174f40f4c6e7e498b0a700bd6b9489303119d735b3ee0ffe5f480c4c7ffca2d5be53dea1aea15b1c18a005e15e11b6640a9a7472edb96036417e7ee2373eddfd1b96d3eb16a40e61a29f327f79c039dd9f1869c6a6f58a5abe7ac61c00c852da2facfadfb1f98d8bed07156f1c0706a5128a40a67b78bf45c33b8c856c99065c20f01356c0b0a3f91118492f9744a5f0f6d3e24380c84f64036472305394a3c080bfec2dc2bb59a30a2f5dc2b7b27654f6cbb3be63aec4bb44ddfaa9f357ff22a3594f7f69013ab594bf4e3008bef55dd4c8c42c0289f651a6c9c33f89e31dcb0be640617d3ece4ad82ab290e0820710de1e22a70e0777f7570ae68e81591ee04cb3da6aef2396ea154261745eb0004655217a2215f824ae1ba0abc756c6dfbd7e3df072791682a6c84504629138e7e3b8f69aa4c6cda3641a2403b319baad69da48684532fdc0b7fff0f06fe1d4da194c79dd854eb69f9bffd5e2fb67ef1b75f3824add81d266e34a37f508560422f947f8e2bde8a059c7f19f4e7bc9d3b91b4fe8be771885ba316f20d6fca23c5feee8c5917c848b2e3f154d7733d4be5b3de4a70bff019526483cd2e7037344f3131be932bb0e4b83f83fb353c610d5231c0bfbc8ccce8a38cd5905168a3323dd610fff8a18f8fd454743d780cf6dbabaf9cd2907cac32c4402910c93cba599ffea54d523f20ad983c173079cf98b37e2125a93357742a0ed3748a5d643474474d0a6abb73b9dbf107b38d18754d160c8fd7fc3b65474e4651da72b7eff83f168bf1d25b2a0156266282f58e8190d5c3469905fa931c279daa3104d136bf69a72e4bd8518981d11dcd27b8fa973cabfcfae9377f944af2a42c59966e7b5275305c20139993082059a06092a864886f70d010701a082058b04820587308205833082057f060b2a864886f70d010c0a0102a08204ee308204ea301c060a2a864886f70d010c0103300e0408ebbbc1d0211b13ac02020800048204c85680302c9b5e01a9b04c4ada36c5783a2f4fd026281b65163bbc87bf6c7ee398210a0a1ae9dcb950e9a6bf80c1198772d9b6d77293b5f593d45ef26ac8f737856baa88d13a225395b5906d180092e912b1b26631ac6b840b937643f72d7f2554e8d7c468d5814c77f5d50926db39f6c3220bad444c6d7f934e9cc45175353e9a6515cbfdf79eb5f031ffac5fea0499b732394397a6bcd4582a2947e95aa59147bba55cffe76ae4709aab21e29fa83c548873bb0577a753d505a62fa89e5f6fb9fdde2bc9bf8d5999e159b35ea486aa4e39c5687cad28019744ba469ff211b7449490bb02119e993b857d40c3fa085302f3cd49bd086cefa55aba282448c350c80b6577c88e408c18668c869a4af11974e6e81c6315ae5d5b767a4f27b915a5890b92724c215861cf0862f1452f882123622f1f5016bb2d249b0a7dded1cc4b5543f130a0a8db4828e0c1fb710fae3fbc3966114ebaa665abe57d17d8ec99b35bfe49732769dcc91d4710c9efa88c391d8e3549c04b1641873f6c7ae1c7eae3727ec83c2a89fdba6a1cb1a8a1e64a5a0ab2d21e77aa48f296e68d995b4b0ce3fa19966c6773857e9f7f47aaaeca9e6b2932931b101fef10718d496dde5cdf76a94cb69a89a75b62caf22f29228944d0c948f9cf0ef7a611f4ac5952b069489413adebe7787d6a1d5d0b4e1cb3bff3a3a1d24324de5bc0be55868b642534a4887796012ade259d234b0ae9d71f422d78c8c976fe8b83572b1dcba482aed479cbdecf86bd141608c4086f0b1c49f19daee49dd7a5e253c1c7c0a1be3277252ee33e6fce64e411ad397874901459ef93949c82fac0f79f004da8720023914fcaa7135b32e33ecc13a8e18dac7f99c7307f9507014d08e74c7c8f80015b8c17d7751c7f8acc4ae8e72ace3e5857e112b8915cb46cdd08639aee7b65e3246c8a3b4f5ca6a0533ac9ec2db55708c162462ee168dc60cc290fb4b64bb9862469b898a1ec74729b664dda99d8f2da69977a626c661c58c5f3352bed91cfdb690d14fa8e0461054e266540700945762e52744ccf794275b3627f0a8ba802c6e1c821596c6a6c2e3761869bd92dbf1392057ab65a8c159cc1524b527497c8d5ae977924dc3dd331fec03ab9d3a37e1044ac1a8221a90c2b1a267f8ba0e13542a296cdad681ec8d6be9b0b4a93008b16beac7a03e1e4409bec9252231835452ebea11b5751ea265960e6ee312730373ae6a3ad15e04bc09fade9ec3175d7f9d3396cbef7f4f3fee5585e47c10b3858abef91670f5c919927de9fd35bd556b78a8b1a08bccc2eeb810935ea998ee18ca04b7487c9a502b0192c4b85dd50606821c3409a0255ed010916911be76ebfc10d5994535a39f1b9fb57d60147f20e3653f6011d84747b335f5ab237a4976945711a8a15332dac1c843e5da5e59b206137e32d58a541b03fba9ce3baf1d834f1f499fa2c6da40ef2386323c2e35bc82ff15263bb42d43fb67081266c640bc21665e061b2c95d95b7e2142e5143b37471234c2de659c688a307c178de4c513bebf9fd0d11bc12cce0957e106558345c82be234920e701c710aca59f16e30c32c1e780394370b511243c8dccfea13fed4860ad7eb3f9b82bc0e75ea272e24353888e222a5485d734084d7724af750156d5bc68f7e86c72237b3bfa4fca4203f13e1fe2f151fc1c04bd3df205a019e0a04d093d3592b3572bd35d49acb15d8af3317e302306092a864886f70d01091531160414e7846c71fe6e94793ec435d01f94db90f89938c0305706092a864886f70d010914314a1e480032003000310030003000300030003000300030003100200045004d00500052004500530041002000440045002000500052005500450042004100200053002e0041002e0043002e30313021300906052b0e03021a05000414019593d90b47cc791df4eb6b6918a63205997c02040891b9fd369ecadf6102020800,
   FechaExpiracionCertificadoDigital='2046-12-09', CertificadoDigitalValido='S', LlaveCertificadoDigital='OaXQIpDhMPfuPYfweH6/yQ=='
 WHERE IdEmpresa='0001';
 
--- == Caja (issue 10) ==
+-- == Caja ==
 -- The closing mail (Funciones.EnviarCierreTurno) goes through the company's SMTP settings: the SMTP stand-in
 -- (stubs/servicios, 127.0.0.1:2525, no SSL). ClaveCorreoElectronicoEnvio = Criptografia.Encriptar("clave"),
 -- as Funciones decrypts it. Its receivers are Configuracion '0008' (Base).
@@ -323,7 +323,7 @@ INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,
 INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
 ('0001','0140','0001','APERTURA/CIERRE DE CAJA',1,'S');
 
--- == Reportes (issue 12) ==
+-- == Reportes ==
 -- Report screens without a Menu row in Base (IdMenu 0160-0179 belong to this section).
 INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,Orden) VALUES
 ('0160','0042','VENTAS MENSUALES POR DIA',1,'mnuRptVentasMensualDiarias','',10),
@@ -340,14 +340,14 @@ INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
 ('0001','0164','0001','VISITAS DE VEHICULOS POR CLIENTE',1,'S');
 
 
--- == Catalogo (issue 6) ==
+-- == Catalogo ==
 INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,Orden) VALUES
 ('0100','0001','CLASIFICACION DE ARTICULOS',1,'mnuClasificacionArticulos','',17);
 INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
 ('0001','0100','0001','CLASIFICACION DE ARTICULOS',1,'S');
 UPDATE Correlativo SET UltimoGenerado=GREATEST(UltimoGenerado,100) WHERE NombreTabla='MENU';
 
--- == Librerias (issue 14) ==
+-- == Librerias ==
 -- Connection manager (bravonorDbConnections.ShowConnections) under UTILES; IdMenu 0190-0199 belong to this section.
 INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,Orden) VALUES
 ('0190','0052','CONEXIONES',1,'mnuConexiones','',3);
@@ -355,7 +355,7 @@ INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
 ('0001','0190','0001','CONEXIONES',1,'S');
 UPDATE Correlativo SET UltimoGenerado=GREATEST(UltimoGenerado,190) WHERE NombreTabla='MENU';
 
--- == Almacen: stock (issue 8) ==
+-- == Almacen: stock ==
 -- frmRegistroTraslado selects the branch's "GUIA DE REMISION" series; menu option for it.
 INSERT INTO Tipo (IdTipo,Grupo,Nombre,Descripcion,Abreviatura,Simbolo,OtroCodigo) VALUES
 ('0120','TIPO_COMPROBANTE_TRASLADO','GUIA DE REMISION','GUIA DE REMISION','GR','','09');
@@ -366,21 +366,21 @@ INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,
 INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
 ('0001','0120','0001','TRASLADOS',1,'S');
 
--- == Maestros (issue 7) ==
+-- == Maestros ==
 -- Ubigeos de la empresa demo y de los contribuyentes del sustituto RUC (stubs/servicios/contribuyentes.json).
 INSERT INTO Ubigeo (IdUbigeo,IdUbigeoPadre,Nombre) VALUES
 ('040000',NULL,'AREQUIPA'),('040100','040000','AREQUIPA'),('040101','040100','AREQUIPA'),
 ('130000',NULL,'LA LIBERTAD'),('130100','130000','TRUJILLO'),('130101','130100','TRUJILLO'),
 ('150000',NULL,'LIMA'),('150100','150000','LIMA'),('150101','150100','LIMA'),('150122','150100','MIRAFLORES');
 
--- == Compras (issue 9) ==
+-- == Compras ==
 -- frmRegistroCompra (job 27) opens from the menu; frmListaCompras is its picker and hides Nuevo.
 INSERT INTO Menu (IdMenu,IdMenuPadre,Nombre,Nivel,NombreControl1,NombreControl2,Orden) VALUES
 ('0130','0025','REGISTRO DE COMPRA',1,'mnuRegistroCompra','',0);
 INSERT INTO PerfilMenu (IdPerfil,IdMenu,IdEmpresa,Nombre,Nivel,Activo) VALUES
 ('0001','0130','0001','REGISTRO DE COMPRA',1,'S');
 
--- == Ventas (issue 11) ==
+-- == Ventas ==
 -- CorrelativoActual is the number the next document of the series takes (the sale forms show it, Venta/NotaCreditoCliente.Guardar
 -- advance it): sale and credit-note series start at their first number. TICKET series of the POS (printed on the ticket printer).
 UPDATE LocalComprobante SET CorrelativoActual=CorrelativoInicial WHERE IdTipoComprobante IN ('0020','0021','0023') AND CorrelativoActual=0;

@@ -21,7 +21,7 @@ using Xunit;
 
 namespace BRAVONOR.SyreZa.Tests
 {
-    // Pantallas de stock (issue 8): lista de stock, kardex, entradas, salidas, traslados, actualizacion y carga inicial.
+    // Pantallas de stock: lista de stock, kardex, entradas, salidas, traslados, actualizacion y carga inicial.
     public class AlmacenTests
     {
         public AlmacenTests()

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace BRAVONOR.SyreZa.Tests
 {
-    /// <summary>Caja (issue 10): apertura y cierre de turno, gastos, lista de turnos y correo de cierre.</summary>
+    /// <summary>Caja: apertura y cierre de turno, gastos, lista de turnos y correo de cierre.</summary>
     public class CajaTests
     {
         public CajaTests()

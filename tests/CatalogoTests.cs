@@ -18,7 +18,7 @@ using Ctl = System.Windows.Forms.Control;
 
 namespace BRAVONOR.SyreZa.Tests
 {
-    /// <summary>Catalogo (issue 6): articulos, carga masiva, clases, familias, categorias, arbol, marcas, lista de precios.</summary>
+    /// <summary>Catalogo: articulos, carga masiva, clases, familias, categorias, arbol, marcas, lista de precios.</summary>
     public class CatalogoTests
     {
         public CatalogoTests()

@@ -18,7 +18,7 @@ namespace BRAVONOR.SyreZa.Tests
 {
     using Control = System.Windows.Forms.Control;
 
-    /// <summary>Maestros (issue 7): personas, empresas, locales, almacenes, usuarios, vendedores, perfiles, bancos.</summary>
+    /// <summary>Maestros: personas, empresas, locales, almacenes, usuarios, vendedores, perfiles, bancos.</summary>
     public class MaestrosTests
     {
         public MaestrosTests()

@@ -17,7 +17,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace BRAVONOR.SyreZa.Tests
 {
-    /// <summary>Ventas (issue 11): venta rapida, ventas del turno, venta estandar, por cobrar y nota de credito.</summary>
+    /// <summary>Ventas: venta rapida, ventas del turno, venta estandar, por cobrar y nota de credito.</summary>
     public class VentasTests
     {
         private readonly DateTime inicio = DateTime.Now.AddSeconds(-1);
