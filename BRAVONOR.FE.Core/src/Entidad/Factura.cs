@@ -911,23 +911,23 @@ namespace BRAVONOR.FE.Core.Entidad
 
                     invoiceLine.TaxTotal.TaxAmount.Add(taxAmount);
 
-                    UBL2_1.Comun.TaxSubtotal taxSubtotal1112131415 = new TaxSubtotal();
+                    UBL2_1.Comun.TaxSubtotal taxSubtotalGratuito = new TaxSubtotal();
 
-                    taxSubtotal1112131415.TaxableAmount = new UBL2_1.Comun.TaxableAmount()
+                    taxSubtotalGratuito.TaxableAmount = new UBL2_1.Comun.TaxableAmount()
                     {
                         CurrencyID = Moneda,
                         Text = detalle.ValorVentaTotal.ToString("N2").Replace(",", "")
                     };
 
-                    taxSubtotal1112131415.TaxAmount = new UBL2_1.Comun.TaxAmount()
+                    taxSubtotalGratuito.TaxAmount = new UBL2_1.Comun.TaxAmount()
                     {
                         CurrencyID = Moneda,
                         Text = (detalle.ValorVentaTotal * PorcentajeIGV / 100).ToString("N2").Replace(",", "")
                     };
 
-                    taxSubtotal1112131415.TaxCategory = new TaxCategory();
+                    taxSubtotalGratuito.TaxCategory = new TaxCategory();
 
-                    taxSubtotal1112131415.TaxCategory.ID = new UBL2_1.Comun.ID()
+                    taxSubtotalGratuito.TaxCategory.ID = new UBL2_1.Comun.ID()
                     {
                         SchemeID = "UN/ECE 5305",
                         SchemeName = "Tax Category Identifier",
@@ -935,9 +935,9 @@ namespace BRAVONOR.FE.Core.Entidad
                         Text = "Z"
                     };
 
-                    taxSubtotal1112131415.TaxCategory.Percent = PorcentajeIGV.ToString("N2");
+                    taxSubtotalGratuito.TaxCategory.Percent = PorcentajeIGV.ToString("N2");
 
-                    taxSubtotal1112131415.TaxCategory.TaxExemptionReasonCode = new TaxExemptionReasonCode()
+                    taxSubtotalGratuito.TaxCategory.TaxExemptionReasonCode = new TaxExemptionReasonCode()
                     {
                         ListAgencyName = "PE:SUNAT",
                         ListName = "Afectacion del IGV",
@@ -945,9 +945,9 @@ namespace BRAVONOR.FE.Core.Entidad
                         Text = detalle.CodigoAfectacion
                     };
 
-                    taxSubtotal1112131415.TaxCategory.TaxScheme = new TaxScheme();
+                    taxSubtotalGratuito.TaxCategory.TaxScheme = new TaxScheme();
 
-                    taxSubtotal1112131415.TaxCategory.TaxScheme.ID = new UBL2_1.Comun.ID()
+                    taxSubtotalGratuito.TaxCategory.TaxScheme.ID = new UBL2_1.Comun.ID()
                     {
                         SchemeURI = "urn:pe:gob:sunat:cpe:see:gem:catalogos:catalogo05",
                         SchemeName = "Codigo de tributos",
@@ -955,10 +955,10 @@ namespace BRAVONOR.FE.Core.Entidad
                         Text = "9996"
                     };
 
-                    taxSubtotal1112131415.TaxCategory.TaxScheme.Name = "GRA";
-                    taxSubtotal1112131415.TaxCategory.TaxScheme.TaxTypeCode = "FRE";
+                    taxSubtotalGratuito.TaxCategory.TaxScheme.Name = "GRA";
+                    taxSubtotalGratuito.TaxCategory.TaxScheme.TaxTypeCode = "FRE";
 
-                    invoiceLine.TaxTotal.TaxSubtotal.Add(taxSubtotal1112131415);
+                    invoiceLine.TaxTotal.TaxSubtotal.Add(taxSubtotalGratuito);
                 }
 
                 // These codes are written with zero tax and a zero percent.

@@ -655,7 +655,7 @@ namespace BRAVONOR.FE.Core.Entidad
             {
                 // The line extension amount is "0.00" for free items (Gratuito == "S"). Otherwise
                 // it is the line's ValorVentaTotal.
-                var credetLine = new DebitNoteLine
+                var lineaNotaDebito = new DebitNoteLine
                                     {
                                         ID = new ID()
                                         {
@@ -689,15 +689,15 @@ namespace BRAVONOR.FE.Core.Entidad
                 // non-blank text.
                 if(!string.IsNullOrWhiteSpace(item.CodigoSunat))
                 {
-                    credetLine.Item.CommodityClassification = new CommodityClassification {ItemClassificationCode = new ItemClassificationCode { ListID = "UNSPSC", ListAgencyName = "GS1 US", ListName = "Item Classification", Text = item.CodigoSunat } };
+                    lineaNotaDebito.Item.CommodityClassification = new CommodityClassification {ItemClassificationCode = new ItemClassificationCode { ListID = "UNSPSC", ListAgencyName = "GS1 US", ListName = "Item Classification", Text = item.CodigoSunat } };
                 }
                 // Gratuito must be exactly "S" or "N". Any other value, including null or
                 // lowercase, leaves PricingReference unset.
                 if (item.Gratuito == "N")
                 {
-                    credetLine.PricingReference = new PricingReference();
-                    credetLine.PricingReference.AlternativeConditionPrice = new AlternativeConditionPrice();
-                    credetLine.PricingReference.AlternativeConditionPrice.PriceAmount = new PriceAmount()
+                    lineaNotaDebito.PricingReference = new PricingReference();
+                    lineaNotaDebito.PricingReference.AlternativeConditionPrice = new AlternativeConditionPrice();
+                    lineaNotaDebito.PricingReference.AlternativeConditionPrice.PriceAmount = new PriceAmount()
                                                                                         {
                                                                                             CurrencyID = Moneda,
                                                                                             Text =
@@ -706,7 +706,7 @@ namespace BRAVONOR.FE.Core.Entidad
                                                                                         };
                     // Price type "01" is used for charged items and carries the unit sale price
                     // including tax.
-                    credetLine.PricingReference.AlternativeConditionPrice.PriceTypeCode = new PriceTypeCode()
+                    lineaNotaDebito.PricingReference.AlternativeConditionPrice.PriceTypeCode = new PriceTypeCode()
                                                                                           {
                                                                                               ListName = "Tipo de Precio",
                                                                                               ListAgencyName = "PE:SUNAT",
@@ -717,15 +717,15 @@ namespace BRAVONOR.FE.Core.Entidad
                 }
                 if (item.Gratuito == "S")
                 {
-                    credetLine.PricingReference = new PricingReference();
-                    credetLine.PricingReference.AlternativeConditionPrice = new AlternativeConditionPrice();
-                    credetLine.PricingReference.AlternativeConditionPrice.PriceAmount = new PriceAmount()
+                    lineaNotaDebito.PricingReference = new PricingReference();
+                    lineaNotaDebito.PricingReference.AlternativeConditionPrice = new AlternativeConditionPrice();
+                    lineaNotaDebito.PricingReference.AlternativeConditionPrice.PriceAmount = new PriceAmount()
                                                                                         {
                                                                                             CurrencyID = Moneda,
                                                                                             Text = "0.00"
                                                                                         };
                     // Price type "02" is used for free items. The price here is always "0.00".
-                    credetLine.PricingReference.AlternativeConditionPrice.PriceTypeCode = new PriceTypeCode()
+                    lineaNotaDebito.PricingReference.AlternativeConditionPrice.PriceTypeCode = new PriceTypeCode()
                                                                                           {
                                                                                               ListName = "Tipo de Precio",
                                                                                               ListAgencyName = "PE:SUNAT",
@@ -739,16 +739,16 @@ namespace BRAVONOR.FE.Core.Entidad
                 // TaxTotal null.
                 if (item.CodigoAfectacion == "10")
                 {
-                    credetLine.TaxTotal = new TaxTotal();
-                    credetLine.TaxTotal.TaxAmount = new List<TaxAmount>();
-                    credetLine.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
+                    lineaNotaDebito.TaxTotal = new TaxTotal();
+                    lineaNotaDebito.TaxTotal.TaxAmount = new List<TaxAmount>();
+                    lineaNotaDebito.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
                     var ta =
                         new TaxAmount()
                         {
                             Text = item.ValorIGVTotal.ToString("N2").Replace(",", ""),
                             CurrencyID = Moneda
                         };
-                    credetLine.TaxTotal.TaxAmount.Add(ta);
+                    lineaNotaDebito.TaxTotal.TaxAmount.Add(ta);
                     var tas = new TaxSubtotal();
                     tas.TaxableAmount = new TaxableAmount()
                     {
@@ -787,7 +787,7 @@ namespace BRAVONOR.FE.Core.Entidad
                     };
                     tas.TaxCategory.TaxScheme.Name = "IGV";
                     tas.TaxCategory.TaxScheme.TaxTypeCode = "VAT";
-                    credetLine.TaxTotal.TaxSubtotal.Add(tas);
+                    lineaNotaDebito.TaxTotal.TaxSubtotal.Add(tas);
                 }
 
                 // Free lines with codes 11 to 16 get their tax recomputed as ValorVentaTotal *
@@ -801,16 +801,16 @@ namespace BRAVONOR.FE.Core.Entidad
                     item.CodigoAfectacion == "15" ||
                     item.CodigoAfectacion == "16")
                 {
-                    credetLine.TaxTotal = new TaxTotal();
-                    credetLine.TaxTotal.TaxAmount = new List<TaxAmount>();
-                    credetLine.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
+                    lineaNotaDebito.TaxTotal = new TaxTotal();
+                    lineaNotaDebito.TaxTotal.TaxAmount = new List<TaxAmount>();
+                    lineaNotaDebito.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
                     var ta =
                         new TaxAmount()
                         {
                             Text = (item.ValorVentaTotal * PorcentajeIGV / 100).ToString("N2").Replace(",", ""),
                             CurrencyID = Moneda
                         };
-                    credetLine.TaxTotal.TaxAmount.Add(ta);
+                    lineaNotaDebito.TaxTotal.TaxAmount.Add(ta);
                     var tas = new TaxSubtotal();
                     tas.TaxableAmount = new TaxableAmount()
                     {
@@ -852,7 +852,7 @@ namespace BRAVONOR.FE.Core.Entidad
                     };
                     tas.TaxCategory.TaxScheme.Name = "GRA";
                     tas.TaxCategory.TaxScheme.TaxTypeCode = "FRE";
-                    credetLine.TaxTotal.TaxSubtotal.Add(tas);
+                    lineaNotaDebito.TaxTotal.TaxSubtotal.Add(tas);
                 }
 
                 // These codes get a zero tax and a zero percent under the free-goods scheme
@@ -866,16 +866,16 @@ namespace BRAVONOR.FE.Core.Entidad
                     item.CodigoAfectacion == "36" ||
                     item.CodigoAfectacion == "40")
                 {
-                    credetLine.TaxTotal = new TaxTotal();
-                    credetLine.TaxTotal.TaxAmount = new List<TaxAmount>();
-                    credetLine.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
+                    lineaNotaDebito.TaxTotal = new TaxTotal();
+                    lineaNotaDebito.TaxTotal.TaxAmount = new List<TaxAmount>();
+                    lineaNotaDebito.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
                     var ta =
                         new TaxAmount()
                         {
                             Text = "0.00",
                             CurrencyID = Moneda
                         };
-                    credetLine.TaxTotal.TaxAmount.Add(ta);
+                    lineaNotaDebito.TaxTotal.TaxAmount.Add(ta);
                     var tas = new TaxSubtotal();
                     tas.TaxableAmount = new TaxableAmount()
                     {
@@ -913,23 +913,23 @@ namespace BRAVONOR.FE.Core.Entidad
                     };
                     tas.TaxCategory.TaxScheme.Name = item.CodigoAfectacion == "40" ? "EXP" : "GRA";
                     tas.TaxCategory.TaxScheme.TaxTypeCode = "FRE";
-                    credetLine.TaxTotal.TaxSubtotal.Add(tas);
+                    lineaNotaDebito.TaxTotal.TaxSubtotal.Add(tas);
                 }
 
                 // Exempt lines write ValorIGVTotal as the tax amount, while the percent is fixed
                 // at "0.00". A nonzero ValorIGVTotal would make the two disagree.
                 if (item.CodigoAfectacion == "20")
                 {
-                    credetLine.TaxTotal = new TaxTotal();
-                    credetLine.TaxTotal.TaxAmount = new List<TaxAmount>();
-                    credetLine.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
+                    lineaNotaDebito.TaxTotal = new TaxTotal();
+                    lineaNotaDebito.TaxTotal.TaxAmount = new List<TaxAmount>();
+                    lineaNotaDebito.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
                     var ta =
                         new TaxAmount()
                         {
                             Text = item.ValorIGVTotal.ToString("N2").Replace(",", ""),
                             CurrencyID = Moneda
                         };
-                    credetLine.TaxTotal.TaxAmount.Add(ta);
+                    lineaNotaDebito.TaxTotal.TaxAmount.Add(ta);
                     var tas = new TaxSubtotal();
                     tas.TaxableAmount = new TaxableAmount()
                     {
@@ -967,23 +967,23 @@ namespace BRAVONOR.FE.Core.Entidad
                     };
                     tas.TaxCategory.TaxScheme.Name = "EXO";
                     tas.TaxCategory.TaxScheme.TaxTypeCode = "VAT";
-                    credetLine.TaxTotal.TaxSubtotal.Add(tas);
+                    lineaNotaDebito.TaxTotal.TaxSubtotal.Add(tas);
                 }
 
                 // Unaffected lines follow the same pattern as exempt lines, with scheme "9998" and
                 // a percent of "0.00".
                 if (item.CodigoAfectacion == "30")
                 {
-                    credetLine.TaxTotal = new TaxTotal();
-                    credetLine.TaxTotal.TaxAmount = new List<TaxAmount>();
-                    credetLine.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
+                    lineaNotaDebito.TaxTotal = new TaxTotal();
+                    lineaNotaDebito.TaxTotal.TaxAmount = new List<TaxAmount>();
+                    lineaNotaDebito.TaxTotal.TaxSubtotal = new List<TaxSubtotal>();
                     var ta =
                         new TaxAmount()
                         {
                             Text = item.ValorIGVTotal.ToString("N2").Replace(",", ""),
                             CurrencyID = Moneda
                         };
-                    credetLine.TaxTotal.TaxAmount.Add(ta);
+                    lineaNotaDebito.TaxTotal.TaxAmount.Add(ta);
                     var tas = new TaxSubtotal();
                     tas.TaxableAmount = new TaxableAmount()
                     {
@@ -1021,7 +1021,7 @@ namespace BRAVONOR.FE.Core.Entidad
                     };
                     tas.TaxCategory.TaxScheme.Name = "INA";
                     tas.TaxCategory.TaxScheme.TaxTypeCode = "FRE";
-                    credetLine.TaxTotal.TaxSubtotal.Add(tas);
+                    lineaNotaDebito.TaxTotal.TaxSubtotal.Add(tas);
                 }
 
                 // ISC is added to the TaxTotal built by one of the blocks above. If
@@ -1037,7 +1037,7 @@ namespace BRAVONOR.FE.Core.Entidad
                         };
                     // ISC goes in as a second TaxAmount entry, beside the first one, rather than
                     // being added to it.
-                    credetLine.TaxTotal.TaxAmount.Add(ta);
+                    lineaNotaDebito.TaxTotal.TaxAmount.Add(ta);
                     var tas = new TaxSubtotal();
                     tas.TaxableAmount = new TaxableAmount()
                     {
@@ -1070,12 +1070,12 @@ namespace BRAVONOR.FE.Core.Entidad
                     };
                     tas.TaxCategory.TaxScheme.Name = "ISC";
                     tas.TaxCategory.TaxScheme.TaxTypeCode = "EXC";
-                    credetLine.TaxTotal.TaxSubtotal.Add(tas);
+                    lineaNotaDebito.TaxTotal.TaxSubtotal.Add(tas);
                 }
 
                 // The unit price excludes tax and is "0.00" for free items. The tax-inclusive
                 // price is carried in PricingReference.
-                credetLine.Price = new Price
+                lineaNotaDebito.Price = new Price
                 {
                     PriceAmount = new PriceAmount
                     {
@@ -1084,7 +1084,7 @@ namespace BRAVONOR.FE.Core.Entidad
                     }
                 };
 
-                notaDebitoV2_1.DebitNoteLine.Add(credetLine);
+                notaDebitoV2_1.DebitNoteLine.Add(lineaNotaDebito);
                 itemCabecera++;
             }
 
