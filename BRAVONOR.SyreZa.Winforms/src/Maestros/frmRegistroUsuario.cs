@@ -61,24 +61,24 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
             usuario = new Usuario();
             dtgLocales.Rows.Clear();
             dtgAlmacenes.Rows.Clear();
-            var cole = new Locales();
-            cole.Buscar(new FiltroLocal() { IdEmpresa = Variables.empresaConectada.IdEmpresa });
-            foreach (var item in cole)
+            var locales = new Locales();
+            locales.Buscar(new FiltroLocal() { IdEmpresa = Variables.empresaConectada.IdEmpresa });
+            foreach (var item in locales)
             {
                 dtgLocales.Rows.Add(item.IdLocal, item.Nombre, string.Empty, "S", "S");
             }
 
-            var cole2 = new Almacenes();
-            cole2.Buscar(new FiltroAlmacen() { IdEmpresa = Variables.empresaConectada.IdEmpresa });
-            foreach (var item in cole2)
+            var almacenes = new Almacenes();
+            almacenes.Buscar(new FiltroAlmacen() { IdEmpresa = Variables.empresaConectada.IdEmpresa });
+            foreach (var item in almacenes)
             {
                 dtgAlmacenes.Rows.Add(item.IdAlmacen, item.Nombre, "S", "S");
             }
 
-            var cole3 = new Perfiles();
-            cole3.Buscar(new FiltroPerfil() { IdEmpresa = Variables.empresaConectada.IdEmpresa });
-            IdPerfil.DataSource = cole3.Tabla;
-            dtgLocales.LlenarColumna(cole3.Tabla, "IdPerfil", "IdPerfil", "Nombre");
+            var perfiles = new Perfiles();
+            perfiles.Buscar(new FiltroPerfil() { IdEmpresa = Variables.empresaConectada.IdEmpresa });
+            IdPerfil.DataSource = perfiles.Tabla;
+            dtgLocales.LlenarColumna(perfiles.Tabla, "IdPerfil", "IdPerfil", "Nombre");
 
             txtPersona.ButtonSpecs[0].Click += btnLimpiar_Click;
 
@@ -93,13 +93,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 
         public void CargarEntidad(string IdUsuario)
         {
-            var cole = new Usuarios();
+            var usuarios = new Usuarios();
             try
             {
-                cole.Buscar(new FiltroUsuario() { IdUsuario = IdUsuario });
-                if (cole.Count > 0)
+                usuarios.Buscar(new FiltroUsuario() { IdUsuario = IdUsuario });
+                if (usuarios.Count > 0)
                 {
-                    usuario = cole[0];
+                    usuario = usuarios[0];
                     txtPersona.Text = usuario.Persona.Nombre;
                     txtNombreUsuario.Text = usuario.Nombre;
                     txtClave.Text = Utility.Criptografia.Desencriptar(usuario.Clave);
@@ -256,8 +256,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
         {
             if (e.KeyData == Keys.Tab || e.KeyData == Keys.Return)
             {
-                var cole = new Personas();
-                cole.Buscar(new FiltroPersona()
+                var personas = new Personas();
+                personas.Buscar(new FiltroPersona()
                 {
                     IdEmpresa = Variables.empresaConectada.IdEmpresa,
                     Nombre = txtPersona.Texto,
@@ -267,11 +267,11 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
                     EsPersonalInterno = "S"
                 });
 
-                if (cole.Count == 1)
+                if (personas.Count == 1)
                 {
-                    usuario.IdPersona = cole[0].IdPersona;
-                    txtPersona.Text = cole[0].NombreCompleto;
-                    personalInterno = cole[0];
+                    usuario.IdPersona = personas[0].IdPersona;
+                    txtPersona.Text = personas[0].NombreCompleto;
+                    personalInterno = personas[0];
                 }
                 else
                 {

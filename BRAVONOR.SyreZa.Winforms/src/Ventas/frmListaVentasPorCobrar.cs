@@ -33,20 +33,20 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             });
             this.cboTipoComprobante.LlenarCombo(tipos.Tabla, "IdTipo", "Nombre", true);
 
-            Tipos tipos1 = new Tipos();
-            tipos1.Buscar(new FiltroTipo()
+            Tipos formasPago = new Tipos();
+            formasPago.Buscar(new FiltroTipo()
             {
                 Grupo = "FORMA_PAGO"
             });
-            this.cboFormaPago.LlenarCombo(tipos1.Tabla, "IdTipo", "Nombre", true);
+            this.cboFormaPago.LlenarCombo(formasPago.Tabla, "IdTipo", "Nombre", true);
             this.cboFormaPago.Text = "CREDITO";
 
-            Tipos tipos2 = new Tipos();
-            tipos2.Buscar(new FiltroTipo()
+            Tipos estadosPago = new Tipos();
+            estadosPago.Buscar(new FiltroTipo()
             {
                 Grupo = "ESTADO_PAGO"
             });
-            this.cboEstadoPago.LlenarCombo(tipos2.Tabla, "IdTipo", "Nombre", true);
+            this.cboEstadoPago.LlenarCombo(estadosPago.Tabla, "IdTipo", "Nombre", true);
             this.txtCliente.ButtonSpecs[0].Click += new EventHandler (btnLimpiar_Click);
             EstableceTitulo("");
         }
