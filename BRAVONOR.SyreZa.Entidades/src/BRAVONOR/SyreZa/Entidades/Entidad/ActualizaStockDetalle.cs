@@ -30,7 +30,6 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
         protected override void Cargar(DbDataReader reader)
         {
             IdActualizacion = (string)reader["IdActualizacion"];
-            IdActualizacion = (string)reader["IdActualizacion"];
             IdEmpresa = (string)reader["IdEmpresa"];
             IdArticulo = (string)reader["IdArticulo"];
             NuevoStock = (decimal)reader["NuevoStock"];
@@ -39,7 +38,6 @@ namespace BRAVONOR.SyreZa.Entidades.Entidad
         }
         protected override void Cargar(DataRow reader)
         {
-            IdActualizacion = (string)reader["IdActualizacion"];
             IdActualizacion = (string)reader["IdActualizacion"];
             IdEmpresa = (string)reader["IdEmpresa"];
             IdArticulo = (string)reader["IdArticulo"];
