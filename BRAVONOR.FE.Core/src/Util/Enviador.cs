@@ -94,7 +94,7 @@ namespace BRAVONOR.FE.Core.Util
                 {
                     // "4" marks a reply with no CDR; the method still returns true.
                     CodigoError = "4";
-                    MensajeError = string.Format("{0}", "No se obtuvo CDR");
+                    MensajeError = "No se obtuvo CDR";
                     ExisteNota = false;                    
                 }
 
@@ -343,7 +343,7 @@ namespace BRAVONOR.FE.Core.Util
                 else
                 {
                     CodigoError = "4";
-                    MensajeError = string.Format("{0}", "No se obtuvo CDR");
+                    MensajeError = "No se obtuvo CDR";
                     ExisteNota = false;
 
                     // No classification, file name or bytes are set for a missing CDR, so

@@ -275,7 +275,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
 
             if (personas.Count > 0)
             {
-                txtProveedor.Text = string.Format("{0}", personas[0].NombreCompleto);
+                txtProveedor.Text = personas[0].NombreCompleto;
                 entrada.IdPersona = personas[0].IdPersona;
             }
         }
