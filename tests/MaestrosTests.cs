@@ -39,7 +39,7 @@ namespace BRAVONOR.SyreZa.Tests
             Variables.usuarioConectado = usuarios[0];
         }
 
-        private static T C<T>(object formulario, string nombre)
+        private static T Campo<T>(object formulario, string nombre)
         {
             return (T)formulario.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(formulario);
         }
@@ -72,7 +72,7 @@ namespace BRAVONOR.SyreZa.Tests
 
         private static void Tab(Control formulario, string caja, string texto)
         {
-            Control control = C<Control>(formulario, caja);
+            Control control = Campo<Control>(formulario, caja);
             control.Text = texto;
             Llamar(formulario, caja + "_PreviewKeyDown", control, new PreviewKeyDownEventArgs(Keys.Tab));
         }
@@ -83,23 +83,23 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroPersona registro = new frmRegistroPersona())
             {
                 registro.Show();
-                C<ComboBox>(registro, "cboTipoDocumento").SelectedValue = Funciones.ObtenerTipo("DOCUMENTO_IDENTIDAD", "DNI").IdTipo;
-                C<Control>(registro, "txtDocumento").Text = "45678912";
-                C<Control>(registro, "txtNombre").Text = "ROSA";
-                C<Control>(registro, "txtApellidoPaterno").Text = "QUISPE";
-                C<Control>(registro, "txtApellidoMaterno").Text = "MAMANI";
-                C<Control>(registro, "txtDireccion").Text = "JR. CAMANA 780";
-                C<ComboBox>(registro, "cboDepartamento").SelectedValue = "150000";
-                C<ComboBox>(registro, "cboProvincia").SelectedValue = "150100";
-                C<ComboBox>(registro, "cboDistrito").SelectedValue = "150122";
+                Campo<ComboBox>(registro, "cboTipoDocumento").SelectedValue = Funciones.ObtenerTipo("DOCUMENTO_IDENTIDAD", "DNI").IdTipo;
+                Campo<Control>(registro, "txtDocumento").Text = "45678912";
+                Campo<Control>(registro, "txtNombre").Text = "ROSA";
+                Campo<Control>(registro, "txtApellidoPaterno").Text = "QUISPE";
+                Campo<Control>(registro, "txtApellidoMaterno").Text = "MAMANI";
+                Campo<Control>(registro, "txtDireccion").Text = "JR. CAMANA 780";
+                Campo<ComboBox>(registro, "cboDepartamento").SelectedValue = "150000";
+                Campo<ComboBox>(registro, "cboProvincia").SelectedValue = "150100";
+                Campo<ComboBox>(registro, "cboDistrito").SelectedValue = "150122";
                 // La direccion extra, en otro departamento, deja el ubigeo principal como esta.
-                C<ComboBox>(registro, "cboDepartamentoLocal").SelectedValue = "040000";
-                C<ComboBox>(registro, "cboProvinciaLocal").SelectedValue = "040100";
-                C<ComboBox>(registro, "cboDistritoLocal").SelectedValue = "040101";
-                C<CheckBox>(registro, "chkCliente").Checked = true;
-                C<Control>(registro, "txtDireccionLocal").Text = "AV. LARCO 500";
+                Campo<ComboBox>(registro, "cboDepartamentoLocal").SelectedValue = "040000";
+                Campo<ComboBox>(registro, "cboProvinciaLocal").SelectedValue = "040100";
+                Campo<ComboBox>(registro, "cboDistritoLocal").SelectedValue = "040101";
+                Campo<CheckBox>(registro, "chkCliente").Checked = true;
+                Campo<Control>(registro, "txtDireccionLocal").Text = "AV. LARCO 500";
                 Llamar(registro, "btnAgregarLocal_Click");
-                C<DataGridView>(registro, "dtgContactos").Rows.Add(0, "ANA TORRES", "COMPRAS", "999888777", null, null);
+                Campo<DataGridView>(registro, "dtgContactos").Rows.Add(0, "ANA TORRES", "COMPRAS", "999888777", null, null);
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
             }
             Assert.Equal(2, Convert.ToInt32(Fila("SELECT COUNT(*) FROM PersonaDireccion D JOIN Persona P ON P.IdPersona=D.IdPersona WHERE P.Documento='45678912'")[0]));
@@ -109,9 +109,9 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmMantenimientoPersona lista = new frmMantenimientoPersona())
             {
                 lista.Show();
-                C<Control>(lista, "txtDocumento").Text = "45678912";
+                Campo<Control>(lista, "txtDocumento").Text = "45678912";
                 Llamar(lista, "Buscar");
-                DataGridView grilla = C<DataGridView>(lista, "dtgPersonas");
+                DataGridView grilla = Campo<DataGridView>(lista, "dtgPersonas");
                 Assert.Equal("ROSA QUISPE MAMANI", Assert.Single(grilla.Rows.Cast<DataGridViewRow>()).Cells["Nombre"].Value);
                 grilla.Refresh();
             }
@@ -130,11 +130,11 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroPersona registro = new frmRegistroPersona())
             {
                 registro.Show();
-                C<ComboBox>(registro, "cboTipoDocumento").SelectedValue = Funciones.ObtenerTipo("DOCUMENTO_IDENTIDAD", "RUC").IdTipo;
+                Campo<ComboBox>(registro, "cboTipoDocumento").SelectedValue = Funciones.ObtenerTipo("DOCUMENTO_IDENTIDAD", "RUC").IdTipo;
                 Tab(registro, "txtDocumento", "20601234565");
-                Assert.Equal("DISTRIBUIDORA LOS ANDES S.A.C.", C<Control>(registro, "txtNombre").Text);
-                Assert.Equal("AV. JOSE LARCO 1150 URB. SAN ANTONIO", C<Control>(registro, "txtDireccion").Text);
-                Assert.Equal("150122", C<ComboBox>(registro, "cboDistrito").SelectedValue);
+                Assert.Equal("DISTRIBUIDORA LOS ANDES S.A.C.", Campo<Control>(registro, "txtNombre").Text);
+                Assert.Equal("AV. JOSE LARCO 1150 URB. SAN ANTONIO", Campo<Control>(registro, "txtDireccion").Text);
+                Assert.Equal("150122", Campo<ComboBox>(registro, "cboDistrito").SelectedValue);
             }
         }
 
@@ -145,10 +145,10 @@ namespace BRAVONOR.SyreZa.Tests
             {
                 registro.Show();
                 registro.CargarEntidad("0001");
-                C<Control>(registro, "txtURLConsulta").Text = "http://127.0.0.1:18083/billConsultService";
-                C<Control>(registro, "txtURLCarga").Text = "http://127.0.0.1:18083/billService";
+                Campo<Control>(registro, "txtURLConsulta").Text = "http://127.0.0.1:18083/billConsultService";
+                Campo<Control>(registro, "txtURLCarga").Text = "http://127.0.0.1:18083/billService";
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
-                C<Control>(registro, "txtLlaveCertificadoDigital").Text = "otra";
+                Campo<Control>(registro, "txtLlaveCertificadoDigital").Text = "otra";
                 Assert.Contains("Certificado No es Valido", Llamar(registro, "Guardar"));
             }
             DataRow empresa = Fila("SELECT UrlConsulta, CertificadoDigitalValido, PuertoCorreoEnvio FROM Empresa WHERE IdEmpresa='0001'");
@@ -164,16 +164,16 @@ namespace BRAVONOR.SyreZa.Tests
             {
                 registro.Show();
                 registro.CargarEntidad("0001");
-                DataGridView series = C<DataGridView>(registro, "dtgComprobantes");
+                DataGridView series = Campo<DataGridView>(registro, "dtgComprobantes");
                 int antes = series.Rows.Count;
-                C<ComboBox>(registro, "cboTipoComprobante").SelectedValue = Funciones.ObtenerTipo("TIPO_COMPROBANTE_VENTA", "BOLETA").IdTipo;
-                C<Control>(registro, "txtSerie").Text = "B002";
-                C<NumericUpDown>(registro, "nudCorrelativoFinal").Value = 100;
-                C<NumericUpDown>(registro, "nudCorrelativoInicial").Value = 10;
-                C<NumericUpDown>(registro, "nudCorrelativoActual").Value = 5;
+                Campo<ComboBox>(registro, "cboTipoComprobante").SelectedValue = Funciones.ObtenerTipo("TIPO_COMPROBANTE_VENTA", "BOLETA").IdTipo;
+                Campo<Control>(registro, "txtSerie").Text = "B002";
+                Campo<NumericUpDown>(registro, "nudCorrelativoFinal").Value = 100;
+                Campo<NumericUpDown>(registro, "nudCorrelativoInicial").Value = 10;
+                Campo<NumericUpDown>(registro, "nudCorrelativoActual").Value = 5;
                 Assert.Contains("Correlativo Actual no puede ser menor a Correlativo Inicial", Llamar(registro, "btnAgregarComprobante_Click"));
                 Assert.Equal(antes, series.Rows.Count);
-                C<NumericUpDown>(registro, "nudCorrelativoActual").Value = 12;
+                Campo<NumericUpDown>(registro, "nudCorrelativoActual").Value = 12;
                 Llamar(registro, "btnAgregarComprobante_Click");
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
             }
@@ -187,7 +187,7 @@ namespace BRAVONOR.SyreZa.Tests
             {
                 registro.Show();
                 registro.CargarEntidad("0001");
-                C<Control>(registro, "txtAnexo").Text = "ANX-101";
+                Campo<Control>(registro, "txtAnexo").Text = "ANX-101";
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
             }
             DataRow almacen = Fila("SELECT Anexo, IdUsuarioAlmacen FROM Almacen WHERE IdAlmacen='0001'");
@@ -202,9 +202,9 @@ namespace BRAVONOR.SyreZa.Tests
             {
                 registro.Show();
                 Tab(registro, "txtPersona", "12345678");
-                C<Control>(registro, "txtNombreUsuario").Text = "CAJERO";
-                C<Control>(registro, "txtClave").Text = "clave1";
-                C<DataGridView>(registro, "dtgLocales").Rows[0].Cells["IdPerfil"].Value = "0001";
+                Campo<Control>(registro, "txtNombreUsuario").Text = "CAJERO";
+                Campo<Control>(registro, "txtClave").Text = "clave1";
+                Campo<DataGridView>(registro, "dtgLocales").Rows[0].Cells["IdPerfil"].Value = "0001";
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
             }
             Usuarios usuarios = new Usuarios();
@@ -227,7 +227,7 @@ namespace BRAVONOR.SyreZa.Tests
             {
                 registro.Show();
                 Tab(registro, "txtUsuario", "ADMIN");
-                C<CheckBox>(registro, "chkActivo").Checked = true;
+                Campo<CheckBox>(registro, "chkActivo").Checked = true;
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
             }
             string idVendedor = Fila("SELECT IdVendedor FROM Vendedor WHERE IdUsuario='0001'")[0].ToString();
@@ -243,7 +243,7 @@ namespace BRAVONOR.SyreZa.Tests
                     {
                         Form f = Application.OpenForms.OfType<frmRegistroVendedor>().FirstOrDefault();
                         if (f == null) return;
-                        cargado = C<Control>(f, "txtUsuario").Text;
+                        cargado = Campo<Control>(f, "txtUsuario").Text;
                         f.Close();
                     };
                     lector.Start();
@@ -255,7 +255,7 @@ namespace BRAVONOR.SyreZa.Tests
             {
                 registro.Show();
                 registro.CargarEntidad(idVendedor);
-                Assert.True(C<CheckBox>(registro, "chkActivo").Checked);
+                Assert.True(Campo<CheckBox>(registro, "chkActivo").Checked);
                 Llamar(registro, "Eliminar");
             }
             Assert.Equal("*", Fila("SELECT EstadoRegistro FROM Vendedor WHERE IdVendedor='" + idVendedor + "'")[0]);
@@ -269,7 +269,7 @@ namespace BRAVONOR.SyreZa.Tests
             {
                 perfiles.Show();
                 Llamar(perfiles, "Editar");
-                DataGridView permisos = C<DataGridView>(perfiles, "dtgPermisos");
+                DataGridView permisos = Campo<DataGridView>(perfiles, "dtgPermisos");
                 permisos.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["IdMenu"].Value.ToString() == "0009").Cells["Activo"].Value = "N";
                 Assert.Contains("Se registro satisfactoriamente", Llamar(perfiles, "Guardar"));
             }
@@ -287,15 +287,15 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroBanco registro = new frmRegistroBanco())
             {
                 registro.Show();
-                C<Control>(registro, "txtNombre").Text = "BANCO DE CREDITO";
-                C<DataGridView>(registro, "dtgCuentasBancarias").Rows.Add(Funciones.ObtenerTipo("MONEDA", "SOLES").IdTipo, "191-1234567-0-01", 1500m, "CORRIENTE");
+                Campo<Control>(registro, "txtNombre").Text = "BANCO DE CREDITO";
+                Campo<DataGridView>(registro, "dtgCuentasBancarias").Rows.Add(Funciones.ObtenerTipo("MONEDA", "SOLES").IdTipo, "191-1234567-0-01", 1500m, "CORRIENTE");
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));
             }
             using (frmMantenimientoBanco lista = new frmMantenimientoBanco())
             {
                 lista.Show();
                 Llamar(lista, "Buscar");
-                Assert.Equal(1, Assert.Single(C<DataGridView>(lista, "dtgBancos").Rows.Cast<DataGridViewRow>()).Cells["Cuentas"].Value);
+                Assert.Equal(1, Assert.Single(Campo<DataGridView>(lista, "dtgBancos").Rows.Cast<DataGridViewRow>()).Cells["Cuentas"].Value);
             }
             Assert.Equal(1500m, Convert.ToDecimal(Fila("SELECT Saldo FROM CuentaBancaria WHERE NumeroCuenta='191-1234567-0-01'")[0]));
         }
