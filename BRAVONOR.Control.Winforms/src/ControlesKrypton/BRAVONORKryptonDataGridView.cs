@@ -1122,8 +1122,8 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
         }
 
         /// <summary>
-        /// Carga en el ContextMenutStrip el nombre de las columnas de la grilla.
-        /// ChecBox si la columna se, muestra.
+        /// Carga en el ContextMenuStrip el nombre de las columnas de la grilla.
+        /// CheckBox si la columna se, muestra.
         /// </summary>
         private void CargarColumnasEnMenu()
         {

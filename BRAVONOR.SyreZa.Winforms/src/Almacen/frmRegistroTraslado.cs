@@ -410,7 +410,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             }
         }
 
-        #region Codigo de diseñador de Windsforms
+        #region Codigo de diseñador de Windows Forms
         System.ComponentModel.IContainer components = null;
 
         protected override void Dispose(bool disposing)

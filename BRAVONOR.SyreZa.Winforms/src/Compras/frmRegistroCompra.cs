@@ -75,7 +75,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
             //FILAS EN BLANCO
             dtgDetalle.Rows.Add();
 
-            //OCULTAR/MOSTRAR LABLES
+            //OCULTAR/MOSTRAR LABELS
             this.MostrarLabelEliminar(false);
             this.MostrarLabelEditar(false);
             this.MostrarLabelExportar(false);
