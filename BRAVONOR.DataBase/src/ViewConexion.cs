@@ -124,12 +124,11 @@ namespace BRAVONOR.DataBase
                         txtNamespace.Text = _tipo.Namespace;
                         try
                         {
-                            Type _t = _ensamblado.GetType(String.Format("{0}.{1}", _tipo.Namespace, _tipo.Name));
                             // The provider type must have a constructor taking one string. An
                             // empty string is passed because the instance is only used to read
                             // ProviderName.
                             object[] _params = { string.Empty };
-                            bravonorDbConnection _provider = (bravonorDbConnection)Activator.CreateInstance(_t, _params);
+                            bravonorDbConnection _provider = (bravonorDbConnection)Activator.CreateInstance(_tipo, _params);
                             txtTypeProvider.Text = _provider.ProviderName;
                             _valido = true;
                             break;

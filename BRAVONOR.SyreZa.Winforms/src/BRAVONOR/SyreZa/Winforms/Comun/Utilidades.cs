@@ -26,9 +26,8 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
             // fecha 15/03/2016 it asks for 14/03/2016 to 14/03/2016.
             string url = string.Format(@"http://www.sbs.gob.pe/app/stats/tipo_cambio_moneda_excel.asp?fecha1={0}&fecha2={0}&moneda=02",fecha.AddDays(-1).ToString("dd/MM/yyyy"),fecha.AddDays(-1).ToString("dd/MM/yyyy"));
             string html = string.Empty;
-            string urlAddress = url;
 
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(urlAddress);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.AutomaticDecompression = DecompressionMethods.GZip;
 
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
