@@ -194,9 +194,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 
         private string NombreImpresora(string idImpresora)
         {
-            var fila = Variables.localConectado.Impresoras.Tabla.Rows.Cast<DataRow>()
-                .FirstOrDefault(r => r["IdImpresora"].ToString() == idImpresora);
-            return fila == null ? string.Empty : fila["Nombre"].ToString();
+            var impresora = Variables.localConectado.Impresoras.FirstOrDefault(i => i.IdImpresora == idImpresora);
+            return impresora == null ? string.Empty : impresora.Nombre;
         }
 
         protected override void Guardar()
