@@ -1186,6 +1186,18 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
         }
 
         /// <summary>
+        /// Suspends the binding of the bound list, if there is one, and returns its currency
+        /// manager so the caller can resume it; null for an unbound grid.
+        /// </summary>
+        private CurrencyManager SuspenderEnlace()
+        {
+            CurrencyManager cm = DataSource != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
+            if (cm != null)
+                cm.SuspendBinding();
+            return cm;
+        }
+
+        /// <summary>
         /// Filtra las filas del datagridview por la columna y el valor pasado por parámetro.
         /// </summary>
         /// <param name="valor">Dato por el cual se va a filtrar. Filtra si el valor de la columna.Value contiene el valor pasado por parámetro.</param>
@@ -1206,9 +1218,7 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
             {
                 // Binding is suspended while filtering so the row at the currency manager's
                 // position can be hidden; it is resumed in the finally block.
-                cm = DataSource != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
-                if (cm != null)
-                    cm.SuspendBinding();
+                cm = SuspenderEnlace();
 
                 for (var i = 0; i < RowCount; i++)
                 {
@@ -1267,9 +1277,7 @@ namespace BRAVONOR.Control.Winforms.ControlesKrypton
             {
                 // As in the single-column version, binding is suspended so the current row can
                 // be hidden.
-                cm = DataSource != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
-                if (cm != null)
-                    cm.SuspendBinding();
+                cm = SuspenderEnlace();
 
                 foreach (DataGridViewRow row in Rows)
                 {
