@@ -64,6 +64,15 @@ namespace BRAVONOR.SyreZa.Tests
             conexion.EjecutarConsulta("DELETE FROM Correlativo");
             conexion.RevertirTransaccion();
             Assert.Equal(100, Convert.ToInt32(UltimoGenerado("TIPO")));
+
+            // A commit that fails (the server closed the session) also clears it.
+            conexion.IniciarTransaccion();
+            string sesion = conexion.ObtenerDataTable("SELECT CONNECTION_ID()").Rows[0][0].ToString();
+            using (var mariadb = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mariadb", "--no-defaults -S \"" + System.IO.Path.Combine(BaseDatos.Raiz, "stubs", "db", "data", "mariadb.sock") + "\" -uroot -e \"KILL " + sesion + "\"") { UseShellExecute = false }))
+                mariadb.WaitForExit();
+            Assert.ThrowsAny<Exception>(() => conexion.ConfirmarTransaccion());
+            conexion.IniciarTransaccion();
+            conexion.RevertirTransaccion();
         }
     }
 }

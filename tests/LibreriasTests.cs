@@ -122,6 +122,33 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Equal(Path.GetDirectoryName(proveedor) + ";BRAVONOR.DataBase.MariaDB.dll;BRAVONOR.DataBase.MariaDB;bravonorMariaDB", guardada.ProviderName);
                 Assert.DoesNotContain("secreto", guardada.ConnectionString);
                 Assert.Equal("Server=127.0.0.1;Port=3306;User ID=caja;Password=secreto;Database=sucursal", Criptografia.Desencriptar(guardada.ConnectionString));
+
+                // Eliminar, con la conexion elegida y la pregunta contestada Si, la quita del config.
+                bool borrada = false;
+                using (var reloj = new Timer { Interval = 100 })
+                {
+                    reloj.Tick += (s, e) =>
+                    {
+                        Form lista = Application.OpenForms["ViewConexiones"];
+                        Form pregunta = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (pregunta != null && !borrada)
+                        {
+                            borrada = true;
+                            pregunta.DialogResult = DialogResult.Yes;
+                        }
+                        else if (lista != null && borrada && pregunta == null)
+                            lista.Close();
+                        else if (lista != null && atendidos.Add(lista))
+                        {
+                            var grilla = (DataGridView)lista.Controls.Find("dgvProviders", true)[0];
+                            grilla.CurrentCell = grilla.Rows.Cast<DataGridViewRow>().Single(r => ((BRAVONOR.DataBase.Common.Config.bravonorConnectionStringSettings)r.DataBoundItem).Name == "Sucursal").Cells[0];
+                            lista.BeginInvoke((Action)(() => ((ToolStrip)lista.Controls["ToolStripPrincipal"]).Items["tsbEliminar"].PerformClick()));
+                        }
+                    };
+                    reloj.Start();
+                    bravonorDbConnections.ShowConnections();
+                }
+                Assert.Null(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["Sucursal"]);
             }
             finally
             {

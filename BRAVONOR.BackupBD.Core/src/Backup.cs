@@ -23,9 +23,10 @@ namespace BRAVONOR.BackupBD.Core
                 
                 DbConnectionStringBuilder csb = new DbConnectionStringBuilder();
                 csb.ConnectionString = Criptografia.Desencriptar(cadenaConexion);
-                // The name comes from the "data source" key of the decrypted string, so that key
-                // must hold the database name; a missing key throws.
-                string baseDatos = Convert.ToString(csb["data source"]);
+                // The name comes from the "initial catalog" key of the decrypted string, or from its
+                // "database" synonym; a string with neither throws.
+                object catalogo;
+                string baseDatos = Convert.ToString(csb.TryGetValue("initial catalog", out catalogo) ? catalogo : csb["database"]);
                 // Brackets and quotes are doubled so a name or path containing ] or ' cannot end
                 // the T-SQL identifier or literal early.
                 string sentencia = string.Format("BACKUP DATABASE [{0}] TO DISK = N'{1}' WITH NOFORMAT, NOINIT, NAME =N'{2} -Full Database Backup',SKIP, STATS = 10", baseDatos.Replace("]", "]]"), rutaDestino.Replace("'", "''"), baseDatos.Replace("'", "''"));

@@ -16,6 +16,11 @@ namespace BRAVONOR.DataBase.Common
         protected DbTransaction transaction;
         public abstract string ProviderName { get; }
 
+        /// <summary>
+        /// Indica si hay una transacción iniciada
+        /// </summary>
+        public bool ExisteTransaccion { get { return transaction != null; } }
+
         public abstract string Version { get; }
 
         public abstract DateTime FechaHoraServidor { get; }
@@ -73,10 +78,6 @@ namespace BRAVONOR.DataBase.Common
                 try
                 {
                     transaction.Rollback();
-                    transaction.Dispose();
-                    // Clearing the field lets IniciarTransaccion start a new transaction
-                    // afterwards.
-                    transaction = null;
                 }
                 catch (Exception)
                 {
@@ -84,6 +85,10 @@ namespace BRAVONOR.DataBase.Common
                 }
                 finally
                 {
+                    transaction.Dispose();
+                    // Clearing the field, even when the rollback failed, lets IniciarTransaccion
+                    // start a new transaction afterwards.
+                    transaction = null;
                     // The connection is closed whether or not the rollback succeeded, even if it
                     // was already open before the transaction began.
                     if (connection.State != ConnectionState.Closed)
@@ -108,10 +113,6 @@ namespace BRAVONOR.DataBase.Common
                 try
                 {
                     transaction.Commit();
-                    transaction.Dispose();
-                    // Clearing the field lets IniciarTransaccion start a new transaction
-                    // afterwards.
-                    transaction = null;
                 }
                 catch (Exception)
                 {
@@ -119,6 +120,10 @@ namespace BRAVONOR.DataBase.Common
                 }
                 finally
                 {
+                    transaction.Dispose();
+                    // Clearing the field, even when the commit failed, lets IniciarTransaccion
+                    // start a new transaction afterwards.
+                    transaction = null;
                     // The connection is closed whether or not the commit succeeded, so each
                     // transaction ends with it closed.
                     if (connection.State != ConnectionState.Closed)

@@ -87,6 +87,24 @@ namespace BRAVONOR.DataBase
         }
 
         /// <summary>
+        /// Handles the Click event of the tsbEliminar control.
+        /// </summary>
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
+        private void tsbEliminar_Click(object sender, EventArgs e)
+        {
+            if (dgvProviders.CurrentRow != null)
+            {
+                bravonorConnectionStringSettings _dataRow = (bravonorConnectionStringSettings)dgvProviders.CurrentRow.DataBoundItem;
+                if (MessageBox.Show(string.Format("Desea eliminar la conexión {0}?", _dataRow.Name), "Eliminar conexión", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    bravonorDbConnections.Configuraciones.Remove(_dataRow);
+                    RefrescarDatos();
+                }
+            }
+        }
+
+        /// <summary>
         /// Handles the Click event of the tsbSalir control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
@@ -217,6 +235,7 @@ namespace BRAVONOR.DataBase
             this.tsbEliminar.Name = "tsbEliminar";
             this.tsbEliminar.Size = new System.Drawing.Size(23, 22);
             this.tsbEliminar.Text = "Eliminar";
+            this.tsbEliminar.Click += new EventHandler(this.tsbEliminar_Click);
             // 
             // toolStripSeparator1
             // 

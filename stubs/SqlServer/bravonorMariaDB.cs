@@ -50,10 +50,10 @@ namespace BRAVONOR.DataBase.MariaDB
 
         public override void EjecutarConsulta(string comandoSQL)
         {
-            Match backup = Regex.Match(comandoSQL, @"^\s*BACKUP\s+DATABASE\s+\[(?:[^\]]|\]\])*\]\s+TO\s+DISK\s*=\s*N?'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
+            Match backup = Regex.Match(comandoSQL, @"^\s*BACKUP\s+DATABASE\s+\[((?:[^\]]|\]\])*)\]\s+TO\s+DISK\s*=\s*N?'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
             if (backup.Success)
             {
-                Respaldar(backup.Groups[1].Value.Replace("''", "'"));
+                Respaldar(backup.Groups[1].Value.Replace("]]", "]"), backup.Groups[2].Value.Replace("''", "'"));
                 return;
             }
             EjecutarConsulta(comandoSQL, new List<bravonorParametro>(), "Q");
@@ -184,16 +184,16 @@ namespace BRAVONOR.DataBase.MariaDB
         }
 
         /// <summary>
-        /// BACKUP DATABASE ... TO DISK = N'ruta': a dump of the connection's database written to that path
-        /// with MariaDB's own client (mariadb-dump).
+        /// BACKUP DATABASE [base] TO DISK = N'ruta': a dump of that database, reached with the connection's
+        /// server and user, written to that path with MariaDB's own client (mariadb-dump).
         /// </summary>
-        private void Respaldar(string ruta)
+        private void Respaldar(string baseDatos, string ruta)
         {
             MySqlConnectionStringBuilder datos = new MySqlConnectionStringBuilder(cadenaConexion);
             ruta = ruta.Replace('\\', Path.DirectorySeparatorChar);
             ProcessStartInfo inicio = new ProcessStartInfo("mariadb-dump",
-                string.Format("--no-defaults --host={0} --port={1} --user={2} --routines --single-transaction --result-file=\"{3}\" {4}",
-                    datos.Server, datos.Port, datos.UserID, ruta, datos.Database))
+                string.Format("--no-defaults --host={0} --port={1} --user={2} --routines --single-transaction --result-file=\"{3}\" \"{4}\"",
+                    datos.Server, datos.Port, datos.UserID, ruta, baseDatos))
             {
                 UseShellExecute = false,
                 RedirectStandardError = true,

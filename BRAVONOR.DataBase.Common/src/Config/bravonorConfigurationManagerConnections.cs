@@ -6,8 +6,8 @@ using System.Web.Configuration;
 namespace BRAVONOR.DataBase.Common.Config
 {
     /// <summary>
-    /// Connection strings are loaded from the config file when this is created. Add and Update
-    /// write to the file and keep this list in step.
+    /// Connection strings are loaded from the config file when this is created. Add, Update and
+    /// Remove write to the file and keep this list in step.
     /// </summary>
     public class bravonorConfigurationManagerConnections : IEnumerable<bravonorConnectionStringSettings>
     {
@@ -123,6 +123,29 @@ namespace BRAVONOR.DataBase.Common.Config
                 // actualiza la conf encontrada
                 assembliesInfo[idx] = cnxInfo;
             }
+        }
+
+        /// <summary>
+        ///     Elimina una configuración existente
+        /// </summary>
+        /// <param name="cnxInfo"></param>
+        public void Remove(bravonorConnectionStringSettings cnxInfo)
+        {
+            Configuration config;
+
+            if (web)
+            {
+                config = WebConfigurationManager.OpenWebConfiguration("~");
+            }
+            else
+            {
+                config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            }
+
+            config.ConnectionStrings.ConnectionStrings.Remove(cnxInfo.Name);
+            config.Save(ConfigurationSaveMode.Minimal);
+
+            assembliesInfo.Remove(cnxInfo);
         }
 
         #region << IEnumerable >>

@@ -15,8 +15,9 @@ namespace BRAVONOR.DataBase.Util
         }
 
         /// <summary>
-        /// Increments first and reads afterwards, so the returned value is the one just reserved;
-        /// the two statements are separate calls and not wrapped in a transaction here.
+        /// Increments first and reads afterwards, so the returned value is the one just reserved.
+        /// Both run in the caller's transaction, or else in one of their own, so the incremented
+        /// row stays locked until it is read and two clients never read the same value.
         /// </summary>
         public static object GetId(string nombreTabla)
         {
@@ -25,13 +26,24 @@ namespace BRAVONOR.DataBase.Util
             // Keys are stored trimmed and upper-case, so the lookup must normalise the same way
             // CreateId does.
             string cmdUpdate = string.Format("UPDATE Correlativo SET UltimoGenerado = UltimoGenerado+1 WHERE NombreTabla = '{0}'", EscaparSql(nombreTabla.ToUpper().Trim()));
-            bravonorDbConnections.DefaultConnection.EjecutarConsulta(cmdUpdate);
 
             #endregion Incremento Id
 
             string cmdSelectCaracteristicas = string.Format("SELECT UltimoGenerado,Longitud,CodigoTipoDato FROM Correlativo WHERE NombreTabla = '{0}'", EscaparSql(nombreTabla.ToUpper().Trim()));
-
-            DataTable dtt = bravonorDbConnections.DefaultConnection.ObtenerDataTable(cmdSelectCaracteristicas);
+            bool transaccionPropia = !bravonorDbConnections.DefaultConnection.ExisteTransaccion;
+            if (transaccionPropia) bravonorDbConnections.DefaultConnection.IniciarTransaccion();
+            DataTable dtt;
+            try
+            {
+                bravonorDbConnections.DefaultConnection.EjecutarConsulta(cmdUpdate);
+                dtt = bravonorDbConnections.DefaultConnection.ObtenerDataTable(cmdSelectCaracteristicas);
+                if (transaccionPropia) bravonorDbConnections.DefaultConnection.ConfirmarTransaccion();
+            }
+            catch (Exception)
+            {
+                if (transaccionPropia) bravonorDbConnections.DefaultConnection.RevertirTransaccion();
+                throw;
+            }
             object id=null;
 
             // With no matching row the update touches nothing and null is returned.
