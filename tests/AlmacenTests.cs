@@ -151,12 +151,21 @@ namespace BRAVONOR.SyreZa.Tests
                 ID = new ID { Text = "1" }, InvoicedQuantity = new InvoicedQuantity { UnitCode = "NIU", Text = "5" },
                 PricingReference = new PricingReference { AlternativeConditionPrice = new AlternativeConditionPrice { PriceAmount = new PriceAmount { CurrencyID = "PEN", Text = "3.50" } } },
                 Item = new Item { Description = "ARROZ EXTRA 1KG", SellersItemIdentification = new SellersItemIdentification { ID = new ID { Text = "PRV-1" } } } } } };
-            using (FileStream flujo = File.Create(archivo))
-                new XmlSerializer(typeof(FacturaV2_1)).Serialize(flujo, factura);
+            string desconocido = Path.ChangeExtension(archivo, ".desconocido.xml");
+            foreach (string codigo in new[] { "PRV-9", "PRV-1" })
+                using (FileStream flujo = File.Create(codigo == "PRV-1" ? archivo : desconocido))
+                {
+                    factura.InvoiceLine[0].Item.SellersItemIdentification.ID.Text = codigo;
+                    new XmlSerializer(typeof(FacturaV2_1)).Serialize(flujo, factura);
+                }
 
             using (frmRegistroEntrada entrada = new frmRegistroEntrada())
             {
                 entrada.Show();
+                // Solo lineas sin articulo conocido: no hay nada que guardar.
+                Responder(() => Llamar(entrada, "bsnCargarFE_Click", null, EventArgs.Empty), desconocido);
+                Assert.Equal(new[] { "Debe agregar Articulos" }, Responder(() => Llamar(entrada, "Guardar")));
+                Campo<DataGridView>(entrada, "dtgDetalle").Rows.Clear();
                 Responder(() => Llamar(entrada, "bsnCargarFE_Click", null, EventArgs.Empty), archivo);
                 Assert.Equal("0001", Campo<DataGridView>(entrada, "dtgDetalle").Rows[0].Cells["IdArticulo"].Value);
                 Assert.Contains("satisfactoriamente", Responder(() => Llamar(entrada, "Guardar")).Single());
@@ -190,6 +199,9 @@ namespace BRAVONOR.SyreZa.Tests
                 Editar(grilla, 0, "Cantidad", 3);
                 Assert.Contains("satisfactoriamente", Responder(() => Llamar(salida, "Guardar")).Single());
                 CerrarVisor();
+                // Volver a abrirla desde la busqueda reemplaza las lineas de la grilla.
+                salida.CargarEntidad(bravonorDbConnections.DefaultConnection.ObtenerDataTable("SELECT IdSalida FROM Salida").Rows[0][0].ToString());
+                Assert.Single(grilla.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
             }
             Assert.Equal(7m, Stock("0001"));
 
@@ -207,9 +219,16 @@ namespace BRAVONOR.SyreZa.Tests
         [Fact]
         public void TrasladoMueveStockEntreAlmacenesYRechazaElMismoLocal()
         {
+            // El local de entrada tiene dos usuarios; el traslado lo recibe el segundo.
+            Sql("INSERT INTO Usuario (IdUsuario,IdEmpresa,IdPersona,Nombre,Activo) VALUES ('0002','0001','0003','ALMACENERO','S')",
+                "INSERT INTO UsuarioLocal (IdUsuario,IdLocal,IdEmpresa,IdPerfil) VALUES ('0001','0002','0001','0001'),('0002','0002','0001','0001')");
+            string texto = Path.Combine(Path.GetTempPath(), "guia-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(texto, "T001-00000001|A001|4");
             using (frmRegistroTraslado traslado = new frmRegistroTraslado())
             {
                 traslado.Show();
+                // Un TXT que ofrece el filtro no es un XML: se avisa el error.
+                Assert.Single(Responder(() => Llamar(traslado, "bsnCargarFE_Click", null, EventArgs.Empty), texto));
                 Escribir(traslado, "txtSerie", "T001");
                 Escribir(traslado, "txtCorrelativo", "00000001");
                 DataGridView grilla = Campo<DataGridView>(traslado, "dtgDetalle");
@@ -221,7 +240,13 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Equal(10m, Stock("0001"));
 
                 Campo<ComboBox>(traslado, "cboLocalEntrada").SelectedValue = "0002";
+                Campo<ComboBox>(traslado, "cboUsuarioEntrada").SelectedValue = "0002";
                 Assert.Contains("satisfactoriamente", Responder(() => Llamar(traslado, "Guardar")).Single());
+            }
+            using (frmRegistroTraslado traslado = new frmRegistroTraslado())
+            {
+                traslado.CargarEntidad(bravonorDbConnections.DefaultConnection.ObtenerDataTable("SELECT IdTraslado FROM Traslado").Rows[0][0].ToString());
+                Assert.Equal("0002", Campo<ComboBox>(traslado, "cboUsuarioEntrada").SelectedValue);
             }
             Assert.Equal(6m, Stock("0001"));
             Assert.Equal(4m, Stock("0002"));

@@ -118,6 +118,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 dtpFechaEmision.Value = entrada.Fecha;
                 txtObservacion.Text = entrada.Observacion;
 
+                dtgDetalle.Rows.Clear();
                 foreach (EntradaDetalle detalle_ in entrada.Detalles)
                 {
                     dtgDetalle.Rows.Add(
@@ -241,13 +242,13 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 return false;
             }
 
-            // Counts every row except the placeholder, including rows without an article. Zero
-            // means no lines were entered.
+            // Counts the rows with a resolved article, the ones LlenarDetalle saves. Zero means
+            // no line would be saved.
             int itemsInvalidos = 0;
 
             foreach (DataGridViewRow fila_ in dtgDetalle.Rows)
             {
-                if (fila_.IsNewRow) continue;
+                if (fila_.IsNewRow || string.IsNullOrWhiteSpace(fila_.Cells["IdArticulo"].Value.ToString())) continue;
 
                 itemsInvalidos++;
             }
@@ -483,49 +484,56 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             openFileDialog.Filter = "Archivo XML(*.xml)|*.xml|Archivo TXT (*.txt)|*.txt";
             openFileDialog.ShowDialog();
 
-            // A cancelled dialog leaves FileName empty.
-            if (!string.IsNullOrWhiteSpace(openFileDialog.FileName))
+            try
             {
-                XmlDocument documento = new XmlDocument();
-                // With no resolver, loading does not fetch external DTDs or entities.
-                documento.XmlResolver = null;
-                documento.Load(openFileDialog.FileName);
-
-                // Elements are matched by their prefixed names. A file that uses other prefixes
-                // for the same namespaces yields no lines.
-                if (documento.GetElementsByTagName("cac:InvoiceLine").Count > 0)
+                // A cancelled dialog leaves FileName empty.
+                if (!string.IsNullOrWhiteSpace(openFileDialog.FileName))
                 {
-                    foreach (XmlElement item_ in documento.GetElementsByTagName("cac:InvoiceLine"))
+                    XmlDocument documento = new XmlDocument();
+                    // With no resolver, loading does not fetch external DTDs or entities.
+                    documento.XmlResolver = null;
+                    documento.Load(openFileDialog.FileName);
+
+                    // Elements are matched by their prefixed names. A file that uses other prefixes
+                    // for the same namespaces yields no lines.
+                    if (documento.GetElementsByTagName("cac:InvoiceLine").Count > 0)
                     {
-                        // FirstChild.FirstChild reads the text of the first child element, e.g.
-                        // the ID inside SellersItemIdentification. If an element is missing, this
-                        // throws and is not caught, so the import stops partway.
-                        string codigoProveedor = item_.GetElementsByTagName("cac:SellersItemIdentification").Item(0).FirstChild.FirstChild.Value;
-                        string nombre = item_.GetElementsByTagName("cac:Item").Item(0).FirstChild.FirstChild.Value;
-                        decimal precio = Convert.ToDecimal(item_.GetElementsByTagName("cac:AlternativeConditionPrice").Item(0).FirstChild.FirstChild.Value);
-                        decimal cantidad = Convert.ToDecimal(item_.GetElementsByTagName("cbc:InvoicedQuantity").Item(0).FirstChild.Value);
-
-                        Articulos articulos = new Articulos();
-
-                        articulos.Buscar(new FiltroArticulo()
+                        foreach (XmlElement item_ in documento.GetElementsByTagName("cac:InvoiceLine"))
                         {
-                            CodigoProveedor = codigoProveedor
-                        });
+                            // FirstChild.FirstChild reads the text of the first child element, e.g.
+                            // the ID inside SellersItemIdentification. If an element is missing, this
+                            // throws and the error is shown, so the import stops partway.
+                            string codigoProveedor = item_.GetElementsByTagName("cac:SellersItemIdentification").Item(0).FirstChild.FirstChild.Value;
+                            string nombre = item_.GetElementsByTagName("cac:Item").Item(0).FirstChild.FirstChild.Value;
+                            decimal precio = Convert.ToDecimal(item_.GetElementsByTagName("cac:AlternativeConditionPrice").Item(0).FirstChild.FirstChild.Value);
+                            decimal cantidad = Convert.ToDecimal(item_.GetElementsByTagName("cbc:InvoicedQuantity").Item(0).FirstChild.Value);
 
-                        // Shows the internal code when the supplier code matches an article,
-                        // otherwise the supplier code itself. The last icon marks which case
-                        // applied.
-                        dtgDetalle.Rows.Add(
-                            0,
-                            articulos.Count > 0 ? articulos[0].IdArticulo : string.Empty,
-                            articulos.Count > 0 ? articulos[0].CodigoInterno : codigoProveedor,
-                            nombre,
-                            cantidad,
-                            Resources.Cancel_16x16,
-                            articulos.Count > 0 ? Resources.Apply_16x16 : Resources.Save_16x16
-                            );
+                            Articulos articulos = new Articulos();
+
+                            articulos.Buscar(new FiltroArticulo()
+                            {
+                                CodigoProveedor = codigoProveedor
+                            });
+
+                            // Shows the internal code when the supplier code matches an article,
+                            // otherwise the supplier code itself. The last icon marks which case
+                            // applied.
+                            dtgDetalle.Rows.Add(
+                                0,
+                                articulos.Count > 0 ? articulos[0].IdArticulo : string.Empty,
+                                articulos.Count > 0 ? articulos[0].CodigoInterno : codigoProveedor,
+                                nombre,
+                                cantidad,
+                                Resources.Cancel_16x16,
+                                articulos.Count > 0 ? Resources.Apply_16x16 : Resources.Save_16x16
+                                );
+                        }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                BRAVONORKryptonMessageBox.Error(ex);
             }
 
         }

@@ -89,6 +89,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 dtpFechaEmision.Value = salida.Fecha;
                 txtObservacion.Text = salida.Observacion;
 
+                dtgDetalle.Rows.Clear();
                 foreach (SalidaDetalle detalle in salida.Detalles)
                 {
                     // Values follow the designer column order: Item, IdArticulo, CodigoInterno,
@@ -194,11 +195,11 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 return false;
             }
             // RowCount includes the placeholder new row, so the check above cannot detect an empty
-            // grid by itself. Only real rows are counted here.
+            // grid by itself. Only real rows with a resolved article are counted here.
             int auxiliar = 0;
             foreach (DataGridViewRow dr in dtgDetalle.Rows)
             {
-                if (!dr.IsNewRow)
+                if (!dr.IsNewRow && !string.IsNullOrWhiteSpace(dr.Cells["IdArticulo"].Value.ToString()))
                     auxiliar++;
             }
             if (auxiliar == 0)
@@ -382,35 +383,42 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = "Archivo XML(*.xml)|*.xml|Archivo TXT (*.txt)|*.txt";
             openFileDialog.ShowDialog();
-            // A cancelled dialog leaves FileName empty, so nothing is loaded.
-            if (!String.IsNullOrWhiteSpace(openFileDialog.FileName))
+            try
             {
-                XmlDocument doc = new XmlDocument();
-                // Without a resolver, the loaded file cannot pull in external DTDs or entities.
-                doc.XmlResolver = null;
-                doc.Load(openFileDialog.FileName);
-                // GetElementsByTagName compares qualified names, so the file must use exactly the
-                // cac/cbc prefixes.
-                if (doc.GetElementsByTagName("cac:InvoiceLine").Count > 0)
+                // A cancelled dialog leaves FileName empty, so nothing is loaded.
+                if (!String.IsNullOrWhiteSpace(openFileDialog.FileName))
                 {
-                    foreach (XmlElement articuloFe in doc.GetElementsByTagName("cac:InvoiceLine"))
+                    XmlDocument doc = new XmlDocument();
+                    // Without a resolver, the loaded file cannot pull in external DTDs or entities.
+                    doc.XmlResolver = null;
+                    doc.Load(openFileDialog.FileName);
+                    // GetElementsByTagName compares qualified names, so the file must use exactly the
+                    // cac/cbc prefixes.
+                    if (doc.GetElementsByTagName("cac:InvoiceLine").Count > 0)
                     {
-                        // Each lookup assumes the element exists. A missing one throws
-                        // NullReferenceException out of this handler.
-                        string codigoProveedor = articuloFe.GetElementsByTagName("cac:SellersItemIdentification").Item(0).FirstChild.FirstChild.Value;
-                        string nombre = articuloFe.GetElementsByTagName("cac:Item").Item(0).FirstChild.FirstChild.Value;
-                        // Convert.ToDecimal parses with the current culture's decimal separator.
-                        decimal precio = Convert.ToDecimal(articuloFe.GetElementsByTagName("cac:AlternativeConditionPrice").Item(0).FirstChild.FirstChild.Value);
-                        decimal cantidad = Convert.ToDecimal(articuloFe.GetElementsByTagName("cbc:InvoicedQuantity").Item(0).FirstChild.Value);
-                        // For example, price 2.50 times quantity 4 gives 10.00.
-                        decimal total = precio * cantidad;
-                        Articulos articulos = new Articulos();
-                        articulos.Buscar(new FiltroArticulo() { CodigoProveedor = codigoProveedor});
-                        // When the supplier code matches an article, its internal code is shown;
-                        // otherwise the supplier code is shown with a different status icon.
-                        dtgDetalle.Rows.Add(0, articulos.Count > 0 ? articulos[0].IdArticulo : string.Empty, articulos.Count > 0 ? articulos[0].CodigoInterno : codigoProveedor, nombre, cantidad, Properties.Resources.Cancel_16x16, articulos.Count > 0 ? Properties.Resources.Apply_16x16 : Properties.Resources.Save_16x16);
+                        foreach (XmlElement articuloFe in doc.GetElementsByTagName("cac:InvoiceLine"))
+                        {
+                            // Each lookup assumes the element exists. A missing one throws
+                            // NullReferenceException, which is shown as an error.
+                            string codigoProveedor = articuloFe.GetElementsByTagName("cac:SellersItemIdentification").Item(0).FirstChild.FirstChild.Value;
+                            string nombre = articuloFe.GetElementsByTagName("cac:Item").Item(0).FirstChild.FirstChild.Value;
+                            // Convert.ToDecimal parses with the current culture's decimal separator.
+                            decimal precio = Convert.ToDecimal(articuloFe.GetElementsByTagName("cac:AlternativeConditionPrice").Item(0).FirstChild.FirstChild.Value);
+                            decimal cantidad = Convert.ToDecimal(articuloFe.GetElementsByTagName("cbc:InvoicedQuantity").Item(0).FirstChild.Value);
+                            // For example, price 2.50 times quantity 4 gives 10.00.
+                            decimal total = precio * cantidad;
+                            Articulos articulos = new Articulos();
+                            articulos.Buscar(new FiltroArticulo() { CodigoProveedor = codigoProveedor});
+                            // When the supplier code matches an article, its internal code is shown;
+                            // otherwise the supplier code is shown with a different status icon.
+                            dtgDetalle.Rows.Add(0, articulos.Count > 0 ? articulos[0].IdArticulo : string.Empty, articulos.Count > 0 ? articulos[0].CodigoInterno : codigoProveedor, nombre, cantidad, Properties.Resources.Cancel_16x16, articulos.Count > 0 ? Properties.Resources.Apply_16x16 : Properties.Resources.Save_16x16);
+                        }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                BRAVONORKryptonMessageBox.Error(ex);
             }
         }
 

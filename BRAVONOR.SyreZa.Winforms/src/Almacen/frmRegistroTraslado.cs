@@ -104,15 +104,15 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 cboTipoComprobante.SelectedValue = traslado.IdTipoComprobante;
                 txtSerie.Text = traslado.Serie;
                 txtCorrelativo.Text = traslado.Correlativo;
-                cboUsuarioSalida.SelectedValue = traslado.IdUsuarioSalida;
                 dtpFechaSalida.Value = traslado.FechaSalida;
-                // Set the local before its warehouse, because selecting the local refills the
-                // warehouse list and would drop an earlier selection.
+                // Set the local before its user and warehouse, because selecting the local refills
+                // both lists and would drop an earlier selection.
                 cboLocalSalida.SelectedValue = traslado.IdLocalSalida;
+                cboUsuarioSalida.SelectedValue = traslado.IdUsuarioSalida;
                 cboAlmacenSalida.SelectedValue = traslado.IdAlmacenSalida;
-                cboUsuarioEntrada.SelectedValue = traslado.IdUsuarioEntrada;
                 dtpFechaEntrada.Value = traslado.FechaEntrada;
                 cboLocalEntrada.SelectedValue = traslado.IdLocalEntrada;
+                cboUsuarioEntrada.SelectedValue = traslado.IdUsuarioEntrada;
                 cboAlmacenEntrada.SelectedValue = traslado.IdAlmacenEntrada;
                 foreach (Entidades.Entidad.TrasladoDetalle item in traslado.Detalles)
                 {
@@ -212,7 +212,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
                 return false;
             }
             // RowCount includes the new-row placeholder, so this passes with an empty grid. The
-            // count below excludes it.
+            // count below excludes it and rows with no resolved article.
             if (dtgDetalle.RowCount == 0)
             {
                 ControlesKrypton.BRAVONORKryptonMessageBox.Mensaje("Debe agregar Articulos");
@@ -222,7 +222,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             int rowCount = 0;
             foreach (DataGridViewRow row in dtgDetalle.Rows)
             {
-                if (!row.IsNewRow)
+                if (!row.IsNewRow && !string.IsNullOrWhiteSpace(row.Cells["IdArticulo"].Value.ToString()))
                     rowCount++;
             }
             if (rowCount == 0)
@@ -374,39 +374,46 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             // The dialog result is ignored. A cancelled dialog leaves FileName empty, so nothing
             // is loaded.
             openFileDialog.ShowDialog();
-            if (!string.IsNullOrWhiteSpace(openFileDialog.FileName))
+            try
             {
-                XmlDocument document = new XmlDocument();
-                // With no resolver, Load fetches no external resources the file refers to.
-                document.XmlResolver = null;
-                document.Load(openFileDialog.FileName);
-                // GetElementsByTagName matches the qualified name literally. Files must use the
-                // cac and cbc prefixes, or no lines are found.
-                if (document.GetElementsByTagName("cac:InvoiceLine").Count > 0)
+                if (!string.IsNullOrWhiteSpace(openFileDialog.FileName))
                 {
-                    foreach (XmlElement invoiceline in document.GetElementsByTagName("cac:InvoiceLine"))
+                    XmlDocument document = new XmlDocument();
+                    // With no resolver, Load fetches no external resources the file refers to.
+                    document.XmlResolver = null;
+                    document.Load(openFileDialog.FileName);
+                    // GetElementsByTagName matches the qualified name literally. Files must use the
+                    // cac and cbc prefixes, or no lines are found.
+                    if (document.GetElementsByTagName("cac:InvoiceLine").Count > 0)
                     {
-                        // A missing element throws here and nothing catches it. Rows already added
-                        // stay in the grid.
-                        string codigoArticulo = invoiceline.GetElementsByTagName("cac:SellersItemIdentification").Item(0).FirstChild.FirstChild.Value;
-                        string nombreArticulo = invoiceline.GetElementsByTagName("cac:Item").Item(0).FirstChild.FirstChild.Value;
-                        // Convert.ToDecimal parses with the current culture, so a value like
-                        // "12.50" depends on the machine's decimal separator.
-                        decimal precioUnitario = Convert.ToDecimal(invoiceline.GetElementsByTagName("cac:AlternativeConditionPrice").Item(0).FirstChild.FirstChild.Value);
-                        decimal cantidad = Convert.ToDecimal(invoiceline.GetElementsByTagName("cbc:InvoicedQuantity").Item(0).FirstChild.Value);
-                        decimal valorTotal = precioUnitario * cantidad;
-                        Entidades.Coleccion.Articulos articulos = new Entidades.Coleccion.Articulos();
-                        // The supplier code is searched without a company filter, and the first
-                        // match supplies the internal code.
-                        articulos.Buscar(new Entidades.Filtro.FiltroArticulo
+                        foreach (XmlElement invoiceline in document.GetElementsByTagName("cac:InvoiceLine"))
                         {
-                            CodigoProveedor = codigoArticulo
-                        });
-                        // Matched articles get the Apply image in the Existe column. Unmatched
-                        // ones keep the supplier code and get the Save image.
-                        dtgDetalle.Rows.Add(0, (articulos.Count > 0) ? articulos[0].IdArticulo : string.Empty, (articulos.Count > 0) ? articulos[0].CodigoInterno : codigoArticulo, nombreArticulo, cantidad, global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Cancel_16x16,(articulos.Count > 0) ? global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Apply_16x16 : global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Save_16x16 );
+                            // A missing element throws here and the error is shown. Rows already
+                            // added stay in the grid.
+                            string codigoArticulo = invoiceline.GetElementsByTagName("cac:SellersItemIdentification").Item(0).FirstChild.FirstChild.Value;
+                            string nombreArticulo = invoiceline.GetElementsByTagName("cac:Item").Item(0).FirstChild.FirstChild.Value;
+                            // Convert.ToDecimal parses with the current culture, so a value like
+                            // "12.50" depends on the machine's decimal separator.
+                            decimal precioUnitario = Convert.ToDecimal(invoiceline.GetElementsByTagName("cac:AlternativeConditionPrice").Item(0).FirstChild.FirstChild.Value);
+                            decimal cantidad = Convert.ToDecimal(invoiceline.GetElementsByTagName("cbc:InvoicedQuantity").Item(0).FirstChild.Value);
+                            decimal valorTotal = precioUnitario * cantidad;
+                            Entidades.Coleccion.Articulos articulos = new Entidades.Coleccion.Articulos();
+                            // The supplier code is searched without a company filter, and the first
+                            // match supplies the internal code.
+                            articulos.Buscar(new Entidades.Filtro.FiltroArticulo
+                            {
+                                CodigoProveedor = codigoArticulo
+                            });
+                            // Matched articles get the Apply image in the Existe column. Unmatched
+                            // ones keep the supplier code and get the Save image.
+                            dtgDetalle.Rows.Add(0, (articulos.Count > 0) ? articulos[0].IdArticulo : string.Empty, (articulos.Count > 0) ? articulos[0].CodigoInterno : codigoArticulo, nombreArticulo, cantidad, global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Cancel_16x16,(articulos.Count > 0) ? global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Apply_16x16 : global::BRAVONOR.SyreZa.Winforms.Properties.Resources.Save_16x16 );
+                        }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                ControlesKrypton.BRAVONORKryptonMessageBox.Error(ex);
             }
         }
 
