@@ -210,6 +210,13 @@ namespace BRAVONOR.SyreZa.Tests
                 DataGridViewRow linea = Campo<DataGridView>(compra, "dtgDetalle").Rows.Cast<DataGridViewRow>().Last();
                 Assert.Equal(new object[] { "ARR01", 4m, 47.2m }, new[] { linea.Cells["CodigoInterno"].Value, linea.Cells["Cantidad"].Value, linea.Cells["Importe"].Value });
             }
+            // Una boleta trae tambien sus lineas.
+            using (var compra = new frmRegistroCompra())
+            {
+                compra.Show();
+                Llamar(compra, "CargarDesdeFE", new MemoryStream(Encoding.UTF8.GetBytes(xml.Replace("F001", "B001"))), "20100070970-03-B001-00000777.xml");
+                Assert.Equal("ARR01", Campo<DataGridView>(compra, "dtgDetalle").Rows.Cast<DataGridViewRow>().Last().Cells["CodigoInterno"].Value);
+            }
         }
     }
 }

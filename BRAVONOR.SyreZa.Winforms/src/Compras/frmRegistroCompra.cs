@@ -472,7 +472,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
                         registro.Dispose();
                     }
 
-                    if(tipoComprobante == "FACTURA")
+                    if(tipoComprobante == "FACTURA" || tipoComprobante == "BOLETA")
                     {
                         foreach (InvoiceLine detalle in tipoComprobante == "FACTURA" ? factura.InvoiceLine : boleta.InvoiceLine)
                         {
