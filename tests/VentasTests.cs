@@ -182,6 +182,9 @@ namespace BRAVONOR.SyreZa.Tests
                 Pulsar(f, "Buscar");
                 Pulsar(f, "dtgVentas_CellContentDoubleClick", null, null);
             }, nota, "btnBuscarComprobante_Click", null, EventArgs.Empty);
+            // Un tipo cargado antes en el mismo formulario no deja su modo a la devolucion por item.
+            Control<ComboBox>(nota, "cboTipoNotaCredito").Text = "DEVOLUCION TOTAL";
+            Pulsar(nota, "btnAgregarArticulos_Click", null, EventArgs.Empty);
             Control<ComboBox>(nota, "cboTipoNotaCredito").Text = "DEVOLUCION POR ITEM";
             Pulsar(nota, "btnAgregarArticulos_Click", null, EventArgs.Empty);
             return nota;
@@ -208,6 +211,19 @@ namespace BRAVONOR.SyreZa.Tests
             Assert.Contains("GASEOSA 500ML", Tickets("T001-1").Single());
             CerrarVisor();
 
+            // Al credito, un pago menor al total queda como pago por lo pagado; el resto es el saldo.
+            using (frmRegistroVentaRetail pos = new frmRegistroVentaRetail())
+            {
+                Elegir(pos, "TICKET");
+                Pulsar(pos, "AgregarArticulo", "9001");
+                Control<ComboBox>(pos, "cboFormaPago").Text = "CREDITO";
+                Control<NumericUpDown>(pos, "nudPagaCon").Value = 1;
+                Pulsar(pos, "Guardar");
+            }
+            CerrarVisor();
+            Assert.Equal("1.3600 1.0000", Valor("SELECT CONCAT_WS(' ',V.Saldo,P.Importe) FROM Venta V JOIN VentaPago P ON P.IdVenta=V.IdVenta WHERE V.Correlativo='2'"));
+            Assert.Equal(112.80m, Variables.turnoCajaActiva.Montos.Single(m => m.IdTipoMoneda == "0001").MontoCierre);
+
             // Un ticket vacio no se guarda; un cliente cuyo tipo de precio no tiene precio del articulo lo agrega a 0.
             Sql("UPDATE Persona SET IdTipoPrecio='0053' WHERE IdPersona='0001'");
             using (frmRegistroVentaRetail pos = new frmRegistroVentaRetail())
@@ -217,7 +233,7 @@ namespace BRAVONOR.SyreZa.Tests
                 Pulsar(pos, "AgregarArticulo", "9002");
                 Assert.Equal(0m, Convert.ToDecimal(Control<DataGridView>(pos, "dtgDetalle")["Importe", 0].Value));
             }
-            Assert.Equal("1", Valor("SELECT COUNT(*) FROM Venta"));
+            Assert.Equal("2", Valor("SELECT COUNT(*) FROM Venta"));
         }
 
         [Fact]
@@ -330,8 +346,13 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Equal("El cliente debe tener RUC para generar una factura.", Pulsar(pos, "Guardar"));
                 Control<TextBox>(pos, "txtDocumentoCliente").Text = "20601234567";
                 Pulsar(pos, "txtDocumento_PreviewKeyDown", null, new PreviewKeyDownEventArgs(Keys.Return));
+                // Sin la impresora de la factura falla despues de confirmar: se avisa, y guardar otra vez actualiza la misma venta.
+                Sql("UPDATE Impresora SET IdImpresora='0009'");
+                Assert.NotEmpty(Pulsar(pos, "Guardar"));
+                Sql("UPDATE Impresora SET IdImpresora='0001'");
                 Pulsar(pos, "Guardar");
             }
+            Assert.Equal("1", Valor("SELECT COUNT(*) FROM Venta"));
             CerrarVisor();
             string idVenta = Valor("SELECT IdVenta FROM Venta WHERE Serie='F001' AND Correlativo='1' AND IdComprobanteArchivoPDF IS NOT NULL AND IdComprobanteArchivoXML IS NOT NULL");
 
@@ -348,11 +369,20 @@ namespace BRAVONOR.SyreZa.Tests
             Assert.Equal("0036 1.0000", Valor("SELECT CONCAT_WS(' ',IdTipoAfectadoNotaCredito,SaldoAfectadoNotaCredito) FROM VentaDetalle WHERE IdVenta='" + idVenta + "'"));
             Assert.Single(Tickets("FC01-1"));
 
+            // La nota guardada se abre con su cantidad e importe en sus columnas.
+            using (frmRegistroNotaCreditoCliente nota = new frmRegistroNotaCreditoCliente())
+            {
+                Pulsar(nota, "CargarEntidad", Valor("SELECT IdNotaCreditoCliente FROM NotaCreditoCliente"));
+                DataGridViewRow linea = Control<DataGridView>(nota, "dtgDetalle").Rows[0];
+                Assert.Equal(new[] { 1m, 2.36m }, new[] { Convert.ToDecimal(linea.Cells["Cantidad"].Value), Convert.ToDecimal(linea.Cells["Importe"].Value) });
+            }
+
             // Una segunda nota lleva el numero siguiente y no devuelve mas de lo que queda.
             using (frmRegistroNotaCreditoCliente nota = DevolucionPorItem())
             {
                 Assert.Equal("2", Control<TextBox>(nota, "txtCorrelativo").Text);
                 DataGridView detalle = Control<DataGridView>(nota, "dtgDetalle");
+                Assert.False(detalle.ReadOnly);
                 detalle.CurrentCell = detalle["Cantidad", 0];
                 detalle.CurrentCell.Value = 2m;
                 Assert.StartsWith("La cantidad maxima a devolver es 1", Pulsar(nota, "dtgDetalle_CellEndEdit", null, new DataGridViewCellEventArgs(detalle.Columns["Cantidad"].Index, 0)));

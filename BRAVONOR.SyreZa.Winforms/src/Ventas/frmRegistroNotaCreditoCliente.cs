@@ -145,7 +145,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 foreach (NotaCreditoClienteDetalle notaCreditoClienteDetalle in notaCreditoCliente.Detalles)
                 {
                     dtgDetalle.Rows.Add(notaCreditoClienteDetalle.Item, notaCreditoClienteDetalle.IdArticulo, notaCreditoClienteDetalle.Articulo.CodigoInterno,
-                        notaCreditoClienteDetalle.Articulo.NombreCorto, "10", "N", 0, notaCreditoClienteDetalle.Cantidad,
+                        notaCreditoClienteDetalle.Articulo.NombreCorto, "10", 0, notaCreditoClienteDetalle.Cantidad,
                         notaCreditoClienteDetalle.ValorCompraUnitario, notaCreditoClienteDetalle.PrecioCompraUnitario,
                         notaCreditoClienteDetalle.ValorVentaUnitario, notaCreditoClienteDetalle.PrecioVentaUnitario, notaCreditoClienteDetalle.ValorVentaTotal,
                         notaCreditoClienteDetalle.ValorIGVTotal, notaCreditoClienteDetalle.Importe, notaCreditoClienteDetalle.Utilidad, Resources.Trash_16x16, notaCreditoClienteDetalle.ValorVentaUnitario);
@@ -240,6 +240,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             // Every new note starts in the PENDIENTE exchange state.
             notaCreditoCliente.IdTipoEstadoCanje = Variables.tipos.First(t => t.Grupo == "ESTADO_CANJE" && t.Nombre == "PENDIENTE").IdTipo;
 
+            bool confirmada = false;
             try
             {
                 bravonorDbConnections.DefaultConnection.IniciarTransaccion();
@@ -272,6 +273,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                     CrearGuiaEntrada();
 
                 bravonorDbConnections.DefaultConnection.ConfirmarTransaccion();
+                confirmada = true;
 
                 Impresoras impresoras = new Impresoras();
                 // The printer comes from the IdImpresora of the chosen comprobante row.
@@ -290,7 +292,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             }
             catch (Exception ex)
             {
-                bravonorDbConnections.DefaultConnection.RevertirTransaccion();
+                if (!confirmada) bravonorDbConnections.DefaultConnection.RevertirTransaccion();
                 BRAVONORKryptonMessageBox.Error(ex);
             }
         }
@@ -483,13 +485,15 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
         /// <summary>
         /// Maps the SUNAT note code to a loading mode. Codes 01, 02, 03 and 06 lock the grid and
         /// block row removal. Code 07 marks the credit as PARCIAL in Guardar. Code 05 loads items
-        /// without touching either flag. Codes 04 and 08 to 12 load one concept line.
+        /// with both flags cleared. Codes 04 and 08 to 12 load one concept line.
         /// </summary>
         private void AgregarDetalle()
         {
             string codigoSunat = ((DataRowView)cboTipoNotaCredito.SelectedItem).Row["OtroCodigo"].ToString();
             // Any earlier lines are discarded, so pressing the button again reloads from the sale.
             dtgDetalle.Rows.Clear();
+            // Both flags start cleared, so a mode picked before on this form does not carry over.
+            esDevolucionTotal = esDevolucionItem = false;
 
             switch (codigoSunat)
             {

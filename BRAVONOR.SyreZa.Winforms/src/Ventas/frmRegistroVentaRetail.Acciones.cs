@@ -333,11 +333,12 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             venta.Pagos = new VentaPagos();
             if (nudPagaCon.Value > 0)
             {
-                // A single payment is recorded for the full total, not for the amount tendered,
-                // and only when some amount was entered.
-                venta.Pagos.Agregar(new VentaPago() { IdTurnoCaja = Variables.turnoCajaActiva.IdTurnoCaja, NumeroPago = 0, IdEmpresa = Variables.empresaConectada.IdEmpresa, IdTipoMedioPago = cboMedioPago.Valor, Importe = venta.MontoTotal, Fecha = dtpFechaEmision.Value });
+                // A single payment is recorded for the part of the total that was paid, not for the
+                // amount tendered, and only when some amount was entered.
+                venta.Pagos.Agregar(new VentaPago() { IdTurnoCaja = Variables.turnoCajaActiva.IdTurnoCaja, NumeroPago = 0, IdEmpresa = Variables.empresaConectada.IdEmpresa, IdTipoMedioPago = cboMedioPago.Valor, Importe = venta.MontoTotal - venta.Saldo, Fecha = dtpFechaEmision.Value });
             }
 
+            bool confirmada = false;
             try
             {
 
@@ -347,6 +348,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 bravonorDbConnections.DefaultConnection.IniciarTransaccion();
                 venta.Guardar();
                 bravonorDbConnections.DefaultConnection.ConfirmarTransaccion();
+                confirmada = true;
 
                 if (nueva) ((DataRowView)cboTipoComprobante.SelectedItem)["CorrelativoActual"] = Convert.ToInt32(((DataRowView)cboTipoComprobante.SelectedItem)["CorrelativoActual"]) + 1;
 
@@ -393,7 +395,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             }
             catch (Exception ex)
             {
-                bravonorDbConnections.DefaultConnection.RevertirTransaccion();
+                // After the commit the sale stays saved; saving again updates it.
+                if (!confirmada) bravonorDbConnections.DefaultConnection.RevertirTransaccion();
                 BRAVONORKryptonMessageBox.Error(ex);
             }
         }
