@@ -240,7 +240,6 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             // Every new note starts in the PENDIENTE exchange state.
             notaCreditoCliente.IdTipoEstadoCanje = Variables.tipos.First(t => t.Grupo == "ESTADO_CANJE" && t.Nombre == "PENDIENTE").IdTipo;
 
-            bool confirmada = false;
             try
             {
                 bravonorDbConnections.DefaultConnection.IniciarTransaccion();
@@ -273,7 +272,6 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                     CrearGuiaEntrada();
 
                 bravonorDbConnections.DefaultConnection.ConfirmarTransaccion();
-                confirmada = true;
 
                 Impresoras impresoras = new Impresoras();
                 // The printer comes from the IdImpresora of the chosen comprobante row.
@@ -292,7 +290,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             }
             catch (Exception ex)
             {
-                if (!confirmada) bravonorDbConnections.DefaultConnection.RevertirTransaccion();
+                // Only a transaction still open is rolled back; after the commit the saved record stays.
+                if (bravonorDbConnections.DefaultConnection.ExisteTransaccion) bravonorDbConnections.DefaultConnection.RevertirTransaccion();
                 BRAVONORKryptonMessageBox.Error(ex);
             }
         }

@@ -338,7 +338,6 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 venta.Pagos.Agregar(new VentaPago() { IdTurnoCaja = Variables.turnoCajaActiva.IdTurnoCaja, NumeroPago = 0, IdEmpresa = Variables.empresaConectada.IdEmpresa, IdTipoMedioPago = cboMedioPago.Valor, Importe = venta.MontoTotal - venta.Saldo, Fecha = dtpFechaEmision.Value });
             }
 
-            bool confirmada = false;
             try
             {
 
@@ -348,7 +347,6 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                 bravonorDbConnections.DefaultConnection.IniciarTransaccion();
                 venta.Guardar();
                 bravonorDbConnections.DefaultConnection.ConfirmarTransaccion();
-                confirmada = true;
 
                 if (nueva) ((DataRowView)cboTipoComprobante.SelectedItem)["CorrelativoActual"] = Convert.ToInt32(((DataRowView)cboTipoComprobante.SelectedItem)["CorrelativoActual"]) + 1;
 
@@ -395,8 +393,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
             }
             catch (Exception ex)
             {
-                // After the commit the sale stays saved; saving again updates it.
-                if (!confirmada) bravonorDbConnections.DefaultConnection.RevertirTransaccion();
+                // Only a transaction still open is rolled back; after the commit the saved record stays.
+                if (bravonorDbConnections.DefaultConnection.ExisteTransaccion) bravonorDbConnections.DefaultConnection.RevertirTransaccion();
                 BRAVONORKryptonMessageBox.Error(ex);
             }
         }
