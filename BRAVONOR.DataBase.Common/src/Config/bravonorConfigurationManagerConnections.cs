@@ -29,17 +29,7 @@ namespace BRAVONOR.DataBase.Common.Config
             // the executable's config even in a web app.
             web = HttpContext.Current != null;
 
-            Configuration config;
-
-            if (web)
-            {
-                // "~" opens the web.config at the application root.
-                config = WebConfigurationManager.OpenWebConfiguration("~");
-            }
-            else
-            {
-                config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            }
+            Configuration config = AbrirConfiguracion();
 
             assembliesInfo = new List<bravonorConnectionStringSettings>();
 
@@ -62,16 +52,7 @@ namespace BRAVONOR.DataBase.Common.Config
             // All four provider parts must be set, since ProviderName trims each one.
             var cnxSetting = new ConnectionStringSettings(cnxInfo.Name, cnxInfo.ConnectionString, cnxInfo.ProviderName);
 
-            Configuration config;
-
-            if (web)
-            {
-                config = WebConfigurationManager.OpenWebConfiguration("~");
-            }
-            else
-            {
-                config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            }
+            Configuration config = AbrirConfiguracion();
 
             config.ConnectionStrings.ConnectionStrings.Add(cnxSetting);
             // Minimal writes only changed settings. In ASP.NET, writing web.config typically
@@ -88,16 +69,7 @@ namespace BRAVONOR.DataBase.Common.Config
         /// <param name="cnxInfo"></param>
         public void Update(bravonorConnectionStringSettings cnxInfo)
         {
-            Configuration config;
-
-            if (web)
-            {
-                config = WebConfigurationManager.OpenWebConfiguration("~");
-            }
-            else
-            {
-                config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            }
+            Configuration config = AbrirConfiguracion();
 
             // The name must already exist in the file. For an unknown name the indexer returns
             // null and this line throws.
@@ -131,21 +103,24 @@ namespace BRAVONOR.DataBase.Common.Config
         /// <param name="cnxInfo"></param>
         public void Remove(bravonorConnectionStringSettings cnxInfo)
         {
-            Configuration config;
-
-            if (web)
-            {
-                config = WebConfigurationManager.OpenWebConfiguration("~");
-            }
-            else
-            {
-                config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            }
+            Configuration config = AbrirConfiguracion();
 
             config.ConnectionStrings.ConnectionStrings.Remove(cnxInfo.Name);
             config.Save(ConfigurationSaveMode.Minimal);
 
             assembliesInfo.Remove(cnxInfo);
+        }
+
+        /// <summary>
+        /// Opens the web.config at the application root ("~") in a web app, else the executable's config.
+        /// </summary>
+        private Configuration AbrirConfiguracion()
+        {
+            if (web)
+            {
+                return WebConfigurationManager.OpenWebConfiguration("~");
+            }
+            return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
         }
 
         #region << IEnumerable >>
