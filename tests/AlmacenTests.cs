@@ -191,6 +191,7 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroSalida salida = new frmRegistroSalida())
             {
                 salida.Show();
+                Assert.Equal("0032", Campo<ComboBox>(salida, "cboTipoOperacionSunat").SelectedValue); // DEVOLUCIÓN
                 Escribir(salida, "txtCliente", "");
                 Assert.Equal(new[] { "Escriba Cliente" }, Responder(() => Llamar(salida, "Guardar")));
                 Llamar(salida, "Nuevo");

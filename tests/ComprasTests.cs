@@ -214,7 +214,7 @@ namespace BRAVONOR.SyreZa.Tests
             using (var compra = new frmRegistroCompra())
             {
                 compra.Show();
-                Llamar(compra, "CargarDesdeFE", new MemoryStream(Encoding.UTF8.GetBytes(xml.Replace("F001", "B001"))), "20100070970-03-B001-00000777.xml");
+                Llamar(compra, "CargarDesdeFE", new MemoryStream(Encoding.UTF8.GetBytes(xml.Replace("F001", "B001"))), Path.Combine(Path.GetTempPath(), "FC", "20100070970-03-B001-00000777.xml")); // la carpeta no decide el tipo
                 Assert.Equal("ARR01", Campo<DataGridView>(compra, "dtgDetalle").Rows.Cast<DataGridViewRow>().Last().Cells["CodigoInterno"].Value);
             }
         }

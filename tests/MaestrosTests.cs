@@ -226,6 +226,9 @@ namespace BRAVONOR.SyreZa.Tests
             using (frmRegistroVendedor registro = new frmRegistroVendedor())
             {
                 registro.Show();
+                // Escrito sin Tab no hay usuario elegido.
+                Campo<Control>(registro, "txtUsuario").Text = "ADMIN";
+                Assert.Contains("Seleccione Usuario", Llamar(registro, "Guardar"));
                 Tab(registro, "txtUsuario", "ADMIN");
                 Campo<CheckBox>(registro, "chkActivo").Checked = true;
                 Assert.Contains("Se registro satisfactoriamente", Llamar(registro, "Guardar"));

@@ -103,7 +103,7 @@ namespace BRAVONOR.SyreZa.Tests
                             textos.Last().Add(string.Join(" ", hijos.OfType<Label>().Select(l => l.Text)));
                             f.DialogResult = hijos.OfType<IButtonControl>().Any(b => b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
                         }
-                        else if (dialogo != null && f.GetType().Namespace.StartsWith("BRAVONOR"))
+                        else if (dialogo != null && (f.GetType().Namespace.StartsWith("BRAVONOR") || f.GetType().Name == "DialogForm"))
                             dialogo(f);
                         else
                         {
@@ -232,6 +232,9 @@ namespace BRAVONOR.SyreZa.Tests
                 Assert.Contains("Debe agregar Articulos", Pulsar(pos, "Guardar"));
                 Pulsar(pos, "AgregarArticulo", "9002");
                 Assert.Equal(0m, Convert.ToDecimal(Control<DataGridView>(pos, "dtgDetalle")["Importe", 0].Value));
+                // Con cantidad 0, escribir el importe no divide entre cero.
+                Control<DataGridView>(pos, "dtgDetalle")["Cantidad", 0].Value = 0m;
+                Pulsar(pos, "CalcularTotal", "T");
             }
             Assert.Equal("2", Valor("SELECT COUNT(*) FROM Venta"));
         }
@@ -286,6 +289,29 @@ namespace BRAVONOR.SyreZa.Tests
                 detalle["Cantidad", 0].Value = "3";
                 Pulsar(registro, "dtgDetalle_CellEndEdit", null, new DataGridViewCellEventArgs(detalle.Columns["Cantidad"].Index, 0));
                 Assert.Contains("satisfactoriamente", Pulsar(registro, "Guardar"));
+            }
+            // Recuperar el temporal vuelve a calcular los totales; un descuento en dolares se mide contra el precio en dolares.
+            string temporal = Directory.GetFiles(Variables.rutaTemporal, "VE_*.xml").OrderBy(File.GetLastWriteTime).Last();
+            using (frmRegistroVenta registro = new frmRegistroVenta())
+            {
+                Control<TextBox>(registro, "txtCliente").Text = "BODEGA";
+                Pulsar(registro, "txtCliente_PreviewKeyDown", null, new PreviewKeyDownEventArgs(Keys.Tab));
+                Pulsar(f =>
+                {
+                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = temporal;
+                    f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                }, registro, "btnRecuperar_Click", null, EventArgs.Empty);
+                Assert.Equal(13.49m, Control<NumericUpDown>(registro, "nudMontoTotal").Value);
+                DataGridView detalle = Control<DataGridView>(registro, "dtgDetalle");
+                detalle["ValorDescuentoUnitario", 0].Value = "0.1";
+                Control<NumericUpDown>(registro, "nudValorCambio").Value = 3.5m;
+                Control<ComboBox>(registro, "cboMoneda").Text = "DOLARES";
+                Assert.Equal(9.19m, Math.Round(Convert.ToDecimal(detalle["PorcentajeDescuento", 0].Value), 2)); // 0.1 de 3.81 / 3.5
+                // Una linea sin precio tiene porcentaje 0 y no divide entre cero.
+                detalle.Rows.Add(detalle.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+                detalle["ValorVentaUnitarioSoles", 1].Value = "0";
+                Pulsar(registro, "CalcularTotal");
+                Assert.Equal(0m, Convert.ToDecimal(detalle["PorcentajeDescuento", 1].Value));
             }
             // Importe en centimos; el valor y el IGV de la linea son los de sus 3 unidades.
             Assert.Equal("13.4900 13.4900 0005", Valor("SELECT CONCAT_WS(' ',MontoTotal,Saldo,IdTipoEstadoPago) FROM Venta WHERE Serie='T001' AND Correlativo='1'"));

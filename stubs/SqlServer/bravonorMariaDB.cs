@@ -163,8 +163,8 @@ namespace BRAVONOR.DataBase.MariaDB
         /// </summary>
         public static string Traducir(string sql)
         {
-            // IDENT_CURRENT('dbo.T') always follows the INSERT of the same batch: the identity just inserted.
-            sql = Regex.Replace(sql, @"\bIDENT_CURRENT\s*\(\s*'[^']*'\s*\)", "LAST_INSERT_ID()", Opciones);
+            // SCOPE_IDENTITY() follows the INSERT of the same batch: the identity this session just inserted.
+            sql = Regex.Replace(sql, @"\bSCOPE_IDENTITY\s*\(\s*\)", "LAST_INSERT_ID()", Opciones);
             sql = Regex.Replace(sql, @"\bdbo\.", "", Opciones);
             sql = Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", Opciones);
             sql = Regex.Replace(sql, @"\bGETDATE\s*\(\s*\)", "NOW()", Opciones);

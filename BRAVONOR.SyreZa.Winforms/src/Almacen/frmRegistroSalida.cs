@@ -42,7 +42,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Almacen
             Tipos tiposOperacionSunat = new Tipos();
             tiposOperacionSunat.Buscar(new FiltroTipo() { Grupo = "TIPO_OPERACION_SUNAT_SALIDA" });
             cboTipoOperacionSunat.LlenarCombo(tiposOperacionSunat.Tabla, "IdTipo", "Nombre", false);
-            cboTipoOperacionSunat.Text = "DEVOLUCION";
+            cboTipoOperacionSunat.Text = "DEVOLUCIÓN";
             // Local
             cboLocal.DataSource = Variables.localesUsuario.ToList() ;
             cboLocal.ValueMember = "IdLocal";

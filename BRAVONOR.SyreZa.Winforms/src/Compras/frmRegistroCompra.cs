@@ -381,6 +381,8 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Compras
             string tipoComprobante = string.Empty;
             try
             {
+                // The document type is read from the file's own name, not from its folders.
+                nombreArhivo = Path.GetFileName(nombreArhivo);
                 if (nombreArhivo.Length > 2)
                 {
                     if (nombreArhivo.Contains("FC") || nombreArhivo.Contains("FD") || nombreArhivo.Contains("BC") || nombreArhivo.Contains("BD"))

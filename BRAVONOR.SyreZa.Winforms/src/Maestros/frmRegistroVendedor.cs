@@ -73,7 +73,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 
         protected override void Guardar()
         {
-            // Only checks that some text is present, not that a lookup succeeded.
+            // The text must be present and a lookup must have picked the user.
             if (!DatosValidos())
                 return;
             vendedor.IdEmpresa = Variables.empresaConectada.IdEmpresa;
@@ -118,7 +118,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Maestros
 
         private bool DatosValidos()
         {
-            if (string.IsNullOrWhiteSpace(txtUsuario.Texto))
+            if (string.IsNullOrWhiteSpace(txtUsuario.Texto) || string.IsNullOrWhiteSpace(usuario.IdUsuario))
             {
                 BRAVONORKryptonMessageBox.Mensaje("Seleccione Usuario", "");
                 txtUsuario.Focus();

@@ -124,9 +124,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas {
                     // example, 100 soles at a rate of 3.5 gives 28.571 in DOLARES, and switching
                     // back gives 100 again.
                     row.Cells["ValorVentaUnitario"].Value = cboMoneda.Text == "DOLARES" ? Convert.ToDecimal(row.Cells["ValorVentaUnitarioSoles"].Value) / nudValorCambio.Value : row.Cells["ValorVentaUnitarioSoles"].Value; ;
-                    // The percentage is taken against the soles price. A discount of 10 on 100
-                    // gives 10; a zero discount gives 0 without dividing.
-                    row.Cells["PorcentajeDescuento"].Value = Convert.ToDecimal(row.Cells["ValorDescuentoUnitario"].Value) == 0 ? 0 : Convert.ToDecimal(row.Cells["ValorDescuentoUnitario"].Value) / Convert.ToDecimal(row.Cells["ValorVentaUnitarioSoles"].Value) * 100;
+                    // The percentage is taken against the price in the selected currency, as the
+                    // discount is. A discount of 10 on 100 gives 10; a zero discount or a zero
+                    // price gives 0 without dividing.
+                    row.Cells["PorcentajeDescuento"].Value = Convert.ToDecimal(row.Cells["ValorDescuentoUnitario"].Value) == 0 || Convert.ToDecimal(row.Cells["ValorVentaUnitario"].Value) == 0 ? 0 : Convert.ToDecimal(row.Cells["ValorDescuentoUnitario"].Value) / Convert.ToDecimal(row.Cells["ValorVentaUnitario"].Value) * 100;
                     // Variables.IGV is a fraction here, not a percent. A price of 100 with a
                     // discount of 10 at 0.18 gives (100 - 10) * 1.18 = 106.2.
                     row.Cells["PrecioVentaUnitario"].Value = (Convert.ToDecimal(row.Cells["ValorVentaUnitario"].Value) - Convert.ToDecimal(row.Cells["ValorDescuentoUnitario"].Value)) * (1 + Variables.IGV);
@@ -525,6 +526,7 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas {
                     // This also puts the remove icon back on every row loaded from the file.
                     row.Cells["QuitarDetalle"].Value = Properties.Resources.Cancel_16x16;
                 }
+                CalcularTotal();
             } else {
                 BRAVONORKryptonMessageBox.MensajeAdvertencia("Debe elegir Cliente.");
             }

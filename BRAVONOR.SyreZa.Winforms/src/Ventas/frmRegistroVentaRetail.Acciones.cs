@@ -52,10 +52,10 @@ namespace BRAVONOR.SyreZa.Winforms.Formularios.Ventas
                             row.Cells["Importe"].Value = Convert.ToDecimal(row.Cells["PrecioVentaUnitario"].Value) * Convert.ToDecimal(row.Cells["Cantidad"].Value);
                         }
 
-                        if (valorCambiado == "T")
+                        if (valorCambiado == "T" && Convert.ToDecimal(row.Cells["Cantidad"].Value) != 0)
                         {
                             // Dividing by Cantidad means the unit price follows the entered
-                            // amount. A quantity of zero makes this division throw.
+                            // amount. A line with quantity zero keeps its unit price.
                             row.Cells["PrecioVentaUnitario"].Value = (Convert.ToDecimal(row.Cells["Importe"].Value) / Convert.ToDecimal(row.Cells["Cantidad"].Value));
                         }
 

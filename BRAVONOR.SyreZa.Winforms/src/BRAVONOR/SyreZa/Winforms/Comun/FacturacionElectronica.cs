@@ -40,10 +40,10 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
             {
                 ra = pro.GenerarFacturaXML(IdVenta);
 
-                // The INSERT and the SELECT IDENT_CURRENT run as one batch, and the returned
-                // identity links the stored file to the sale. IDENT_CURRENT reads the last
-                // identity of the table, not of this session.
-                string qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                // The INSERT and the SELECT SCOPE_IDENTITY run as one batch, and the returned
+                // identity links the stored file to the sale. SCOPE_IDENTITY reads the identity
+                // this batch inserted, not another session's.
+                string qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                 List<bravonorParametro> qParamsXML = new List<bravonorParametro>();
                 qParamsXML.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                 qParamsXML.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -69,7 +69,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                 // The PDF step runs only after the XML row and the sale link are saved. If the PDF
                 // fails, the sale keeps its XML link and hash but has no PDF link.
                 ra = pro.GenerarFacturaTicketPDF(IdVenta, nombreImpresora, marcaImpresora, numeroSerieImpresora);
-                qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo,EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo,EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                 qParamsXML = new List<bravonorParametro>();
                 qParamsXML.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                 qParamsXML.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -106,7 +106,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
             {
                 ra = pro.GenerarBoletaXML(IdVenta);
 
-                string qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension,Archivo,  EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                string qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension,Archivo,  EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                 List<bravonorParametro> qParamsXML = new List<bravonorParametro>();
                 qParamsXML.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                 qParamsXML.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -126,7 +126,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                 Logger.Info(this.ToString(), string.Format("Se genero XML de comprobante {0}", ra.Documento));
 
                 ra = pro.GenerarBoletaTicketPDF(IdVenta, nombreImpresora, marcaImpresora, numeroSerieImpresora);
-                qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                 qParamsXML = new List<bravonorParametro>();
                 qParamsXML.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                 qParamsXML.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -164,7 +164,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
             {
                 ra = pro.GenerarNotaCreditoXML(IdNotaCreditoCliente);
 
-                string qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                string qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                 List<bravonorParametro> qParamsXML = new List<bravonorParametro>();
                 qParamsXML.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                 qParamsXML.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -184,7 +184,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                 Logger.Info(this.ToString(), string.Format("Se genero XML de comprobante {0}", ra.Documento));
 
                 ra = pro.GenerarBoletaTicketPDF(IdNotaCreditoCliente, nombreImpresora, marcaImpresora, numeroSerieImpresora);
-                qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo,EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                qImagenXML = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo,EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                 qParamsXML = new List<bravonorParametro>();
                 qParamsXML.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                 qParamsXML.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -232,7 +232,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                 if (ra.CodigoRespuesta == "0")
                 {
 
-                    qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo,EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                    qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo,EstadoRegistro,EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                     List<bravonorParametro> qParams = new List<bravonorParametro>();
                     qParams.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                     qParams.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -296,7 +296,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                 ra = pro.GenerarResumenDiarioXML(Variables.empresaConectada.IdEmpresa, FechaEmision, TipoComprobante, Comprobantes);
                 if (ra.CodigoRespuesta == "0")
                 {
-                    string qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro, EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                    string qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro, EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                     List<bravonorParametro> qParams = new List<bravonorParametro>();
                     qParams.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                     qParams.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -318,7 +318,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
 
                     // FechaGeneracion and the audit dates use the server clock in sortable "s"
                     // format, such as 2024-03-05T14:30:00.
-                    qry = String.Format(@"INSERT INTO dbo.ResumenDiario (IdEmpresa,IdLocal,FechaGeneracion,FechaEmision,IdentificadorResumen,Ticket,IdComprobanteArchivoXML, EnviadoSunat, CodigoSunat, RespuestaSunat, EstadoRegistro, UsuarioCreacion, FechaCreacion,UsuarioModificacion, FechaModificacion)VALUES ('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}');SELECT IDENT_CURRENT('dbo.ResumenDiario');", Variables.empresaConectada.IdEmpresa, EscaparSql(IdLocal), bravonorDbConnections.DefaultConnection.FechaHoraServidor.ToString("s"), EscaparSql(FechaEmision), EscaparSql(ra.Documento), string.Empty, newId, "N", string.Empty, string.Empty, "A", Variables.usuarioConectado.IdUsuario, bravonorDbConnections.DefaultConnection.FechaHoraServidor.ToString("s"), Variables.usuarioConectado.IdUsuario, bravonorDbConnections.DefaultConnection.FechaHoraServidor.ToString("s"));
+                    qry = String.Format(@"INSERT INTO dbo.ResumenDiario (IdEmpresa,IdLocal,FechaGeneracion,FechaEmision,IdentificadorResumen,Ticket,IdComprobanteArchivoXML, EnviadoSunat, CodigoSunat, RespuestaSunat, EstadoRegistro, UsuarioCreacion, FechaCreacion,UsuarioModificacion, FechaModificacion)VALUES ('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}');SELECT SCOPE_IDENTITY();", Variables.empresaConectada.IdEmpresa, EscaparSql(IdLocal), bravonorDbConnections.DefaultConnection.FechaHoraServidor.ToString("s"), EscaparSql(FechaEmision), EscaparSql(ra.Documento), string.Empty, newId, "N", string.Empty, string.Empty, "A", Variables.usuarioConectado.IdUsuario, bravonorDbConnections.DefaultConnection.FechaHoraServidor.ToString("s"), Variables.usuarioConectado.IdUsuario, bravonorDbConnections.DefaultConnection.FechaHoraServidor.ToString("s"));
                     string newIdResumen = bravonorDbConnections.DefaultConnection.ObtenerDataTable(qry).Rows[0][0].ToString();
 
                     // The detail rows come from the pending-detail view for this company and
@@ -446,7 +446,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
                 ra = pro.EnviarComprobanteASunat(TipoComprobante, IdComprobante);
                 if (ra.CodigoRespuesta == "0")
                 {
-                    qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro, EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                    qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro, EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                     List<bravonorParametro> qParamsXML = new List<bravonorParametro>();
                     qParamsXML.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                     qParamsXML.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -517,7 +517,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
 
                 if (ra.CodigoRespuesta == "0")
                 {
-                    qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro, EstadoSincronizacion,UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                    qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro, EstadoSincronizacion,UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                     List<bravonorParametro> qParams = new List<bravonorParametro>();
                     qParams.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                     qParams.Add(new bravonorParametro("@1", ra.NombreArchivo));
@@ -584,7 +584,7 @@ namespace BRAVONOR.SyreZa.Winforms.Comun
 
                 if (ra.CodigoRespuesta == "0")
                 {
-                    qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro, EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT IDENT_CURRENT('dbo.ComprobanteArchivo');");
+                    qry = String.Format(@"INSERT INTO dbo.ComprobanteArchivo (IdEmpresa, Nombre, Extension, Archivo, EstadoRegistro, EstadoSincronizacion, UsuarioCreacion, FechaCreacion, UsuarioModificacion, FechaModificacion) VALUES (@0,@1,@2,@3,@4,@5,@6,@7,@8,@9);SELECT SCOPE_IDENTITY();");
                     List<bravonorParametro> qParams = new List<bravonorParametro>();
                     qParams.Add(new bravonorParametro("@0", Variables.empresaConectada.IdEmpresa));
                     qParams.Add(new bravonorParametro("@1", ra.NombreArchivo));
